@@ -458,7 +458,7 @@ public class ChangeCharacterCostume : MonoBehaviour
             // restarts.
             CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.SetInt(saveItemID, 1);
             CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.SetInt("Coin", Common.ownCoin);
-            CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.SetInt("SpecialCoin", Common.ownCoin);
+            CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.SetInt("SpecialCoin", Common.ownSpecialCoin);
 
             // The menus are briefly enabled so entries inside inactive panels also receive
             // PriceInfoInit, then disabled again.

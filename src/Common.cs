@@ -51,6 +51,14 @@ public static class Common
     public static ObscuredInt GameMenuFirstCheck = 0;
     public static ObscuredInt GameUpgradeMenuFirstCheck = 0;
     public static ObscuredFloat resultWaitTime = 3.0f;
+    /// <summary>
+    /// In seconds: Conversation's start coroutines wait waitTime + clearTime + 0.5 s before the
+    /// story loads.
+    /// </summary>
+    public static float waitTime = 1.0f;
+    public static float clearTime = 1.0f;
+    public enum ScreenStatus { Conversation, End }
+    public static ScreenStatus screenStatus;
     public static ObscuredInt clearCoinBonus = 100;
     public static ObscuredInt clearSpecailCoinBonus = 20;
     public static ObscuredInt costumeArmorHide = 1;

@@ -3,7 +3,317 @@ using System.Collections;
 
 public partial class Conversation : MonoBehaviour
 {
+    // The step that Conversations runs next, the current stage's key prefix and the key of the
+    // line on screen.
+    public int conversationNumber;
+    public string scenarioNumber;
+    public string textLine;
+    // Set by ConversationEnd, so a late Next press or ChatRestart shows nothing more.
+    private bool conversationFinish;
+
+    public GameObject conversationPanel;
+    public GameObject buttonNextConversation;
+    public GameObject buttonSkip;
+
+    public GameObject chat_L;
+    public GameObject chat_R;
+    public GameObject chat_C;
+    public GameObject chat_L_Normal;
+    public GameObject chat_L_Shout;
+    public GameObject chat_L_Monologue;
+    public GameObject chat_R_Normal;
+    public GameObject chat_R_Shout;
+    public GameObject chat_R_Monologue;
+    public TypewriterEffect chat_L_Effect;
+    public TypewriterEffect chat_R_Effect;
+    public TypewriterEffect chat_C_Effect;
+    public UILabel chat_L_Text;
+    public UILabel chat_R_Text;
+    public UILabel chat_C_Text;
+    public UILabel chat_L_Name;
+    public UILabel chat_R_Name;
+
+    public GameObject battleGirl_L;
+    public GameObject battleGirl_R;
+    public GameObject battleGirl_Prologue_L;
+    public GameObject battleGirl_Prologue_R;
+    public GameObject hammerGirl_L;
+    public GameObject hammerGirl_R;
+    public GameObject operator_L;
+    public GameObject operator_R;
+    public GameObject ivan_L;
+    public GameObject ivan_R;
+    public GameObject kate_L;
+    public GameObject kate_R;
+    public GameObject kate_Cap_L;
+    public GameObject kate_Cap_R;
+    public GameObject worker_R;
+
+    public GameObject battleGirl_L_Texture;
+    public GameObject battleGirl_R_Texture;
+    public GameObject battleGirl_Prologue_L_Texture;
+    public GameObject hammerGirl_L_Texture;
+    public GameObject hammerGirl_R_Texture;
+    public GameObject operator_L_Texture;
+    public GameObject operator_R_Texture;
+    public GameObject ivan_L_Texture;
+    public GameObject ivan_R_Texture;
+    public GameObject kate_L_Texture;
+    public GameObject kate_R_Texture;
+    public GameObject kate_Cap_L_Texture;
+    public GameObject kate_Cap_R_Texture;
+
+    public Texture battleGirl_Normal;
+    public Texture battleGirl_Talk;
+    public Texture battleGirl_Smile;
+    public Texture battleGirl_Angry;
+    public Texture battleGirl_Embarrass;
+    public Texture battleGirl_Tired;
+    public Texture battleGirl_Tired_Hurt;
+    public Texture battleGirl_Smile_Hurt;
+    public Texture battleGirl_Prologue_Normal;
+    public Texture battleGirl_Prologue_Talk;
+    public Texture battleGirl_Prologue_Smile;
+    public Texture battleGirl_Prologue_Angry;
+    public Texture battleGirl_Prologue_Embarrass;
+    public Texture hammerGirl_Normal;
+    public Texture hammerGirl_Talk;
+    public Texture hammerGirl_Smile;
+    public Texture hammerGirl_Angry;
+    public Texture hammerGirl_Embarrass;
+    public Texture hammerGirl_Serious;
+    public Texture hammerGirl_Cut_Normal;
+    public Texture hammerGirl_Cut_Talk;
+    public Texture hammerGirl_Cut_Smile;
+    public Texture hammerGirl_Cut_Angry;
+    public Texture hammerGirl_Cut_Embarrass;
+    public Texture hammerGirl_Cut_Serious;
+    public Texture operator_Normal;
+    public Texture operator_Talk;
+    public Texture operator_Smile;
+    public Texture operator_Angry;
+    public Texture operator_Embarrass;
+    public Texture operator_Cry;
+    public Texture operator_Sad;
+    public Texture ivan_Normal;
+    public Texture ivan_Talk;
+    public Texture ivan_Smile;
+    public Texture ivan_Angry;
+    public Texture ivan_Embarrass;
+    public Texture kate_Normal;
+    public Texture kate_Talk;
+    public Texture kate_Smile;
+    public Texture kate_Angry;
+    public Texture kate_Cry;
+    public Texture kate_Cap_Normal;
+    public Texture kate_Cap_Talk;
+    public Texture kate_Cap_Smile;
+    public Texture kate_Cap_Angry;
+
+    public GameObject effect_RedAlert;
+    public GameObject effect_Damage;
+    public GameObject effect_Damage_R;
+    public GameObject effect_DoorHacking;
+    public GameObject effect_ArmorHacking;
+    // Indexed by PopUpImage(0..21).
+    public GameObject[] popUpImage;
+    public ObjectShake shake;
+    public UI_Prologue prologue;
+    public UI_Controller UI;
+
     #region - 그림 출력 -
+
+    /// <summary>
+    /// The player's armored portrait on the left, named Player1Name. Besides the five common
+    /// expressions it has Tired, Tired_Hurt and Smile_Hurt; any other value keeps the texture.
+    /// </summary>
+    private void BattleGirl_L_Chat(string text, string expression, string ballonType)
+    {
+        chat_L.SetActive(false);
+
+        if (expression == "Normal")
+        {
+            battleGirl_L_Texture.GetComponent<Renderer>().material.mainTexture = battleGirl_Normal;
+        }
+
+        if (expression == "Talk")
+        {
+            battleGirl_L_Texture.GetComponent<Renderer>().material.mainTexture = battleGirl_Talk;
+        }
+
+        if (expression == "Smile")
+        {
+            battleGirl_L_Texture.GetComponent<Renderer>().material.mainTexture = battleGirl_Smile;
+        }
+
+        if (expression == "Angry")
+        {
+            battleGirl_L_Texture.GetComponent<Renderer>().material.mainTexture = battleGirl_Angry;
+        }
+
+        if (expression == "Embarrass")
+        {
+            battleGirl_L_Texture.GetComponent<Renderer>().material.mainTexture = battleGirl_Embarrass;
+        }
+
+        if (expression == "Tired")
+        {
+            battleGirl_L_Texture.GetComponent<Renderer>().material.mainTexture = battleGirl_Tired;
+        }
+
+        if (expression == "Tired_Hurt")
+        {
+            battleGirl_L_Texture.GetComponent<Renderer>().material.mainTexture = battleGirl_Tired_Hurt;
+        }
+
+        if (expression == "Smile_Hurt")
+        {
+            battleGirl_L_Texture.GetComponent<Renderer>().material.mainTexture = battleGirl_Smile_Hurt;
+        }
+
+        TextLineCheck();
+        Chat_L_BgSelect(ballonType);
+        chat_L_Effect.ResetToBeginning();
+        chat_L_Effect.enabled = false;
+        chat_L_Text.text = string.Empty;
+        chat_L_Effect.enabled = true;
+        chat_L_Name.text = Localization.Get("Player1Name");
+        chat_L_Text.text = Localization.Get(textLine);
+
+        hammerGirl_L.SetActive(false);
+        operator_L.SetActive(false);
+        ivan_L.SetActive(false);
+        kate_L.SetActive(false);
+        kate_Cap_L.SetActive(false);
+        battleGirl_Prologue_L.SetActive(false);
+        battleGirl_L.GetComponent<TweenPosition>().PlayForward();
+        battleGirl_L.SetActive(true);
+        chat_L.GetComponent<TweenAlpha>().PlayForward();
+        chat_L.SetActive(true);
+    }
+
+    /// <summary>
+    /// The right-side mirror of BattleGirl_L_Chat. It also hides worker_R, the right-only portrait.
+    /// </summary>
+    private void BattleGirl_R_Chat(string text, string expression, string ballonType)
+    {
+        chat_R.SetActive(false);
+
+        if (expression == "Normal")
+        {
+            battleGirl_R_Texture.GetComponent<Renderer>().material.mainTexture = battleGirl_Normal;
+        }
+
+        if (expression == "Talk")
+        {
+            battleGirl_R_Texture.GetComponent<Renderer>().material.mainTexture = battleGirl_Talk;
+        }
+
+        if (expression == "Smile")
+        {
+            battleGirl_R_Texture.GetComponent<Renderer>().material.mainTexture = battleGirl_Smile;
+        }
+
+        if (expression == "Angry")
+        {
+            battleGirl_R_Texture.GetComponent<Renderer>().material.mainTexture = battleGirl_Angry;
+        }
+
+        if (expression == "Embarrass")
+        {
+            battleGirl_R_Texture.GetComponent<Renderer>().material.mainTexture = battleGirl_Embarrass;
+        }
+
+        if (expression == "Tired")
+        {
+            battleGirl_R_Texture.GetComponent<Renderer>().material.mainTexture = battleGirl_Tired;
+        }
+
+        if (expression == "Tired_Hurt")
+        {
+            battleGirl_R_Texture.GetComponent<Renderer>().material.mainTexture = battleGirl_Tired_Hurt;
+        }
+
+        if (expression == "Smile_Hurt")
+        {
+            battleGirl_R_Texture.GetComponent<Renderer>().material.mainTexture = battleGirl_Smile_Hurt;
+        }
+
+        TextLineCheck();
+        Chat_R_BgSelect(ballonType);
+        chat_R_Effect.ResetToBeginning();
+        chat_R_Effect.enabled = false;
+        chat_R_Text.text = string.Empty;
+        chat_R_Effect.enabled = true;
+        chat_R_Name.text = Localization.Get("Player1Name");
+        chat_R_Text.text = Localization.Get(textLine);
+
+        hammerGirl_R.SetActive(false);
+        operator_R.SetActive(false);
+        ivan_R.SetActive(false);
+        kate_R.SetActive(false);
+        kate_Cap_R.SetActive(false);
+        battleGirl_Prologue_R.SetActive(false);
+        worker_R.SetActive(false);
+        battleGirl_R.GetComponent<TweenPosition>().PlayForward();
+        battleGirl_R.SetActive(true);
+        chat_R.GetComponent<TweenAlpha>().PlayForward();
+        chat_R.SetActive(true);
+    }
+
+    /// <summary>
+    /// The player before she puts on the armor, used in the prologue until the armored
+    /// BattleGirl_L_Chat takes over. Same name label, five expressions.
+    /// </summary>
+    private void BattleGirl_Prologue_L_Chat(string text, string expression, string ballonType)
+    {
+        chat_L.SetActive(false);
+
+        if (expression == "Normal")
+        {
+            battleGirl_Prologue_L_Texture.GetComponent<Renderer>().material.mainTexture = battleGirl_Prologue_Normal;
+        }
+
+        if (expression == "Talk")
+        {
+            battleGirl_Prologue_L_Texture.GetComponent<Renderer>().material.mainTexture = battleGirl_Prologue_Talk;
+        }
+
+        if (expression == "Smile")
+        {
+            battleGirl_Prologue_L_Texture.GetComponent<Renderer>().material.mainTexture = battleGirl_Prologue_Smile;
+        }
+
+        if (expression == "Angry")
+        {
+            battleGirl_Prologue_L_Texture.GetComponent<Renderer>().material.mainTexture = battleGirl_Prologue_Angry;
+        }
+
+        if (expression == "Embarrass")
+        {
+            battleGirl_Prologue_L_Texture.GetComponent<Renderer>().material.mainTexture = battleGirl_Prologue_Embarrass;
+        }
+
+        TextLineCheck();
+        Chat_L_BgSelect(ballonType);
+        chat_L_Effect.ResetToBeginning();
+        chat_L_Effect.enabled = false;
+        chat_L_Text.text = string.Empty;
+        chat_L_Effect.enabled = true;
+        chat_L_Name.text = Localization.Get("Player1Name");
+        chat_L_Text.text = Localization.Get(textLine);
+
+        hammerGirl_L.SetActive(false);
+        battleGirl_L.SetActive(false);
+        operator_L.SetActive(false);
+        ivan_L.SetActive(false);
+        kate_L.SetActive(false);
+        kate_Cap_L.SetActive(false);
+        battleGirl_Prologue_L.GetComponent<TweenPosition>().PlayForward();
+        battleGirl_Prologue_L.SetActive(true);
+        chat_L.GetComponent<TweenAlpha>().PlayForward();
+        chat_L.SetActive(true);
+    }
 
     /// <summary>
     /// Shows HammerGirl on the left with the given expression and balloon, and hides every other
@@ -754,6 +1064,73 @@ public partial class Conversation : MonoBehaviour
         kate_Cap_R.SetActive(false);
 
         worker_R.SetActive(false);
+    }
+
+    /// <summary>
+    /// The line key is the stage prefix followed by the step being shown, e.g. "Story_EP1_01_3".
+    /// </summary>
+    private void TextLineCheck()
+    {
+        textLine = scenarioNumber + conversationNumber;
+    }
+
+    /// <summary>
+    /// Clears the screen for a step that hands over to a prologue scene. The Next button is hidden
+    /// too, so the dialogue waits for that scene's ChatRestart.
+    /// </summary>
+    private void ChatAllOff()
+    {
+        Chat_L_Off();
+        Chat_R_Off();
+        Chat_C_Off();
+        buttonNextConversation.SetActive(false);
+    }
+
+    private void Chat_L_Off()
+    {
+        chat_L.SetActive(false);
+        battleGirl_L.SetActive(false);
+        battleGirl_Prologue_L.SetActive(false);
+        hammerGirl_L.SetActive(false);
+        operator_L.SetActive(false);
+        ivan_L.SetActive(false);
+        kate_L.SetActive(false);
+        kate_Cap_L.SetActive(false);
+    }
+
+    private void Chat_R_Off()
+    {
+        chat_R.SetActive(false);
+        battleGirl_R.SetActive(false);
+        battleGirl_Prologue_R.SetActive(false);
+        hammerGirl_R.SetActive(false);
+        operator_R.SetActive(false);
+        ivan_R.SetActive(false);
+        kate_R.SetActive(false);
+        kate_Cap_R.SetActive(false);
+        worker_R.SetActive(false);
+    }
+
+    private void Chat_C_Off()
+    {
+        chat_C.SetActive(false);
+    }
+
+    /// <summary>
+    /// Shows one pop-up image, in place of any other that is up.
+    /// </summary>
+    private void PopUpImage(int number)
+    {
+        PopUpImageEnd();
+        popUpImage[number].SetActive(true);
+    }
+
+    private void PopUpImageEnd()
+    {
+        for (int i = 0; i < popUpImage.Length; i++)
+        {
+            popUpImage[i].SetActive(false);
+        }
     }
 
     /// <summary>

@@ -2611,12 +2611,13 @@ public class Enemy_AI_Controller : MonoBehaviour {
                 {
                     Common.killBossEnemyNumbers += 1;
 
-                    // Game modes 1 to 100 give 5 points per boss kill; any other mode gives 15.
+                    // Game modes 1 to 100 give 5 points per boss kill, 101 to 200 give 10; any
+                    // other mode gives 15.
                     if (Common.gameMode >= 1 && Common.gameMode <= 100)
                     {
                         Common.playerScore += 5;
                     }
-                    else if (Common.gameMode >= 1 && Common.gameMode <= 100)
+                    else if (Common.gameMode >= 101 && Common.gameMode <= 200)
                     {
                         Common.playerScore += 10;
                     }

@@ -30,6 +30,13 @@ public class GameModeSelect : MonoBehaviour {
         // Logs the chosen mode so the active mission can be checked in the console.
         Debug.Log ("GAME MODE ID:" + Common.gameMode);
 
+        // The stages whose intro dialogue Conversation holds open it before the battle starts, and
+        // 14, 30 and 130 also have one after a win. Every other stage starts at once.
+        int[] conversationModes = { 1, 2, 3, 4, 5, 6, 7, 10, 13, 14, 15, 16, 19, 20, 21, 23, 25, 26, 29, 30,
+            101, 102, 103, 105, 107, 109, 111, 113, 115, 116, 118, 120, 122, 124, 126, 129, 130 };
+        Common.startConversation = System.Array.IndexOf(conversationModes, (int)Common.gameMode) >= 0;
+        Common.startEndConversation = Common.gameMode == 14 || Common.gameMode == 30 || Common.gameMode == 130;
+
         // Mode 0 and the 1234566..1234568 blocks use literal strengths. The named strength values
         // are declared further down, next to the blocks that use them.
         if (Common.gameMode == 0) {

@@ -2314,7 +2314,7 @@ public class Player_Controller : MonoBehaviour
 		// re-entry for GiantSpanner also block this skill.
 		this.PS = PlayerState.Skill_GiantSpanner;
 		this.ROTATE_SPEED = 2f;
-		this.playerSp -= Common_CharacterDB.player2_SkillCallRemoteBotSpendSp;
+		this.playerSp -= Common_CharacterDB.player2_SkillRemoteBotBombSpendSp;
 		this.UI.PlayerSpUpdate(this.playerSp, this.playerMaxSp);
 		this.isSkillUse = true;
 		this.anim.SetTrigger("Skill_GiantSpanner");

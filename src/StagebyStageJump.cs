@@ -211,7 +211,7 @@ public class StagebyStageJump : MonoBehaviour
 						// Key count is saved right away so a spent key stays spent after a
 						// restart.
 						Common.ownKey -= 1;
-						PlayerPrefsElite.SetInt ("Key", Common.ownKey, 1);
+						ObscuredPrefs.SetInt ("Key", Common.ownKey);
 						UI.GetCoinUpdate ();
 					}
 				}

@@ -170,6 +170,7 @@ public class UI_Controller : MonoBehaviour {
 
 		checkTwice = false; 
 		gameClearTime = 0;
+		hpLowVinneting = mainCamera.GetComponent<CC_ContrastVignette> ();
 	
 		player1_Portrait.SetActive (false);
 		player2_Portrait.SetActive (false);

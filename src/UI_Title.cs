@@ -62,10 +62,6 @@ public class UI_Title : MonoBehaviour
             loadOn.SetActive(false);
         }
 
-
-
-        // Starts loading the main menu in the background right away.
-        Application.LoadLevelAsync("Scene_MainMenu");
     }
 
     void Start()
@@ -371,6 +367,7 @@ public class UI_Title : MonoBehaviour
             {
                 // 신규 플레이
                 Common.gameMode = -1;
+                Common.startConversation = true;
                 StartCoroutine(NextScene("Scene_Prologue"));
 
                 // Play SFX
@@ -407,6 +404,7 @@ public class UI_Title : MonoBehaviour
         if (buttonDontClick == true)
         {
             Common.gameMode = -1;
+            Common.startConversation = true;
             StartCoroutine(NextScene("Scene_Prologue"));
 
             // Play SFX

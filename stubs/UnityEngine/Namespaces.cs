@@ -1,0 +1,14 @@
+// Stand-in for the Unity engine's UnityEngine.UI and UnityEngine.SceneManagement namespaces,
+// which src imports: the scene manager loads through the same queue as Application.LoadLevelAsync.
+namespace UnityEngine.SceneManagement
+{
+	public static class SceneManager
+	{
+		public static AsyncOperation LoadSceneAsync(string sceneName) { return Application.LoadLevelAsync(sceneName); }
+	}
+}
+
+namespace UnityEngine.UI
+{
+	public abstract class Graphic : MonoBehaviour { }
+}
