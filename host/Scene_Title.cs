@@ -10,12 +10,14 @@ public static partial class Scenes
 		Make("Main Camera", typeof(Camera)).tag = "MainCamera";
 		Make("Loading", typeof(Animator));
 		Make("MasterAudio");
-		Make("Title", typeof(UI_Title));
+		GameObject title = Make("Title", typeof(UI_Title));
 		GameObject option = Make("Option", typeof(Option));
 		option.GetComponent<Option>().title = true;
 		Later(() =>
 		{
 			OptionToggles(option);
+			Add<TweenAlpha>(title, "studioLogo");
+			Add<TweenScale>(title, "studioLogoTex");
 			GameObject.Find("deleteComfirm").SetActive(false);
 			GameObject.Find("OptionPanel").SetActive(false);
 		});
