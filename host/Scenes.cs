@@ -12,6 +12,7 @@ public static partial class Scenes
 	static readonly Dictionary<string, Action> table = new Dictionary<string, Action>
 	{
 		{ "Scene_Title", Title },
+		{ "Scene_Battle", Battle },
 	};
 	// How many entries an array field gets, where the code indexes more than one: "Type.field".
 	static readonly Dictionary<string, int> arrayLengths = new Dictionary<string, int>();
@@ -60,8 +61,8 @@ public static partial class Scenes
 			GameObject root = null;
 			List<GameObject> outerMade = made;
 			List<Action> outerAfter = afterWiring;
-			Engine.Build(() => Wired(() => { root = build(); root.name = name; }));
-			root.SetActive(false);
+			// Made inactive inside the build, so that nothing of it wakes before Pool Boss spawns it.
+			Engine.Build(() => Wired(() => { root = build(); root.name = name; root.SetActive(false); }));
 			made = outerMade;
 			afterWiring = outerAfter;
 			return root;
