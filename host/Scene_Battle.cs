@@ -251,8 +251,8 @@ public static partial class Scenes
 		foreach (var kind in bossKinds) Enemy(kind.name, kind.id);
 
 		// Enemy shots (EnemyBasicAttack, one mover flag each) and their signs.
-		Shot("Enemy_MeleeAttack_Prefab", a => a.shotMeleeType = true, 1.2f);
-		Shot("Enemy_MeleeAttack_Wide_Prefab", a => a.shotMeleeType = true, 2f);
+		Shot("Enemy_MeleeAttack_Prefab", a => a.shotMeleeType = true, 1.2f, true);
+		Shot("Enemy_MeleeAttack_Wide_Prefab", a => a.shotMeleeType = true, 2f, true);
 		Shot("Enemy_RangeAttack_Fire_Prefab", a => { a.shotLineType = true; a.isProjectile = true; }, 0.4f);
 		Shot("Enemy_RangeAttack_Fire_Big_Prefab", a => { a.shotLineType = true; a.isProjectile = true; }, 0.8f);
 		Shot("Enemy_RangeAttack_ArcFire_Prefab", a => { a.shotArcType = true; a.isProjectile = true; }, 0.4f);
@@ -325,13 +325,15 @@ public static partial class Scenes
 		});
 	}
 
-	static void Shot(string name, Action<EnemyBasicAttack> type, float radius)
+	/// <summary>An enemy shot; a melee one reaches in front of where it spawns, as the player's hitboxes do.</summary>
+	static void Shot(string name, Action<EnemyBasicAttack> type, float radius, bool melee = false)
 	{
 		Prefab(name, () =>
 		{
 			GameObject shot = Make("shot", typeof(EnemyBasicAttack));
 			type(shot.GetComponent<EnemyBasicAttack>());
-			return Sphere(shot, radius, true).gameObject;
+			Sphere(shot, radius, true).center = new Vector3(0f, 0f, melee ? radius : 0f);
+			return shot;
 		});
 	}
 
