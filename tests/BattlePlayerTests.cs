@@ -32,6 +32,11 @@ public class BattlePlayerTests
 		return enemy.GetComponent<Enemy_AI_Controller>();
 	}
 
+	static Player_Controller SecondCharacter()
+	{
+		return Battle(8, () => { ObscuredPrefs.SetInt("FirstPlay", 1); ObscuredPrefs.SetInt("CharacterID", 101); });
+	}
+
 	static string Label(string name) { return Play.Find<UILabel>(name).text; }
 
 	static bool Shown(string name) { return GameObject.Find(name) != null; }
@@ -177,5 +182,277 @@ public class BattlePlayerTests
 		Assert.True(Shown("gameResultUI"));
 		Assert.True(Shown("gameResult_DefeatUI"));
 		Assert.True(Shown("gameResult_ReStartStageButton"));
+	}
+
+	[Fact]
+	public void BrokenArmorIsRepairedAfterArmorBreakBack()
+	{
+		Battle();
+		player.playerArmor = 3f;
+		Enemy_AI_Controller enemy = Enemy(2f);
+		Play.Frames(1);
+		Play.Call(enemy.name, "EnemyBasicAttackShot");
+		Play.Frames(2);
+		Assert.True(player.isArmorBreak);
+		Assert.Equal(PlayerState.ArmorBreak, player.PS);
+		Assert.False(Shown("armor"));
+		Assert.True(Shown("armorRegeneratePanel"));
+		Assert.Equal(0.4f, Time.timeScale);
+		Play.Seconds(2.1f);
+		Assert.Equal(1f, Time.timeScale);
+		Play.Call("Player", "ArmorBreakBack");
+		Play.Seconds(7.6f);
+		Assert.Equal("50%", Label("armorRegeneratePercent"));
+		Play.Seconds(7.5f);
+		Assert.Equal(129f, player.playerArmor);
+		Assert.True(Shown("armor"));
+		Assert.Equal("129/215", Label("playerArmorInfo"));
+		Play.Seconds(1.1f);
+		Assert.False(Shown("armorRegeneratePanel"));
+	}
+
+	[Fact]
+	public void BelowThirtyPercentHpTheVignetteTurnsOn()
+	{
+		Battle();
+		player.playerHp = 80f;
+		Enemy_AI_Controller enemy = Enemy(2f);
+		Play.Frames(1);
+		Play.Call(enemy.name, "EnemyBasicAttackShot");
+		Play.Seconds(1f);
+		Assert.Equal(75f, player.playerHp);
+		Assert.True(Shown("vinnetingDamage"));
+		Assert.False(Shown("vinnetingBG"));
+		Assert.Equal("WarningCaption02_1", Label("captionBig"));
+		Assert.Empty(Engine.Exceptions);
+	}
+
+	[Fact]
+	public void SpRegeneratesInTicks()
+	{
+		Battle();
+		player.playerSp = 100f;
+		Play.Seconds(2.9f);
+		Assert.Equal(100f, player.playerSp);
+		Play.Seconds(0.2f);
+		Assert.Equal("104/150", Label("playerSpInfo"));
+	}
+
+	[Fact]
+	public void EightKillsAtOnceAreAMassiveKill()
+	{
+		Battle();
+		Common.playerScore = 0;
+		for (int i = 0; i < 8; i++) Enemy(2f);
+		Play.Frames(1);
+		Play.Call("Player", "ButtonAttack");
+		Play.Call("Player", "BasicAttackShot1");
+		Play.Frames(2);
+		Assert.Equal(1, player.MassiveKillCount);
+		Assert.Equal(150, (int)Common.currentGetCoin);
+		Assert.Equal("150", Label("getCoin"));
+		Assert.Equal(10, (int)Common.playerScore);
+		Assert.True(Shown("massiveKill"));
+		Assert.Equal("8 ComboKill", Label("killComboText"));
+		Assert.Equal(8, (int)Common.bestContunuousKill);
+	}
+
+	[Fact]
+	public void GiantSpannerHitsWithItsPowerThenCoolsDown()
+	{
+		Battle();
+		Enemy_AI_Controller boss = Enemy(2f, "Boss_Attacker01_Prefab");
+		Play.Frames(1);
+		Play.Call("Skill_GiantSpanner", "SkillButton");
+		Assert.Equal(90f, player.playerSp);
+		Assert.Equal(PlayerState.Skill_GiantSpanner, player.PS);
+		Assert.False(Shown("Main Camera"));
+		Play.Call("Player", "Skill_GiantSpanner_Shot");
+		Play.Frames(2);
+		Assert.Equal(800f - 107f, boss.hp);
+		Assert.Equal("693/800", Label("bossHpInfo"));
+		Play.Call("Player", "Skill_GiantSpannerBack");
+		Play.Seconds(1f);
+		Play.Call("Skill_GiantSpanner", "SkillButton");
+		Assert.Equal("SkillUseText01", Label("talkLabel"));
+		Assert.Equal("9.0", Play.Find<Transform>("Skill_GiantSpanner").Find("coolTimeShow").GetComponent<UILabel>().text);
+		Assert.False(player.isSkillUse);
+	}
+
+	[Fact]
+	public void ASkillWithTooLittleSpDoesNothing()
+	{
+		Battle();
+		player.playerSp = 20f;
+		Play.Frames(1);
+		Play.Call("Skill_GiantSpanner", "SkillButton");
+		Assert.Equal("SkillUseText02", Label("talkLabel"));
+		Play.Call("Skill_Heal", "SkillButton");
+		Assert.Equal(20f, player.playerSp);
+		Assert.Equal(PlayerState.Idle, player.PS);
+	}
+
+	[Fact]
+	public void TheMineExplodesOnContactHurtingEnemiesAndThePlayerAQuarter()
+	{
+		Battle();
+		Enemy_AI_Controller enemy = Enemy(1.5f);
+		Play.Frames(1);
+		Play.Call("Skill_Mine", "SkillButton");
+		Assert.Equal(125f, player.playerSp);
+		Play.Seconds(0.7f);
+		Assert.Null(GameObject.Find("Skill_MineObject_01_Prefab"));
+		Assert.True(enemy.hp < 0f);
+		Assert.Equal(250f - 19f, player.playerHp);
+
+		Play.Call("Player", "HitStuckBack");
+		Play.Seconds(2f);
+		Play.Call("Skill_Mine", "SkillButton");
+		Input.SetAxis("Horizontal", 1f);
+		Play.Seconds(0.5f);
+		Input.SetAxis("Horizontal", 0f);
+		Play.Seconds(5f);
+		Assert.NotNull(GameObject.Find("Skill_MineObject_01_Prefab"));
+		Play.Seconds(0.6f);
+		Assert.Null(GameObject.Find("Skill_MineObject_01_Prefab"));
+		Assert.Equal(231f, player.playerHp);
+	}
+
+	[Fact]
+	public void TheShieldStopsProjectilesWhileThePlayerStandsInIt()
+	{
+		Battle();
+		Enemy_AI_Controller firer = Enemy(6f, "Enemy_Firer01_Prefab");
+		Play.Frames(1);
+		Play.Call("Skill_Shield", "SkillButton");
+		Play.Frames(2);
+		Assert.True(player.dontHitProjectile);
+		Play.Call(firer.name, "EnemyBasicAttackShot");
+		Transform shot = GameObject.Find("Enemy_RangeAttack_Fire_Prefab").transform;
+		Play.Seconds(1f);
+		Assert.False(shot.gameObject.activeSelf);
+		Assert.True(Vector3.Distance(shot.position, player.transform.position) > 2.5f);
+		Assert.Equal(250f, player.playerHp);
+		Play.Seconds(4f);
+		Assert.Null(GameObject.Find("Skill_ShieldObject_01_Prefab"));
+		Assert.False(player.dontHitProjectile);
+	}
+
+	[Fact]
+	public void TheMagnetPullsEnemiesInRange()
+	{
+		Battle();
+		Enemy_AI_Controller enemy = Enemy(10f, "Enemy_Firer01_Prefab");
+		Play.Frames(1);
+		Play.Call("Skill_Magnet", "SkillButton");
+		Assert.Equal(120f, player.playerSp);
+		Play.Seconds(1.2f);
+		Assert.False(enemy.isDrag);
+		Play.Seconds(0.2f);
+		Assert.True(enemy.isDrag);
+		Play.Seconds(1f);
+		Assert.Null(GameObject.Find("Skill_MagnetObject_01_Prefab"));
+	}
+
+	[Fact]
+	public void HealAddsHpAndArmorWithTheRescues()
+	{
+		Battle(8, () => ObscuredPrefs.SetInt("RescueNumber", 2));
+		player.playerHp = 100f;
+		player.playerArmor = 100f;
+		Play.Frames(1);
+		Play.Call("Skill_Heal", "SkillButton");
+		Assert.Equal(202f, player.playerHp);
+		Assert.Equal(202f, player.playerArmor);
+		Assert.Equal(100f, player.playerSp);
+		Assert.Equal("WarningCaption12_1", Label("captionBig"));
+	}
+
+	[Fact]
+	public void OverDriveOnceABattleRefillsArmorBoostsAndDoublesDamage()
+	{
+		Battle();
+		player.playerArmor = 100f;
+		Play.Frames(1);
+		Play.Call("Skill_OverDrive", "SkillButton");
+		Assert.Equal(215f, player.playerArmor);
+		Assert.Equal(105f, player.playerPower, 3);
+		Assert.Equal(5.5f, player.playerSpeed, 3);
+		Assert.True(Shown("OverDriveStatIcon"));
+		Play.Call("Player", "Skill_OverDriveBack");
+		Enemy_AI_Controller enemy = Enemy(2f);
+		Play.Frames(1);
+		Play.Call(enemy.name, "EnemyBasicAttackShot");
+		Play.Frames(2);
+		Assert.Equal(240f, player.playerHp);
+		Assert.Equal(215f, player.playerArmor);
+		Play.Seconds(2f);
+		Play.Call("Skill_OverDrive", "SkillButton");
+		Assert.Equal(105f, player.playerPower, 3);
+		Assert.NotEqual(PlayerState.Skill_OverDrive, player.PS);
+	}
+
+	[Fact]
+	public void TheRemoteBotFightsAndLeavesWithItsCaption()
+	{
+		SecondCharacter();
+		Enemy_AI_Controller enemy = Enemy(5f, "Enemy_Stamper01_Prefab");
+		Play.Frames(1);
+		Play.Call("Skill_CallRemoteBot", "SkillButton");
+		RemoteBot_AI_Controller bot = GameObject.FindWithTag("RemoteBot").GetComponent<RemoteBot_AI_Controller>();
+		Assert.Equal(120f, player.playerSp);
+		Play.Seconds(1f);
+		Assert.Equal(RemoteBotState.Attack, bot.RS);
+		Play.Call(bot.name, "BasicAttackShot");
+		Play.Frames(2);
+		Assert.Equal(75f - 61f, enemy.hp);
+		Play.Call(bot.name, "AttackBack");
+		Play.Seconds(1f);
+		Play.Call(bot.name, "BasicAttackShot");
+		Play.Frames(2);
+		Play.Call(bot.name, "AttackBack");
+		Play.Seconds(0.5f);
+		Assert.True(enemy.hp < 0f);
+		Assert.Equal("RemoteBotCap01_01", Label("captionBig"));
+		Play.Seconds(1f);
+		Assert.Null(GameObject.FindWithTag("RemoteBot"));
+	}
+
+	[Fact]
+	public void TheRemoteBotBombSpendsItsSpAndHurtsWhatIsAround()
+	{
+		SecondCharacter();
+		Enemy_AI_Controller enemy = Enemy(5f, "Enemy_Stamper01_Prefab");
+		Play.Frames(1);
+		Play.Call("Skill_CallRemoteBot", "SkillButton");
+		Play.Seconds(4.1f);
+		float sp = player.playerSp;
+		Play.Call("Skill_CallRemoteBot", "SkillButton");
+		Assert.Equal(sp - 40f, player.playerSp);
+		Assert.True(player.isSkillUse);
+		Play.Call("Player", "RemoteBotBombShot");
+		Play.Frames(2);
+		Assert.Equal(75f - 67f, enemy.hp);
+		Assert.Null(GameObject.FindWithTag("RemoteBot"));
+		Play.Call("Player", "Skill_RemoteBombBack");
+		Assert.False(player.isSkillUse);
+	}
+
+	[Fact]
+	public void RemoteHackingOpensAnItemBoxInReach()
+	{
+		SecondCharacter();
+		Common.Option_ControllerType = 1;
+		try
+		{
+			Transform box = PoolBoss.SpawnInPool("ItemBox_01_Prefab", player.transform.position + player.transform.forward, Quaternion.identity);
+			Play.Frames(2);
+			Play.Call("Skill_RemoteBotBomb", "SkillButton");
+			Assert.Equal(130f, player.playerSp);
+			Assert.Equal("HackSuccess", Label("talkLabel"));
+			Assert.False(box.gameObject.activeSelf);
+			Assert.NotNull(GameObject.Find("Item_PowerUp_01_Prefab"));
+		}
+		finally { Common.Option_ControllerType = 0; }
 	}
 }
