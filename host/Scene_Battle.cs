@@ -53,6 +53,7 @@ public static partial class Scenes
 		GameObject mainCamera = Make("Main Camera", typeof(Camera), typeof(Camera_Follow), typeof(CameraShake), typeof(RightStickRotate),
 			typeof(CC_ContrastVignette), typeof(CC_LookupFilter), typeof(CC_RGBSplit), typeof(CC_RadialBlur));
 		mainCamera.tag = "MainCamera";
+		mainCamera.GetComponent<RightStickRotate>().speed = 90f;
 		GameObject skillCamera = Make("SkillCamera", typeof(Camera), typeof(Animation), typeof(CC_LookupFilter), typeof(CC_RGBSplit));
 		GameObject miniMapCamera = Make("MiniMapCamera", typeof(Camera), typeof(MiniCamera_Follow));
 		Make("Directional light", typeof(Light));
@@ -96,6 +97,8 @@ public static partial class Scenes
 		GameObject evadeButton = Make("ButtonEvade", gameManager, typeof(ButtonSend));
 		evadeButton.GetComponent<ButtonSend>().MethodName = "ButtonEvade";
 
+		Make("Button_AutoBattle", gameManager, typeof(UIToggle)).GetComponent<UIToggle>().onChange.Add(ui.AutoBattle);
+
 		GameObject modeSelect = Make("GameModeSelect", gameManager, typeof(GameModeSelect));
 		GameModeSelect gm = modeSelect.GetComponent<GameModeSelect>();
 		gm.mode_KillAllWave = Make("KillAllWave_Mode", typeof(Mode_KillAllWave));
@@ -131,6 +134,8 @@ public static partial class Scenes
 		Sphere(hostage, 2f, true);
 		Make("HostageOn", typeof(HostageOn));
 		Make("Tutorial", typeof(TutorialControllerVisible));
+		// A dropped item's arc that removes itself after a second.
+		Make("DropItem", typeof(Trajectory), typeof(AutoDestroy)).GetComponent<Trajectory>().speed = 1f;
 
 		GameObject option = Make("Option", typeof(Option));
 		GameObject optionPanel = Make("OptionPanel", option, typeof(TweenPosition), typeof(TweenAlpha));

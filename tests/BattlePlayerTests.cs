@@ -447,6 +447,7 @@ public class BattlePlayerTests
 		{
 			Transform box = PoolBoss.SpawnInPool("ItemBox_01_Prefab", player.transform.position + player.transform.forward, Quaternion.identity);
 			Play.Frames(2);
+			UnityEngine.Random.InitState(14);
 			Play.Call("Skill_RemoteBotBomb", "SkillButton");
 			Assert.Equal(130f, player.playerSp);
 			Assert.Equal("HackSuccess", Label("talkLabel"));
@@ -454,5 +455,294 @@ public class BattlePlayerTests
 			Assert.NotNull(GameObject.Find("Item_PowerUp_01_Prefab"));
 		}
 		finally { Common.Option_ControllerType = 0; }
+	}
+
+	[Fact]
+	public void ItemsAreCollectedOnTouchAndBuffsLastTheirTime()
+	{
+		Battle();
+		player.playerSp = 50f;
+		player.playerHp = 100f;
+		foreach (string item in new[] { "Coin", "SpecialCoin", "PowerUp", "SpeedUp", "SpUp", "HpUp" })
+			PoolBoss.SpawnInPool("Item_" + item + "_01_Prefab", player.transform.position, Quaternion.identity);
+		Play.Seconds(0.6f);
+		Assert.Equal("1", Label("getCoin"));
+		Assert.Equal("1", Label("getSpecialCoin"));
+		Assert.Equal(90f, player.playerPower, 3);
+		Assert.Equal(6f, player.playerSpeed, 3);
+		Assert.Equal(140f, player.playerSp);
+		Assert.Equal(225f, player.playerHp);
+		Assert.True(Shown("powerUpIcon"));
+		Assert.True(Shown("speedUpIcon"));
+		Play.Seconds(10f);
+		Assert.Equal(75f, player.playerPower, 3);
+		Assert.Equal(5f, player.playerSpeed, 3);
+		Assert.False(Shown("powerUpIcon"));
+	}
+
+	static void Walk(float horizontal, float seconds)
+	{
+		Input.SetAxis("Horizontal", horizontal);
+		Play.Seconds(seconds);
+		Input.SetAxis("Horizontal", 0f);
+		Play.Frames(1);
+	}
+
+	[Fact]
+	public void WithAKeyTheLiftCarriesThePlayerAndSavesTheSpentKey()
+	{
+		Battle(8, () => ObscuredPrefs.SetInt("Key", 1));
+		Walk(1f, 0.4f);
+		Assert.True(Shown("actionLiftButton"));
+		Play.Call("GameManager", "GetOnLift");
+		Assert.Equal(0, ObscuredPrefs.GetInt("Key"));
+		Assert.Equal("0", Label("getKey"));
+		Assert.False(Common.GameProgressPlayer);
+		Play.Seconds(6.5f);
+		Assert.True(Common.GameProgressPlayer);
+		Assert.Equal(40f, player.transform.position.z, 1);
+	}
+
+	[Fact]
+	public void WithoutAKeyTheLiftDoesNotMove()
+	{
+		Battle();
+		Walk(1f, 0.4f);
+		Vector3 at = player.transform.position;
+		Play.Call("GameManager", "GetOnLift");
+		Assert.Equal("LiftNeedKey", Label("talkLabel"));
+		Play.Seconds(4f);
+		Assert.Equal(at, player.transform.position);
+		Assert.True(Common.GameProgressPlayer);
+	}
+
+	[Fact]
+	public void ARescuedHostagePaysOnceAndCountsTheRescue()
+	{
+		Battle();
+		Walk(-1f, 0.4f);
+		Assert.True(Shown("actionHostageButton"));
+		Play.Call("GameManager", "ResqueHostage");
+		Play.Call("GameManager", "ResqueHostage");
+		Assert.Equal(375, (int)Common.currentGetCoin);
+		Assert.Equal(1, (int)Common.rescueNumber);
+		Assert.Equal("WarningCaption13_1", Label("captionBig"));
+		Assert.False(Shown("actionHostageButton"));
+	}
+
+	[Fact]
+	public void AutoBattleFindsAndAttacksEnemies()
+	{
+		Battle();
+		Enemy_AI_Controller enemy = Enemy(8f, "Enemy_Stamper01_Prefab");
+		Play.Call("Button_AutoBattle", "OnClick");
+		Assert.True(player.autoBattle);
+		Play.Seconds(1f);
+		Assert.True(Vector3.Distance(player.transform.position, enemy.transform.position) <= 3.5f);
+		Assert.Equal(PlayerState.Attack1, player.PS);
+	}
+
+	[Fact]
+	public void TheOptionsPauseTheBattleAndTheBackKeyPausesOrClosesThem()
+	{
+		Battle();
+		Play.Call("Option", "OptionPopUp");
+		Assert.True(Shown("OptionPanel"));
+		Assert.Equal(0f, Time.timeScale);
+		Assert.True(Common.GamePause);
+		Play.Call("Skill_Heal", "SkillButton");
+		Assert.Equal(150f, player.playerSp);
+		Input.PressKey(KeyCode.Escape);
+		Play.Frames(1);
+		Assert.Equal(1f, Time.timeScale);
+		Assert.False(Common.GamePause);
+		Play.Seconds(0.6f);
+		Assert.False(Shown("OptionPanel"));
+
+		Input.PressKey(KeyCode.Escape);
+		Play.Frames(1);
+		Assert.Equal(0f, Time.timeScale);
+		Play.Call("AndroidBackButton_Battle", "PopUpClose");
+		Assert.Equal(1f, Time.timeScale);
+	}
+
+	/// <summary>Wins the mission and waits until the result screen has shown its stars.</summary>
+	static void Win()
+	{
+		Play.Call("GameManager", "GameWin");
+		Assert.Equal(0.25f, Time.timeScale);
+		Play.Seconds(1.3f);
+		Assert.True(Shown("battleEnd"));
+		Play.Seconds(4f);
+	}
+
+	[Fact]
+	public void AFirstThreeStarWinSavesTheGradeProgressAndGivesAKey()
+	{
+		Battle();
+		Common.stageEpisode1FloorNumber = 8;
+		Common.playerScore = 0;
+		Win();
+		Assert.True(Shown("gameResultUI"));
+		Assert.True(Shown("gameResult_ClearUI"));
+		Assert.True(Shown("gameResult_GradeStar3"));
+		Assert.True(Shown("gameResult_GradeKey"));
+		Assert.True(Shown("gameResult_NextStageButton"));
+		Assert.Equal(3, ObscuredPrefs.GetInt("Stage8Grade"));
+		Assert.Equal(9, ObscuredPrefs.GetInt("ClearEpisode1FloorNumber"));
+		Assert.Equal(1, ObscuredPrefs.GetInt("Key"));
+		Assert.Equal(100, (int)Common.playerScore);
+		Assert.Equal("300  (+ResultText07 300)", Label("gameResult_GetCoin"));
+		Assert.Equal("36  (+ResultText08 36)", Label("gameResult_GetSpecialCoin"));
+		Assert.Equal("0[e70000]  /2[-]", Label("gameResult_MassiveKill"));
+	}
+
+	[Fact]
+	public void StarsCountTheTargetsMetAndTheSavedGradeOnlyRises()
+	{
+		Battle(8, () => ObscuredPrefs.SetInt("Stage8Grade", 2));
+		player.isPerfectGame = false;
+		Play.Find<UI_Controller>("GameManager").gameClearTime = 101f;
+		Win();
+		Assert.True(Shown("gameResult_GradeStar1"));
+		Assert.False(Shown("gameResult_GradeStar2"));
+		Assert.Equal(2, ObscuredPrefs.GetInt("Stage8Grade"));
+		Assert.Equal(0, ObscuredPrefs.GetInt("Key"));
+		Assert.Equal(0, (int)Common.currentGetSpecialCoin);
+
+		Battle(8, () => ObscuredPrefs.SetInt("Stage8Grade", 2));
+		Play.Call("GameManager", "TimeOut");
+		Play.Seconds(0.5f);
+		Assert.True(Shown("battleTimeOut"));
+		Play.Seconds(3f);
+		Assert.True(Shown("gameResult_DefeatUI"));
+		Assert.False(Shown("gameResult_GradeStar1"));
+		Assert.Equal(2, ObscuredPrefs.GetInt("Stage8Grade"));
+	}
+
+	[Fact]
+	public void NextStageSavesTheRunAndLoadsTheNextMission()
+	{
+		Battle(8, () => ObscuredPrefs.SetInt("Coin", 1000));
+		Common.stageEpisode1FloorNumber = 1;
+		Common.killEnemyNumbers = 7;
+		Common.playerScore = 0;
+		Win();
+		Play.Call("GameManager", "GotoNextStage");
+		Play.Call("GameManager", "GotoNextStage");
+		Assert.Equal(9, (int)Common.gameMode);
+		Assert.Equal(1300, ObscuredPrefs.GetInt("Coin"));
+		Assert.Equal(36, ObscuredPrefs.GetInt("SpecialCoin"));
+		Assert.Equal(7, ObscuredPrefs.GetInt("killEnemyNumbers"));
+		Assert.Equal(100, ObscuredPrefs.GetInt("Score"));
+		string printed = Play.Printed(() => Play.Seconds(1.1f));
+		Assert.Contains("GAME MODE ID:9", printed);
+		Assert.Equal("Scene_Battle", Engine.SceneName);
+	}
+
+	[Fact]
+	public void TheOtherResultButtonsLoadTheirScenesAndThePauseMenuSavesNothing()
+	{
+		foreach ((string button, string scene, int mode) in new[] { ("GotoRestartStage", "Scene_Battle", 8), ("GotoMainMenu", "Scene_MainMenu", 0), ("EndingButton", "Scene_Ending", 8) })
+		{
+			Battle();
+			Play.Call("GameManager", button);
+			Play.Seconds(1.1f);
+			Assert.Equal("Scene_Battle", Engine.SceneName);
+			Win();
+			Play.Call("GameManager", button);
+			Play.Seconds(1.1f);
+			Assert.Equal(scene, Engine.SceneName);
+			Assert.Equal(mode, (int)Common.gameMode);
+			Assert.Equal(300, ObscuredPrefs.GetInt("Coin"));
+		}
+
+		Battle();
+		Play.Call("GameManager", "ResqueHostage");
+		Walk(-1f, 0.4f);
+		Play.Call("GameManager", "ResqueHostage");
+		Play.Call("GameManager", "PauseAndMainMenu");
+		Play.Seconds(1.1f);
+		Assert.Equal("Scene_MainMenu", Engine.SceneName);
+		Assert.Equal(0, ObscuredPrefs.GetInt("Coin"));
+		Assert.Equal(0, ObscuredPrefs.GetInt("RescueNumber"));
+	}
+
+	[Fact]
+	public void CamerasFollowThePlayerZoomForAttacksAndShake()
+	{
+		Battle();
+		GameObject camera = GameObject.Find("Main Camera");
+		Play.Seconds(8f);
+		Assert.True(Vector3.Distance(new Vector3(0f, 8f, -5f), camera.transform.position) < 0.2f);
+		Assert.Equal(48f, camera.GetComponent<Camera>().fieldOfView, 1);
+		Assert.Equal(8f, GameObject.Find("MiniMapCamera").transform.position.y, 1);
+		Play.Call("Player", "ButtonAttack");
+		Play.Seconds(0.5f);
+		Assert.True(camera.GetComponent<Camera>().fieldOfView < 42f);
+		Assert.True(Play.Find<Camera>("MiniMapCamera").fieldOfView < 45f);
+		Common.cameraShakeTime = 0.2f;
+		Play.Frames(1);
+		Assert.True(Common.cameraShakeTime < 0.2f);
+		Play.Seconds(0.3f);
+		Assert.Equal(0f, (float)Common.cameraShakeTime);
+	}
+
+	[Fact]
+	public void SmallBehavioursDoWhatTheirBodiesSay()
+	{
+		Common.gameMode = 8;
+		Play.Scene("Scene_Battle");
+		Play.Seconds(0.5f);
+		Assert.True(Vector3.Distance(new Vector3(2f, 5f, 0.5f), GameObject.Find("DropItem").transform.position) < 0.05f);
+		Play.Seconds(0.6f);
+		Assert.Null(GameObject.Find("DropItem"));
+		Assert.Equal(0.2f, Play.Find<Renderer>("Collider").material.GetTextureOffset("_MainTex").y, 2);
+		player = Play.Find<Player_Controller>("Player");
+		Assert.NotEqual(Vector3.zero, player.boneSetting[0].springForce);
+
+		Play.Seconds(3f);
+		Transform coin = PoolBoss.SpawnInPool("Item_Coin_01_Prefab", new Vector3(5f, 0f, 5f), Quaternion.identity);
+		Transform effect = PoolBoss.SpawnInPool("Eff_Bomb_01_Prefab", Vector3.zero, Quaternion.identity);
+		Play.Seconds(0.5f);
+		Assert.Equal(2.5f, coin.eulerAngles.y, 1);
+		Assert.False(effect.gameObject.activeSelf);
+
+		GameObject icon = GameObject.Find("liftIcon");
+		Play.Find<Transform>("Main Camera").rotation = Quaternion.Euler(30f, 0f, 0f);
+		icon.SetActive(false);
+		icon.SetActive(true);
+		Assert.True(Vector3.Dot(Play.Find<Transform>("Main Camera").forward, icon.transform.forward) > 0.9999f);
+		Assert.True(icon.transform.forward.y < -0.4f);
+
+		player.GetComponent<ObjectShake>().ShakingStart(0.3f);
+		Play.Seconds(0.5f);
+		Assert.Equal(0f, player.GetComponent<ObjectShake>().shake);
+
+		Common.Option_VR = 1;
+		try
+		{
+			Input.SetAxis("RightHorizontal", 1f);
+			Play.Seconds(0.5f);
+			Assert.NotEqual(0f, Play.Find<Transform>("Main Camera").eulerAngles.y);
+		}
+		finally { Common.Option_VR = 0; }
+	}
+
+	[Fact]
+	public void TheTutorialShowsItsImagesOnlyInTheModesItNames()
+	{
+		Common.gameMode = 2;
+		Play.Scene("Scene_Battle");
+		Play.Frames(1);
+		Assert.True(Shown("TutorialList_0"));
+		Assert.False(Shown("TutorialList_1"));
+		Play.Seconds(6.6f);
+		Assert.True(Shown("TutorialList_1"));
+
+		Common.gameMode = 8;
+		Play.Scene("Scene_Battle");
+		Play.Frames(1);
+		Assert.False(Shown("Tutorial"));
 	}
 }
