@@ -169,7 +169,9 @@ public static partial class Scenes
 				ui.powerUpIcon, ui.speedUpIcon, ui.vinnetingDamage, ui.gameResultUI, ui.gameResult_NextStageBigButton, ui.gameResult_MainMenuButton,
 				ui.gameResultMoodLight, ui.loadOff })
 				hidden.SetActive(false);
-			foreach (GameObject button in new[] { giantSpanner, mine, callRemoteBot, remoteBotBomb }) button.SetActive(true);
+			// The result screen holds its parts.
+			foreach (Transform part in gameManager.transform)
+				if (part.name.StartsWith("gameResult_")) part.SetParent(ui.gameResultUI.transform, false);
 			foreach (Transform button in skillButtons.transform) button.Find("skillLockPanel").gameObject.SetActive(false);
 			foreach (string name in new[] { "OptionPanel", "blackFade", "gamePause" }) option.transform.Find(name).gameObject.SetActive(false);
 			backButton.transform.Find("backButtonPopUp").gameObject.SetActive(false);

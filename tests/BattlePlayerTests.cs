@@ -168,6 +168,27 @@ public class BattlePlayerTests
 	}
 
 	[Fact]
+	public void HitsAreIgnoredDuringASkillAndRightAfterAnArmorBreak()
+	{
+		Battle();
+		Enemy_AI_Controller enemy = Enemy(2f);
+		Play.Frames(1);
+		Play.Call("Skill_GiantSpanner", "SkillButton");
+		Play.Call(enemy.name, "EnemyBasicAttackShot");
+		Play.Frames(2);
+		Assert.Equal(250f, player.playerHp);
+		Play.Call("Player", "Skill_GiantSpannerBack");
+
+		player.playerArmor = 3f;
+		Play.Call(enemy.name, "EnemyBasicAttackShot");
+		Play.Frames(2);
+		Assert.True(player.armorBreakUnbeatable);
+		Play.Call(enemy.name, "EnemyBasicAttackShot");
+		Play.Frames(2);
+		Assert.Equal(245f, player.playerHp);
+	}
+
+	[Fact]
 	public void AtZeroHpThePlayerDiesAndTheGameIsOver()
 	{
 		Battle();
