@@ -211,7 +211,8 @@ namespace UnityEngine
 				if (!(c is MonoBehaviour) || c.destroyed) continue;
 				if (FindMethod(c.GetType(), name, value != null) == null && FindMethod(c.GetType(), name, value == null) == null) continue;
 				count++;
-				Invoke(c, name, value, false);
+				// A message to a coroutine method starts it, as Unity does.
+				if (Invoke(c, name, value, false) is IEnumerator routine) StartCoroutine((MonoBehaviour)c, routine, name);
 			}
 			if (broadcast)
 				foreach (Transform child in go.transform.children.ToArray())
