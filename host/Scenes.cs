@@ -12,6 +12,7 @@ public static partial class Scenes
 	static readonly Dictionary<string, Action> table = new Dictionary<string, Action>
 	{
 		{ "Scene_Title", Title },
+		{ "Scene_MainMenu", MainMenu },
 	};
 	// How many entries an array field gets, where the code indexes more than one: "Type.field".
 	static readonly Dictionary<string, int> arrayLengths = new Dictionary<string, int>();
