@@ -28,6 +28,10 @@ public static partial class Scenes
 		UI_MainMenu ui = manager.GetComponent<UI_MainMenu>();
 		ui.blackFade = Make("blackFade", manager, typeof(UIWidget), typeof(TweenAlpha));
 		ui.staffPopMenu = Make("staffPopMenu", manager, typeof(TweenAlpha));
+		// The main menu's buttons, with the mission button's mark; they fade in again whenever they come back.
+		ui.menuButton = Make("menuButton", manager, typeof(UIPanel), typeof(UIAniReset), typeof(TweenAlpha));
+		ui.menuButton.GetComponent<TweenAlpha>().from = 0f;
+		Make("MissionHighlight", ui.menuButton, typeof(MissionHighlight));
 
 		// The mode pop-ups hold the rows; the code broadcasts PriceInfoInit and SelectCancel from Anchor_Right.
 		GameObject anchor = Make("Anchor_Right");
@@ -118,7 +122,6 @@ public static partial class Scenes
 		back.fanartBuyPanel = picture;
 		Make("AndroidBackButton_Main", typeof(AndroidBackButton_Main));
 		Make("GameCenterConnect", typeof(GameCenterConnect));
-		Make("MissionHighlight", typeof(MissionHighlight));
 		Make("GoToTitle", typeof(GoToScene)).GetComponent<GoToScene>().sceneName = "Scene_Title";
 		Make("PadGuide", typeof(ControllerSetManager));
 		Make("TouchGuide", typeof(ControllerSetManager)).GetComponent<ControllerSetManager>().isRevert = true;
@@ -137,11 +140,6 @@ public static partial class Scenes
 			Add<UIKeyNavigation>(manager, "character1Button", "character2Button");
 			Add<TweenPosition>(manager, "Operator", "armorHideButton");
 			Add<TweenAlpha>(manager, "OperatorBallon", "characterChangePanel", "clearEpisode1Panel", "clearEpisode2Panel", "clearChallengePanel");
-			Add<UIPanel>(manager, "menuButton");
-			// The main menu's buttons fade in again whenever they come back.
-			Add<UIAniReset>(manager, "menuButton");
-			Add<TweenAlpha>(manager, "menuButton");
-			ui.menuButton.GetComponent<TweenAlpha>().from = 0f;
 			// The armor toggle starts on, and its change calls HideArmor, as the inspector sets it.
 			ui.armorCheckToggle.value = true;
 			ui.armorCheckToggle.onChange.Add(ui.HideArmor);
