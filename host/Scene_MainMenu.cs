@@ -35,73 +35,73 @@ public static partial class Scenes
 
 		// The mode pop-ups hold the rows; the code broadcasts PriceInfoInit and SelectCancel from Anchor_Right.
 		GameObject anchor = Make("Anchor_Right");
-		ui.stagePopMenu = PopMenu(ui, "stagePopMenu", anchor);
-		ui.stageEpisode1List = Pages(ui.stagePopMenu, "Episode1Page", 3);
-		ui.stageEpisode2List = Pages(ui.stagePopMenu, "Episode2Page", 3);
+		ui.stagePopMenu = MenuPopUp(ui, "stagePopMenu", anchor);
+		ui.stageEpisode1List = MenuPages(ui.stagePopMenu, "Episode1Page", 3);
+		ui.stageEpisode2List = MenuPages(ui.stagePopMenu, "Episode2Page", 3);
 		for (int n = 1; n <= 30; n++)
 		{
-			Row<StageSelect>("Stage" + n, ui.stageEpisode1List[(n - 1) / 10]).GameStageID = n;
-			Row<StageSelect>("Stage" + (100 + n), ui.stageEpisode2List[(n - 1) / 10]).GameStageID = 100 + n;
+			MenuRow<StageSelect>("Stage" + n, ui.stageEpisode1List[(n - 1) / 10]).GameStageID = n;
+			MenuRow<StageSelect>("Stage" + (100 + n), ui.stageEpisode2List[(n - 1) / 10]).GameStageID = 100 + n;
 		}
-		ui.challengePopMenu = PopMenu(ui, "challengePopMenu", anchor);
-		ui.challengeList = Pages(ui.challengePopMenu, "ChallengePage", 8);
-		for (int n = 1; n <= 80; n++) Row<StageSelect>("Stage" + (1000 + n), ui.challengeList[(n - 1) / 10]).GameStageID = 1000 + n;
+		ui.challengePopMenu = MenuPopUp(ui, "challengePopMenu", anchor);
+		ui.challengeList = MenuPages(ui.challengePopMenu, "ChallengePage", 8);
+		for (int n = 1; n <= 80; n++) MenuRow<StageSelect>("Stage" + (1000 + n), ui.challengeList[(n - 1) / 10]).GameStageID = 1000 + n;
 
-		ui.armorPopMenu = PopMenu(ui, "armorPopMenu", anchor);
-		ModePopUpClose save = Row<ModePopUpClose>("costumeCloseButton", ui.armorPopMenu);
+		ui.armorPopMenu = MenuPopUp(ui, "armorPopMenu", anchor);
+		ModePopUpClose save = MenuRow<ModePopUpClose>("costumeCloseButton", ui.armorPopMenu);
 		save.ResetTweenAni = ui.armorPopMenu;
 		save.BlackFade = ui.blackFade;
 		save.saveCostume = true;
 		ui.costumeCloseButton = save.gameObject;
-		ui.characterArmor1List = Pages(ui.armorPopMenu, "Costume1Page", 2);
-		ui.characterArmor2List = Pages(ui.armorPopMenu, "Costume2Page", 2);
+		ui.characterArmor1List = MenuPages(ui.armorPopMenu, "Costume1Page", 2);
+		ui.characterArmor2List = MenuPages(ui.armorPopMenu, "Costume2Page", 2);
 		GameObject costumeInfo = Make("ChangeCharacterCostumeInfo", typeof(ChangeCharacterCostumeInfo));
-		GameObject costumePopUp = costumeInfo.GetComponent<ChangeCharacterCostumeInfo>().Costume_PopUp = Panel("Costume_PopUp", costumeInfo);
+		GameObject costumePopUp = costumeInfo.GetComponent<ChangeCharacterCostumeInfo>().Costume_PopUp = MenuPanel("Costume_PopUp", costumeInfo);
 		for (int n = 1; n <= 10; n++)
 		{
-			Costume(n, ui.characterArmor1List[(n - 1) / 5], costumePopUp);
-			Costume(100 + n, ui.characterArmor2List[(n - 1) / 5], costumePopUp);
+			MenuCostume(n, ui.characterArmor1List[(n - 1) / 5], costumePopUp);
+			MenuCostume(100 + n, ui.characterArmor2List[(n - 1) / 5], costumePopUp);
 		}
 
-		ui.upgradePopMenu = PopMenu(ui, "upgradePopMenu", anchor);
-		foreach (string type in new[] { "hp", "sp", "armor", "power" }) Row<CharacterUpGrade>("Upgrade_" + type, ui.upgradePopMenu).upgradeTypeName = type;
+		ui.upgradePopMenu = MenuPopUp(ui, "upgradePopMenu", anchor);
+		foreach (string type in new[] { "hp", "sp", "armor", "power" }) MenuRow<CharacterUpGrade>("Upgrade_" + type, ui.upgradePopMenu).upgradeTypeName = type;
 		GameObject grid = Make("upgradeSkillGrid", ui.upgradePopMenu, typeof(UIGrid));
 		ui.upgradeSkillGrid = grid.GetComponent<UIGrid>();
-		ui.player1_UpgradeSlot = new[] { Upgrade("GiantSpanner", grid), Upgrade("Mine", grid) };
-		ui.player2_UpgradeSlot = new[] { Upgrade("CallRemoteBot", grid), Upgrade("Shield", grid) };
+		ui.player1_UpgradeSlot = new[] { MenuUpgrade("GiantSpanner", grid), MenuUpgrade("Mine", grid) };
+		ui.player2_UpgradeSlot = new[] { MenuUpgrade("CallRemoteBot", grid), MenuUpgrade("Shield", grid) };
 
-		ui.shopPopMenu = PopMenu(ui, "shopPopMenu", anchor);
-		foreach (string item in new[] { "Key", "SpecialCoin", "Money1", "Money2", "Money3" }) Row<ShopItemSelect>("Shop_" + item, ui.shopPopMenu).itemName = item;
+		ui.shopPopMenu = MenuPopUp(ui, "shopPopMenu", anchor);
+		foreach (string item in new[] { "Key", "SpecialCoin", "Money1", "Money2", "Money3" }) MenuRow<ShopItemSelect>("Shop_" + item, ui.shopPopMenu).itemName = item;
 
-		ui.secretDocumentPopMenu = PopMenu(ui, "secretDocumentPopMenu", anchor);
-		for (int n = 1; n <= 20; n++) Row<SecretDocumentSelect>("Document" + n, ui.secretDocumentPopMenu).secretDocumentNumber = n;
+		ui.secretDocumentPopMenu = MenuPopUp(ui, "secretDocumentPopMenu", anchor);
+		for (int n = 1; n <= 20; n++) MenuRow<SecretDocumentSelect>("Document" + n, ui.secretDocumentPopMenu).secretDocumentNumber = n;
 
-		ui.fanartPopMenu = PopMenu(ui, "fanartPopMenu", anchor);
-		ui.fanartList = Pages(ui.fanartPopMenu, "FanartPage", 2);
-		ui.missionPopMenu = PopMenu(ui, "missionPopMenu", anchor);
-		ui.missionList = Pages(ui.missionPopMenu, "MissionPage", 4);
-		for (int n = 1; n <= 20; n++) Row<MissionSelect>("Mission" + n, ui.missionList[(n - 1) / 5]).missionNumber = n;
+		ui.fanartPopMenu = MenuPopUp(ui, "fanartPopMenu", anchor);
+		ui.fanartList = MenuPages(ui.fanartPopMenu, "FanartPage", 2);
+		ui.missionPopMenu = MenuPopUp(ui, "missionPopMenu", anchor);
+		ui.missionList = MenuPages(ui.missionPopMenu, "MissionPage", 4);
+		for (int n = 1; n <= 20; n++) MenuRow<MissionSelect>("Mission" + n, ui.missionList[(n - 1) / 5]).missionNumber = n;
 
 		// The pop-ups that confirm a purchase or show a document or a picture.
 		GameObject shopInfo = Make("ShopItemInfo", typeof(ShopItemInfo));
-		GameObject shopBuy = shopInfo.GetComponent<ShopItemInfo>().ShopBuyPopUp = Panel("ShopBuyPopUp", shopInfo);
+		GameObject shopBuy = shopInfo.GetComponent<ShopItemInfo>().ShopBuyPopUp = MenuPanel("ShopBuyPopUp", shopInfo);
 		GameObject upgradeInfo = Make("CharacterUpGradePopInfo", typeof(CharacterUpGradePopInfo));
-		GameObject upgradeBuy = upgradeInfo.GetComponent<CharacterUpGradePopInfo>().upgrade_PopUp = Panel("upgrade_PopUp", upgradeInfo);
+		GameObject upgradeBuy = upgradeInfo.GetComponent<CharacterUpGradePopInfo>().upgrade_PopUp = MenuPanel("upgrade_PopUp", upgradeInfo);
 		GameObject buyItem = Make("BuyItem", typeof(BuyItem));
-		buyItem.GetComponent<BuyItem>().Costume_PopUp = Panel("Costume_PopUp", buyItem);
+		buyItem.GetComponent<BuyItem>().Costume_PopUp = MenuPanel("Costume_PopUp", buyItem);
 		GameObject secretInfo = Make("SecretDocumentInfo", typeof(SecretDocumentInfo));
 		SecretDocumentInfo secret = secretInfo.GetComponent<SecretDocumentInfo>();
-		secret.secretDocumentUnlockPanel = Panel("secretDocumentUnlockPanel", secretInfo);
+		secret.secretDocumentUnlockPanel = MenuPanel("secretDocumentUnlockPanel", secretInfo);
 		Make("SecretDocPrice", secret.secretDocumentUnlockPanel, typeof(SecretDocPrice));
-		secret.secretDocumentShowPanel = Panel("secretDocumentShowPanel", secretInfo);
-		Closer("DocumentClose", secret.secretDocumentShowPanel, ui.blackFade).secretDocumentClose = true;
+		secret.secretDocumentShowPanel = MenuPanel("secretDocumentShowPanel", secretInfo);
+		MenuCloser("DocumentClose", secret.secretDocumentShowPanel, ui.blackFade).secretDocumentClose = true;
 		GameObject fanartInfo = Make("FanArtInfo", typeof(FanArtInfo));
-		GameObject picture = fanartInfo.GetComponent<FanArtInfo>().fanArtPopUp = Panel("fanArtPopUp", fanartInfo);
-		Closer("FanartClose", picture, ui.blackFade).fanArtClose = true;
+		GameObject picture = fanartInfo.GetComponent<FanArtInfo>().fanArtPopUp = MenuPanel("fanArtPopUp", fanartInfo);
+		MenuCloser("FanartClose", picture, ui.blackFade).fanArtClose = true;
 		for (int n = 1; n <= 2; n++)
 		{
 			// A fan-art thumbnail: its button opens the picture, as the inspector sets it.
-			UIButton thumbnail = Row<UIButton>("Fanart" + n, ui.fanartList[n - 1]);
+			UIButton thumbnail = MenuRow<UIButton>("Fanart" + n, ui.fanartList[n - 1]);
 			thumbnail.onClick.Add(() => ui.fanartPopMenu.SetActive(false));
 			thumbnail.onClick.Add(() => ui.blackFade.SetActive(true));
 			thumbnail.onClick.Add(() => picture.SetActive(true));
@@ -109,7 +109,7 @@ public static partial class Scenes
 
 		GameObject option = Make("Option", typeof(Option));
 		option.GetComponent<Option>().mainMenu = true;
-		GameObject optionPanel = option.GetComponent<Option>().OptionPanel = Panel("OptionPanel", option);
+		GameObject optionPanel = option.GetComponent<Option>().OptionPanel = MenuPanel("OptionPanel", option);
 		AndroidBackButton back = Make("AndroidBackButton", typeof(AndroidBackButton)).GetComponent<AndroidBackButton>();
 		back.menuPopUp = new[] { ui.stagePopMenu, ui.challengePopMenu, ui.upgradePopMenu, ui.armorPopMenu, ui.shopPopMenu,
 			ui.secretDocumentPopMenu, ui.fanartPopMenu, ui.missionPopMenu };
@@ -120,15 +120,17 @@ public static partial class Scenes
 		back.shopBuyPanel = shopBuy;
 		back.secretBuyPanel = secret.secretDocumentUnlockPanel;
 		back.fanartBuyPanel = picture;
-		Make("AndroidBackButton_Main", typeof(AndroidBackButton_Main));
+		AndroidBackButton_Main backMain = Make("AndroidBackButton_Main", typeof(AndroidBackButton_Main)).GetComponent<AndroidBackButton_Main>();
 		Make("GameCenterConnect", typeof(GameCenterConnect));
 		Make("GoToTitle", typeof(GoToScene)).GetComponent<GoToScene>().sceneName = "Scene_Title";
 		Make("PadGuide", typeof(ControllerSetManager));
 		Make("TouchGuide", typeof(ControllerSetManager)).GetComponent<ControllerSetManager>().isRevert = true;
 		Make("VRGuide", typeof(ControllerSetManager)).GetComponent<ControllerSetManager>().isVR = true;
-		Make("MouseClickCheck", typeof(MouseClickCheck));
+		GameObject mouse = Make("MouseClickCheck", typeof(MouseClickCheck));
 		Make("MouseCheck", typeof(UIKeyNavigation), typeof(MouseCheck)).GetComponent<UIKeyNavigation>().startsSelected = true;
-		Make("LostFocus", typeof(LostFocus));
+		LostFocus focus = Make("LostFocus", typeof(LostFocus)).GetComponent<LostFocus>();
+		Component[] blackFades = { shopInfo.GetComponent<ShopItemInfo>(), upgradeInfo.GetComponent<CharacterUpGradePopInfo>(),
+			costumeInfo.GetComponent<ChangeCharacterCostumeInfo>(), buyItem.GetComponent<BuyItem>(), option.GetComponent<Option>() };
 
 		Later(() =>
 		{
@@ -143,10 +145,8 @@ public static partial class Scenes
 			// The armor toggle starts on, and its change calls HideArmor, as the inspector sets it.
 			ui.armorCheckToggle.value = true;
 			ui.armorCheckToggle.onChange.Add(ui.HideArmor);
-			foreach (Component c in new Component[] { shopInfo.GetComponent<ShopItemInfo>(), upgradeInfo.GetComponent<CharacterUpGradePopInfo>(),
-				costumeInfo.GetComponent<ChangeCharacterCostumeInfo>(), buyItem.GetComponent<BuyItem>(), option.GetComponent<Option>() })
-				Add<TweenAlpha>(c.gameObject, "blackFade");
-			Add<SSAOEffect>(GameObject.Find("MouseClickCheck"), "gameCamera");
+			foreach (Component c in blackFades) Add<TweenAlpha>(c.gameObject, "blackFade");
+			Add<SSAOEffect>(mouse, "gameCamera");
 			OptionToggles(option);
 			foreach (GameObject go in made)
 			{
@@ -162,22 +162,19 @@ public static partial class Scenes
 				ui.characterCostumeEffect, ui.costumeBuyButton, ui.costumeNotBuyButton, ui.costumeNoCloseButton, ui.entitledAccessFail,
 				ui.rankingAccessFail, ui.loadOn, ui.loadOff, ui.blackFade, shopBuy, upgradeBuy, costumePopUp, buyItem.GetComponent<BuyItem>().Costume_PopUp,
 				secret.secretDocumentUnlockPanel, secret.secretDocumentShowPanel, picture, optionPanel, back.backButtonPopUp,
-				GameObject.Find("AndroidBackButton_Main").GetComponent<AndroidBackButton_Main>().backButtonPopUp,
-				GameObject.Find("LostFocus").GetComponent<LostFocus>().focusPanel })
+				backMain.backButtonPopUp, focus.focusPanel })
 				go.SetActive(false);
-			foreach (Component c in new Component[] { shopInfo.GetComponent<ShopItemInfo>(), upgradeInfo.GetComponent<CharacterUpGradePopInfo>(),
-				costumeInfo.GetComponent<ChangeCharacterCostumeInfo>(), buyItem.GetComponent<BuyItem>(), option.GetComponent<Option>() })
-				c.transform.Find("blackFade").gameObject.SetActive(false);
+			foreach (Component c in blackFades) c.transform.Find("blackFade").gameObject.SetActive(false);
 		});
 	}
 
 	/// <summary>An object of the scene whose pop-up tweens (slide and fade) the code plays.</summary>
-	static GameObject Panel(string name, GameObject parent) { return Make(name, parent, typeof(TweenPosition), typeof(TweenAlpha)); }
+	static GameObject MenuPanel(string name, GameObject parent) { return Make(name, parent, typeof(TweenPosition), typeof(TweenAlpha)); }
 
 	/// <summary>A mode pop-up under Anchor_Right, closed by its own ModePopUpClose (its close button and the back key).</summary>
-	static GameObject PopMenu(UI_MainMenu ui, string name, GameObject anchor)
+	static GameObject MenuPopUp(UI_MainMenu ui, string name, GameObject anchor)
 	{
-		GameObject panel = Panel(name, anchor);
+		GameObject panel = MenuPanel(name, anchor);
 		ModePopUpClose close = panel.AddComponent<ModePopUpClose>();
 		close.ResetTweenAni = panel;
 		close.BlackFade = ui.blackFade;
@@ -185,32 +182,32 @@ public static partial class Scenes
 	}
 
 	/// <summary>The close button of a picture or document shown over the black fade.</summary>
-	static ModePopUpClose Closer(string name, GameObject panel, GameObject blackFade)
+	static ModePopUpClose MenuCloser(string name, GameObject panel, GameObject blackFade)
 	{
-		ModePopUpClose close = Row<ModePopUpClose>(name, panel);
+		ModePopUpClose close = MenuRow<ModePopUpClose>(name, panel);
 		close.ResetTweenAni = panel;
 		close.BlackFade = blackFade;
 		close.closeBlackFade = true;
 		return close;
 	}
 
-	static GameObject[] Pages(GameObject panel, string name, int count)
+	static GameObject[] MenuPages(GameObject panel, string name, int count)
 	{
 		GameObject[] pages = new GameObject[count];
 		for (int i = 0; i < count; i++) pages[i] = Make(name + (i + 1), panel);
 		return pages;
 	}
 
-	static T Row<T>(string name, GameObject parent) where T : Component { return Make(name, parent, typeof(T)).GetComponent<T>(); }
+	static T MenuRow<T>(string name, GameObject parent) where T : Component { return Make(name, parent, typeof(T)).GetComponent<T>(); }
 
-	static GameObject Upgrade(string type, GameObject grid)
+	static GameObject MenuUpgrade(string type, GameObject grid)
 	{
-		CharacterUpGrade row = Row<CharacterUpGrade>("Upgrade_" + type, grid);
+		CharacterUpGrade row = MenuRow<CharacterUpGrade>("Upgrade_" + type, grid);
 		row.upgradeTypeName = type;
 		return row.gameObject;
 	}
 
-	static void Costume(int id, GameObject page, GameObject purchasePopUp)
+	static void MenuCostume(int id, GameObject page, GameObject purchasePopUp)
 	{
 		GameObject row = Make("Costume" + id, page, typeof(ChangeCharacterCostume), typeof(UIKeyNavigation));
 		row.GetComponent<ChangeCharacterCostume>().currentCharacterID = id;

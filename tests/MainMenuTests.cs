@@ -412,6 +412,22 @@ public class MainMenuTests : IDisposable
 	}
 
 	[Fact]
+	public void AKoreanDeviceThanksThePlayerOnlyOnce()
+	{
+		System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+		System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("ko-KR");
+		try
+		{
+			Menu();
+			Assert.True(UI.thanks.activeSelf);
+			Assert.Equal(1, PlayerPrefs.GetInt("thanksToYou"));
+			Engine.LoadScene("Scene_MainMenu");
+			Assert.False(UI.thanks.activeSelf);
+		}
+		finally { System.Globalization.CultureInfo.CurrentCulture = culture; }
+	}
+
+	[Fact]
 	public void EachClearPopUpShowsOnlyUntilItIsClosed()
 	{
 		Menu(() =>
