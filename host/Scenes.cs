@@ -13,6 +13,7 @@ public static partial class Scenes
 	{
 		{ "Scene_Title", Title },
 		{ "Scene_Prologue", Prologue },
+		{ "Scene_MainMenu", MainMenu },
 	};
 	// How many entries an array field gets, where the code indexes more than one: "Type.field".
 	static readonly Dictionary<string, int> arrayLengths = new Dictionary<string, int>();
