@@ -13,12 +13,7 @@ public class BattlePlayerTests
 	/// <summary>Starts the mission and waits out the intro camera, until the start banner.</summary>
 	static Player_Controller Battle(int mode = 8, Action save = null)
 	{
-		Common_CharacterDB.player1_HpGrade = Common_CharacterDB.player1_SpGrade = Common_CharacterDB.player1_ArmorHpGrade = 1;
-		Common_CharacterDB.player1_PowerGrade = Common_CharacterDB.player2_HpGrade = Common_CharacterDB.player2_SpGrade = 1;
-		Common_CharacterDB.player2_ArmorHpGrade = Common_CharacterDB.player2_PowerGrade = 1;
-		Common.gameMode = mode;
-		Common.GameProgress = false;
-		Play.Scene("Scene_Battle", save);
+		Play.Scene("Scene_Battle", () => { Common.gameMode = mode; save?.Invoke(); });
 		Play.Seconds(4.1f);
 		player = GameObject.FindWithTag("Player").GetComponent<Player_Controller>();
 		return player;
@@ -44,9 +39,7 @@ public class BattlePlayerTests
 	[Fact]
 	public void TheBattleStartsWithTheMissionsModeAndTheCharactersSkills()
 	{
-		Common.gameMode = 8;
-		Common.GameProgress = false;
-		Play.Scene("Scene_Battle", () => { ObscuredPrefs.SetInt("Key", 3); ObscuredPrefs.SetInt("RescueNumber", 2); });
+		Play.Scene("Scene_Battle", () => { Common.gameMode = 8; ObscuredPrefs.SetInt("Key", 3); ObscuredPrefs.SetInt("RescueNumber", 2); });
 		Play.Frames(1);
 		Assert.True(Shown("StageBattle_Mode"));
 		Assert.False(Shown("KillAllWave_Mode"));
@@ -712,8 +705,7 @@ public class BattlePlayerTests
 	[Fact]
 	public void SmallBehavioursDoWhatTheirBodiesSay()
 	{
-		Common.gameMode = 8;
-		Play.Scene("Scene_Battle");
+		Play.Scene("Scene_Battle", () => Common.gameMode = 8);
 		Play.Seconds(0.5f);
 		Assert.True(Vector3.Distance(new Vector3(2f, 5f, 0.5f), GameObject.Find("DropItem").transform.position) < 0.05f);
 		Play.Seconds(0.6f);
@@ -753,16 +745,14 @@ public class BattlePlayerTests
 	[Fact]
 	public void TheTutorialShowsItsImagesOnlyInTheModesItNames()
 	{
-		Common.gameMode = 2;
-		Play.Scene("Scene_Battle");
+		Play.Scene("Scene_Battle", () => Common.gameMode = 2);
 		Play.Frames(1);
 		Assert.True(Shown("TutorialList_0"));
 		Assert.False(Shown("TutorialList_1"));
 		Play.Seconds(6.6f);
 		Assert.True(Shown("TutorialList_1"));
 
-		Common.gameMode = 8;
-		Play.Scene("Scene_Battle");
+		Play.Scene("Scene_Battle", () => Common.gameMode = 8);
 		Play.Frames(1);
 		Assert.False(Shown("Tutorial"));
 	}

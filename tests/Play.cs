@@ -1,6 +1,10 @@
 // Drives the game as the host does: a scene from the host's table, frames, calls and keys.
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
@@ -8,9 +12,23 @@ using Xunit;
 
 public static class Play
 {
+	// The game's static state (Common and the other static classes) as a new process has it.
+	static List<KeyValuePair<FieldInfo, object>> fresh;
+
+	[ModuleInitializer]
+	internal static void Snapshot()
+	{
+		fresh = typeof(Common).Assembly.GetTypes()
+			.Where(t => t.IsAbstract && t.IsSealed)
+			.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+			.Where(f => !f.IsLiteral && !f.IsInitOnly)
+			.Select(f => new KeyValuePair<FieldInfo, object>(f, f.GetValue(null))).ToList();
+	}
+
 	/// <summary>Starts a scene on an empty save (or on the preferences given), as a fresh start of the host would.</summary>
 	public static void Scene(string name, Action save = null)
 	{
+		foreach (KeyValuePair<FieldInfo, object> field in fresh) field.Key.SetValue(null, field.Value);
 		Engine.Reset();
 		PlayerPrefs.Load(null);
 		UnityEngine.Random.InitState(1);
