@@ -61,6 +61,9 @@ public static partial class Scenes
 		Make("PoolBoss");
 		Make("MasterAudio");
 		Make("Loading", typeof(Animator));
+		// The dialogue: the stage's intro and end-of-stage lines, shaking the UI camera.
+		Make("UICamera", typeof(Camera), typeof(ObjectShake)).GetComponent<ObjectShake>().useUI = true;
+		MakeConversation();
 
 		// The player: its costume models (PlayerCharacterSelect, as in the main menu's PlayerPool)
 		// and the character, with a hit volume tagged Player2 that rushes and blasts touch.

@@ -15,6 +15,8 @@ public static partial class Scenes
 		{ "Scene_Prologue", Prologue },
 		{ "Scene_MainMenu", MainMenu },
 		{ "Scene_Battle", Battle },
+		// The ending holds no script of the game: its credits are art.
+		{ "Scene_Ending", () => Make("Main Camera", typeof(Camera)) },
 	};
 	// How many entries an array field gets, where the code indexes more than one: "Type.field".
 	static readonly Dictionary<string, int> arrayLengths = new Dictionary<string, int>();

@@ -146,12 +146,65 @@ public class DialogueTests
 		Assert.False(Shown("chat_L") || Shown("buttonNextConversation"));
 	}
 
-	[Fact]
-	public void WithoutADialogueTheSceneOpensNoPanel()
+	/// <summary>Taps Next, or waits while a step hides it, until the dialogue closes.</summary>
+	static void PlayToTheEnd()
 	{
-		Play.Scene("Scene_Prologue", () => Common.startConversation = false);
+		GameObject panel = Play.Find<Conversation>("Conversation").conversationPanel;
+		for (int guard = 0; panel.activeSelf && guard < 2000; guard++)
+		{
+			if (Shown("buttonNextConversation")) Play.Call("buttonNextConversation", "OnClick");
+			else Play.Frames(5);
+		}
+		Assert.False(panel.activeSelf);
+	}
+
+	[Fact]
+	public void AStagesIntroHoldsTheBattleUntilItsLastLine()
+	{
+		Play.Scene("Scene_Battle", () => Common.gameMode = 1);
+		Play.Seconds(5f);
+		Conversation c = Play.Find<Conversation>("Conversation");
+		Assert.Equal("Story_EP1_01_0", c.chat_L_Text.text);
+		Assert.False(Common.GameProgress || Common.GameProgressPlayer);
+		PlayToTheEnd();
+		Assert.False(Common.startConversation);
+		Play.Seconds(1.3f);
+		Assert.True(Common.GameProgress);
+		Assert.True(Shown("battleStart"));
+		Assert.Empty(Engine.Exceptions);
+	}
+
+	[Fact]
+	public void AMissionWithoutDialogueStartsAtOnceWithNoPanel()
+	{
+		Play.Scene("Scene_Battle", () => { Common.gameMode = 8; Common.startConversation = true; });
+		Play.Seconds(4.2f);
+		Assert.True(Common.GameProgress);
+		Conversation c = Play.Find<Conversation>("Conversation");
+		Assert.False(c.conversationPanel.activeSelf || c.buttonNextConversation.activeSelf);
+		Assert.Equal(0, c.conversationNumber);
+	}
+
+	[Fact]
+	public void AnEndOfStageDialogueHoldsTheResultAndItsPrizeComesOnce()
+	{
+		Play.Scene("Scene_Battle", () => Common.gameMode = 14);
 		Play.Seconds(1f);
-		Assert.False(Shown("conversationPanel") || Shown("buttonNextConversation"));
-		Assert.Equal(0, Play.Find<Conversation>("Conversation").conversationNumber);
+		Play.Call("buttonSkip", "OnClick");
+		Play.Seconds(2f);
+		Assert.True(Common.GameProgress);
+		Play.Call("GameManager", "GameWin");
+		Play.Seconds(8f);
+		Assert.False(Shown("gameResultUI"));
+		Assert.Equal(0, ObscuredPrefs.GetInt("Key"));
+		Conversation c = Play.Find<Conversation>("Conversation");
+		Assert.True(c.conversationPanel.activeSelf);
+		Assert.StartsWith(c.scenarioNumber, c.textLine);
+		PlayToTheEnd();
+		Assert.True(Shown("gameResultUI"));
+		Assert.True(Shown("gameResult_GradePrize"));
+		Assert.Equal(1, ObscuredPrefs.GetInt("Key"));
+		Assert.Equal(3, ObscuredPrefs.GetInt("Stage14Grade"));
+		Assert.Empty(Engine.Exceptions);
 	}
 }
