@@ -46,9 +46,51 @@ public class BattleEnemyTests
 		enemy.Hit(power, 0);
 	}
 
-	static void Kill(Enemy_AI_Controller enemy) { Strike(enemy, enemy.hp); }
+	static void Kill(Enemy_AI_Controller enemy) { Strike(enemy, enemy.hp + 1f); }
 
 	static string Label(string name) { return Play.Find<UILabel>(name).text; }
+
+	/// <summary>Steers with the stick straight to a point on the ground, as a player would.</summary>
+	static void WalkTo(Vector3 point)
+	{
+		Transform player = GameObject.FindWithTag("Player").transform;
+		for (int frame = 0; frame < 900; frame++)
+		{
+			Vector3 way = new Vector3(point.x - player.position.x, 0f, point.z - player.position.z);
+			if (way.magnitude < 0.3f) break;
+			way.Normalize();
+			Input.SetAxis("Horizontal", way.x);
+			Input.SetAxis("Vertical", way.z);
+			Play.Frames(1);
+		}
+		Input.SetAxis("Horizontal", 0f);
+		Input.SetAxis("Vertical", 0f);
+	}
+
+	/// <summary>Kills every enemy that shows up until the spawner's count for the zone or wave is spent.</summary>
+	static void ClearEnemies()
+	{
+		for (int round = 0; round < 400 && Common.enemyCountCheck > 0; round++)
+		{
+			foreach (Enemy_AI_Controller enemy in Enemies()) Kill(enemy);
+			Play.Seconds(0.25f);
+		}
+	}
+
+	/// <summary>An enemy of the kind, spawned through Pool Boss beside the player as the spawner would.</summary>
+	static Enemy_AI_Controller Spawn(string kind, Vector3 offset)
+	{
+		Transform player = GameObject.FindWithTag("Player").transform;
+		Enemy_AI_Controller enemy = PoolBoss.SpawnInPool(kind + "_Prefab", player.position + offset, Quaternion.LookRotation(-offset)).GetComponent<Enemy_AI_Controller>();
+		enemy.spawnPointPosition = Play.Find<EnemySpawn>("EnemySpawn").spawnPosition;
+		return enemy;
+	}
+
+	static GameObject Waiting(string name, float seconds)
+	{
+		for (int frame = 0; frame < seconds * 60 && GameObject.Find(name) == null; frame++) Play.Frames(1);
+		return GameObject.Find(name);
+	}
 
 	// 1. Spawning: entering zone 1 of mission 22 spawns its enemies by prefab name until
 	// Common.enemyLimitSetting of them are alive; a kill lets the next one in.
@@ -126,5 +168,392 @@ public class BattleEnemyTests
 		Strike(enemy, 70f);
 		Assert.Equal(1, (int)Common.killEnemyNumbers);
 		Assert.Equal(alive - 1, (int)Common.enemyCount);
+	}
+
+	// 2. A shield stops an enemy's projectile before it reaches the player.
+	[Fact]
+	public void AShieldStopsAnEnemyProjectile()
+	{
+		Player_Controller player = Start(22);
+		Play.Call("Skill_Shield", "SkillButton");
+		Assert.NotNull(GameObject.Find("Skill_ShieldObject_01_Prefab"));
+		Enemy_AI_Controller firer = Spawn("Enemy_Firer01", new Vector3(0f, 0f, 6f));
+		string printed = Play.Printed(() => { Event(firer, "EnemyBasicAttackShot"); Play.Seconds(1f); });
+		Assert.Contains("sound: Shot_FireShot", printed);
+		Assert.Null(GameObject.Find("Enemy_RangeAttack_Fire_Prefab"));
+		Assert.Equal(250f, player.playerHp);
+	}
+
+	// 3. A boss's appearance starts its playlist and HP bar; its death counts a boss kill and
+	// scores 10 in an episode-2 mission (101..200).
+	[Fact]
+	public void ABossAppearsWithItsBarAndScoresOnDeath()
+	{
+		Start(119);
+		Common.killBossEnemyNumbers = 0;
+		Common.playerScore = 0;
+		string printed = Play.Printed(() => Play.Find<EnemySpawn>("EnemySpawn").BossSpawn());
+		Assert.Contains("playlist: BossAppear", printed);
+		Enemy_AI_Controller boss = Enemies().Single(e => e.isBossType);
+		Assert.StartsWith("BossEnemy_Name_", Label("bossName"));
+		Assert.Equal((int)boss.hp + "/" + (int)boss.hp, Label("bossHpInfo"));
+		Strike(boss, 100f);
+		Assert.Equal((int)boss.hp + "/" + (int)(boss.hp + 100), Label("bossHpInfo"));
+		Kill(boss);
+		Assert.False(boss.gameObject.activeSelf);
+		Assert.Equal(1, (int)Common.killBossEnemyNumbers);
+		Assert.Equal(10, (int)Common.playerScore);
+		Assert.True(Play.Find<UI_Controller>("GameManager").bossKill.activeSelf);
+	}
+
+	// 4. Enemy skills: the magnet of the Firer boss pulls the player in reach.
+	[Fact]
+	public void AnEnemyMagnetPullsThePlayerIn()
+	{
+		Player_Controller player = Start(22);
+		WalkTo(GameObject.Find("SpawnPoint_1").transform.position);
+		Spawn("Boss_Firer01", new Vector3(0f, 0f, 8f));
+		GameObject magnet = Waiting("Enemy_Magnet_01_Prefab", 60f);
+		Assert.NotNull(magnet);
+		WalkTo(magnet.transform.position + new Vector3(3f, 0f, 0f));
+		float before = Vector3.Distance(player.transform.position, magnet.transform.position);
+		string printed = Play.Printed(() => Play.Seconds(1.3f));
+		Assert.Contains("sound: Skill_MagnetActivate", printed);
+		Assert.True(Vector3.Distance(player.transform.position, magnet.transform.position) < before - 1f);
+	}
+
+	// 4. The Grenader boss lays mines around its spawn point; one explodes when the player steps
+	// on it. (Mission 18: the player goes round zone 1's trigger, so no zone opens.)
+	[Fact]
+	public void AnEnemyMineExplodesOnThePlayer()
+	{
+		Player_Controller player = Start(18);
+		WalkTo(new Vector3(12f, 0f, 0f));
+		WalkTo(new Vector3(12f, 0f, 20f));
+		Spawn("Boss_Grenader01", new Vector3(0f, 0f, 8f));
+		GameObject mine = Waiting("Enemy_Mine_01_Prefab", 60f);
+		Assert.NotNull(mine);
+		Play.Seconds(1.4f);
+		string printed = Play.Printed(() => WalkTo(mine.transform.position));
+		Assert.Contains("sound: Hit_Mine", printed);
+		Assert.Contains("sound: Hit_Player", printed);
+		Assert.True(player.playerHp < 250f);
+	}
+
+	// 4. The Laser boss calls bot turrets: a bot attacks after its wait, and its death lowers the
+	// boss's bot count.
+	[Fact]
+	public void EnemyBotsAttackAndDie()
+	{
+		Start(22);
+		Enemy_AI_Controller boss = Spawn("Boss_Laser01", new Vector3(0f, 0f, 8f));
+		Assert.NotNull(Waiting("EnemyBot_01_Prefab", 60f));
+		EnemyBot_AI_Controller bot = GameObject.FindGameObjectsWithTag("EnemyBot").Select(go => go.GetComponent<EnemyBot_AI_Controller>()).First();
+		int bots = boss.enemyBotNumber;
+		Assert.Equal(4, bots);
+		Play.Seconds(7.5f);
+		Assert.Equal(EnemyBotState.Attack, bot.ES);
+		string printed = Play.Printed(() => Event(bot, "AttackShot"));
+		Assert.Contains("sound: Shot", printed);
+		float hp = bot.hp;
+		bot.Hit(10f);
+		Assert.Equal(hp - 10f, bot.hp);
+		bot.Hit(bot.hp);
+		Assert.False(bot.gameObject.activeSelf);
+		Assert.Equal(bots - 1, boss.enemyBotNumber);
+	}
+
+	// 4. An Electron's round attack fires EMP shells that hit around the player; a Blaster that
+	// touches the player explodes, hurting it, and leaves without a kill.
+	[Fact]
+	public void EmpShellsAndTheBlasterSelfDestruct()
+	{
+		Player_Controller player = Start(22);
+		Enemy_AI_Controller electron = Spawn("Enemy_Electron02", new Vector3(0f, 0f, 3f));
+		string printed = Play.Printed(() => { Event(electron, "RoundExplosionShot"); Play.Seconds(3f); });
+		Assert.Contains("sound: Shot_EMP", printed);
+		Assert.True(player.playerHp < 250f);
+		Play.Call("Player", "HitStuckBack");
+
+		float hp = player.playerHp;
+		int kills = Common.killEnemyNumbers, alive = Common.enemyCount;
+		Enemy_AI_Controller blaster = Spawn("Enemy_Blaster01", new Vector3(0.5f, 0f, 0f));
+		Play.Frames(2);
+		Assert.False(blaster.gameObject.activeSelf);
+		Assert.True(player.playerHp < hp);
+		Assert.Equal(kills, (int)Common.killEnemyNumbers);
+		Assert.Equal(alive, (int)Common.enemyCount);
+	}
+
+	// 5. Kill all waves (mission 1080): a cleared wave brings the next after its pause, 1.1 times
+	// stronger; the last wave brings the boss, and its death wins.
+	[Fact]
+	public void WavesComeStrongerUntilTheBossFalls()
+	{
+		Start(1080);
+		Assert.Equal("1/7", Label("kill_Wave"));
+		Assert.Equal("15", Label("kill_EnemyRemind"));
+		ClearEnemies();
+		Play.Seconds(1f);
+		Assert.False(Common.GameProgress);
+		Assert.True(GameObject.Find("enemyStrengthIncreaseWarning") != null);
+		Play.Seconds(4.5f);
+		Assert.Equal("2/7", Label("kill_Wave"));
+		Assert.Equal(1.54f, (float)Common.enemyStrengthIncrease, 3);
+		Play.Seconds(1f);
+		Assert.Equal((int)Common_EnemyDB.enemy_Firer02_Hp * 1.54f, Enemies().First().hp, 2);
+
+		for (int wave = 2; wave < 7; wave++)
+		{
+			ClearEnemies();
+			Play.Seconds(6f);
+		}
+		Assert.Equal("7/7", Label("kill_Wave"));
+		Assert.Contains(Enemies(), e => e.isBossType);
+		ClearEnemies();
+		Play.Seconds(4f);
+		Assert.False(Common.GameProgress);
+		Assert.True(Play.Find<UI_Controller>("GameManager").gameResultUI.activeSelf);
+	}
+
+	// 6. Time attack (mission 1037): the clock counts down; the boss comes when half the enemies
+	// are gone; all gone wins.
+	[Fact]
+	public void TimeAttackBringsTheBossAtHalfAndWins()
+	{
+		Start(1037);
+		Play.Seconds(1f);
+		Assert.Equal("209", Label("time_timeRemind"));
+		Assert.Equal("50", Label("time_EnemyRemind"));
+		for (int round = 0; round < 100 && Common.enemyCountCheck > 26; round++)
+		{
+			Kill(Enemies().First());
+			Play.Seconds(0.25f);
+		}
+		Assert.DoesNotContain(Enemies(), e => e.isBossType);
+		Kill(Enemies().First());
+		Play.Seconds(0.5f);
+		Assert.Contains(Enemies(), e => e.isBossType);
+		ClearEnemies();
+		Play.Seconds(6f);
+		Assert.Equal("0", Label("time_EnemyRemind"));
+		Assert.True(Play.Find<UI_Controller>("GameManager").gameResultUI.activeSelf);
+	}
+
+	// 6. At 20 s the clock turns red with the operator's warning; at 0 the player dies and the
+	// battle is a time-out.
+	[Fact]
+	public void TimeAttackTimesOut()
+	{
+		Player_Controller player = Start(1037);
+		Play.Seconds(191f);
+		Assert.Equal(Color.red, Play.Find<UILabel>("time_timeRemind").color);
+		Assert.Equal("TimeRemindOperatorText", Label("operator_Text"));
+		Play.Seconds(20f);
+		Assert.Equal("0", Label("time_timeRemind"));
+		Assert.True(player.isDie);
+		Assert.True(Play.Find<UI_Controller>("GameManager").battleTimeOut.activeSelf);
+	}
+
+	// 7. Stage battle (mission 18): a zone's trigger closes the door and spawns its enemies; a
+	// cleared zone opens it with the banner; the boss waits in the last zone, whose clearing wins.
+	[Fact]
+	public void ZonesOpenOneByOneToTheBoss()
+	{
+		Start(18);
+		UI_Controller ui = Play.Find<UI_Controller>("GameManager");
+		for (int zone = 1; zone <= 5; zone++)
+		{
+			WalkTo(GameObject.Find("SpawnPoint_" + zone).transform.position);
+			Play.Seconds(1f);
+			Assert.Equal(zone, (int)Common.stageBattleZoneNumber);
+			Assert.True(GameObject.Find("Door") != null);
+			if (zone == 5) Assert.Contains(Enemies(), e => e.name == "Boss_Grenader01_Prefab");
+			ClearEnemies();
+			Play.Seconds(0.5f);
+			Assert.Null(GameObject.Find("Door"));
+			if (zone < 5)
+			{
+				Assert.True(ui.zoneClear.activeSelf);
+				Assert.StartsWith("ZoneClearOperatorText0", Label("operator_Text"));
+			}
+		}
+		Play.Seconds(4f);
+		Assert.StartsWith("00:", Label("stageBattlePlayTimeText"));
+		Assert.True(ui.gameResultUI.activeSelf);
+	}
+
+	// 7. The timed stage battle (mission 24) times out: the player dies and the time-out shows.
+	[Fact]
+	public void TheTimedStageBattleTimesOut()
+	{
+		Player_Controller player = Start(24);
+		Assert.StartsWith("04:19", Label("stageBattlePlayTimeText"));
+		Play.Seconds(261f);
+		Assert.Equal("00:00:00", Label("stageBattlePlayTimeText"));
+		Assert.True(player.isDie);
+		Assert.True(Play.Find<UI_Controller>("GameManager").battleTimeOut.activeSelf);
+	}
+
+	// 8. Dark stage (mission 1008): entering zone 1 flickers the lights off, with the character's
+	// line; after 20 s they come back with the operator's.
+	[Fact]
+	public void TheLightsGoOutInTheDarkZoneAndComeBack()
+	{
+		Player_Controller player = Start(1008);
+		Light sun = Play.Find<Light>("Directional light");
+		float intensity = sun.intensity;
+		WalkTo(GameObject.Find("SpawnPoint_1").transform.position);
+		Play.Seconds(0.5f);
+		Assert.Equal(0.07f, sun.intensity);
+		Assert.Null(GameObject.Find("StagePointLight"));
+		Assert.True(player.lamp.activeSelf);
+		Assert.Equal("PowerDownPlayer1Text01", Label("talkLabel"));
+		Play.Seconds(20f);
+		Assert.Equal(intensity, sun.intensity);
+		Assert.False(player.lamp.activeSelf);
+		Assert.Equal("PowerDownOperatorText02", Label("operator_Text"));
+		Play.Seconds(1f);
+		Assert.Null(GameObject.Find("StageLightSet"));
+	}
+
+	// 9. Skill lock (mission 1 locks OverDrive): the button shows its lock and does nothing.
+	[Fact]
+	public void TheLockedSkillCannotBeUsed()
+	{
+		Player_Controller player = Start(1);
+		Play.Call("GameManager", "ConversationEndGameStart");
+		Play.Seconds(1.5f);
+		Assert.True(GameObject.Find("Skill_OverDrive").transform.Find("skillLockPanel").gameObject.activeSelf);
+		Assert.False(GameObject.Find("Skill_Heal").transform.Find("skillLockPanel").gameObject.activeSelf);
+		Assert.Equal(1, Play.Find<GameModeSelect>("GameModeSelect").skillLockNumber);
+		Play.Call("Skill_OverDrive", "SkillButton");
+		Assert.NotEqual(PlayerState.Skill_OverDrive, player.PS);
+		Assert.Equal(150f, player.playerSp);
+		Play.Seconds(3f);
+		Assert.Equal("OperatorStartText06", Label("operator_Text"));
+	}
+
+	// 10. The electric bar turns at its speed and hurts the player who touches it.
+	[Fact]
+	public void TheElectricBarTurnsAndHurts()
+	{
+		Player_Controller player = Start(8);
+		Transform bar = GameObject.Find("StageGimmick_ElectronicBar_02_Prefab").transform;
+		Assert.Equal(new Vector3(0f, 0f, 60f), bar.position);
+		float angle = bar.eulerAngles.y;
+		Play.Seconds(1f);
+		Assert.Equal(angle + 18f, bar.eulerAngles.y, 0);
+		WalkTo(bar.position);
+		Assert.Equal(240f, player.playerHp);
+		Assert.Equal(player.playerMaxArmor - 10f, player.playerArmor);
+	}
+
+	// 10. A fire zone burns the player standing in it every 1.5 s.
+	[Fact]
+	public void AFireZoneBurnsEveryOneAndAHalfSeconds()
+	{
+		Player_Controller player = Start(1002);
+		GameObject fire = GameObject.Find("StageGimmick_FireZone_01_Prefab");
+		WalkTo(fire.transform.position);
+		float hp = player.playerHp;
+		Play.Seconds(1.6f);
+		Assert.Equal(hp - 40f, player.playerHp);
+		Assert.Equal("FirePlayer01Text01", Label("talkLabel"));
+		Play.Seconds(1.5f);
+		Assert.Equal(hp - 80f, player.playerHp);
+	}
+
+	// 10. The EMP diffusers (mission 1062) stun the player now and then; one destroyed tells how
+	// many remain.
+	[Fact]
+	public void EmpDiffusersStunUntilDestroyed()
+	{
+		Player_Controller player = Start(1062);
+		StageGimmick_MezObject[] diffusers = GameObject.FindGameObjectsWithTag("Mez").Select(go => go.GetComponent<StageGimmick_MezObject>()).ToArray();
+		Assert.Equal(2, diffusers.Length);
+		string printed = Play.Printed(() => Play.Seconds(10f));
+		Assert.Contains("sound: Shot_EMP", printed);
+		Assert.True(player.playerHp <= 245f);
+		diffusers[0].Hit(150f);
+		Assert.Equal("50/200", Label("enemyHpInfo"));
+		diffusers[0].Hit(150f);
+		Assert.False(diffusers[0].gameObject.activeSelf);
+		Assert.Equal("1 EMPPlayer01Text02", Label("talkLabel"));
+	}
+
+	// 10. The steel ball follows the player, drops on them and goes back up.
+	[Fact]
+	public void TheSteelBallFollowsDropsAndReturns()
+	{
+		Player_Controller player = Start(12);
+		StageGimmick_SteelBall ball = Play.Find<StageGimmick_SteelBall>("StageGimmick_SteelBall_01_Prefab");
+		Walk(0.5f);
+		for (int frame = 0; frame < 1200 && !ball.isDropAttack; frame++) Play.Frames(1);
+		Assert.True(ball.isDropAttack);
+		Assert.True(ball.attackRound.activeSelf);
+		WalkTo(ball.transform.position);
+		float hp = player.playerHp;
+		Event(ball, "DropPowerWave");
+		Assert.Equal(hp - 15f, player.playerHp);
+		Event(ball, "DropAttackBack");
+		Assert.False(ball.isDropAttack);
+		Vector3 at = ball.transform.position;
+		Walk(0.5f);
+		Assert.NotEqual(at, ball.transform.position);
+	}
+
+	// 11. Item boxes come in the timed modes; a player's hit opens one.
+	[Fact]
+	public void AnItemBoxComesAndOpens()
+	{
+		Start(1037);
+		Play.Seconds(9.5f);
+		Assert.Null(GameObject.Find("ItemBox_01_Prefab"));
+		Play.Seconds(1f);
+		ItemBox box = Play.Find<ItemBox>("ItemBox_01_Prefab");
+		Common.itemStorageDesroyNumbers = 0;
+		box.Hit(56f);
+		Assert.False(box.gameObject.activeSelf);
+		Assert.Equal(1, (int)Common.itemStorageDesroyNumbers);
+		Assert.True(GameObject.Find("Item_Coin_01_Prefab") != null || GameObject.FindGameObjectsWithTag("Untagged").Any(go => go.name.StartsWith("Item_")));
+	}
+
+	// 12. Hostages: the prompt shows near one; the rescue pays once and counts.
+	[Fact]
+	public void AHostageIsRescuedOnce()
+	{
+		Start(22);
+		Common.rescueNumber = 0;
+		WalkTo(GameObject.Find("Hostage").transform.position);
+		Assert.Equal("RescueButton", Label("actionCaptionText"));
+		Assert.NotNull(GameObject.Find("actionHostageButton"));
+		Play.Call("GameManager", "ResqueHostage");
+		Play.Call("GameManager", "ResqueHostage");
+		Assert.Equal(1, (int)Common.rescueNumber);
+		Assert.Equal(375, (int)Common.currentGetCoin);
+		Assert.Equal("375", Label("getCoin"));
+	}
+
+	// 12. HostageOn shows its object only once someone has been rescued.
+	[Fact]
+	public void HostageOnShowsAfterARescue()
+	{
+		Start(22);
+		Assert.Null(GameObject.Find("HostageOn"));
+		Common.gameMode = 22;
+		Play.Scene("Scene_Battle", () => ObscuredPrefs.SetInt("RescueNumber", 1));
+		Play.Frames(2);
+		Assert.NotNull(GameObject.Find("HostageOn"));
+	}
+
+	// 13. The mission's stage background is the only one shown.
+	[Fact]
+	public void OnlyTheMissionsBackgroundShows()
+	{
+		Start(22);
+		BGList bg = Play.Find<BGList>("BGList");
+		GameObject[] maps = bg.Stage1BBGList.Concat(bg.Stage3BBGList).Concat(bg.Stage4BBGList).Concat(bg.Stage9BBGList).ToArray();
+		Assert.Equal(new[] { "Stage4BBGList_5" }, maps.Where(m => m.activeSelf).Select(m => m.name));
 	}
 }
