@@ -8,12 +8,17 @@ using Xunit;
 public class BattleEnemyTests
 {
 	/// <summary>Opens the battle of a mission on a save with sound on, and runs the intro until the battle is in progress.</summary>
-	static Player_Controller Start(int mission)
+	static Player_Controller Start(int mission, int character = 1)
 	{
 		Common.gameMode = mission;
 		Common.GameProgress = false;
 		Common.GameProgressPlayer = false;
-		Play.Scene("Scene_Battle", () => ObscuredPrefs.SetInt("Option_Sound", 1));
+		Play.Scene("Scene_Battle", () =>
+		{
+			ObscuredPrefs.SetInt("Option_Sound", 1);
+			ObscuredPrefs.SetInt("FirstPlay", 1);
+			ObscuredPrefs.SetInt("CharacterID", character);
+		});
 		Play.Seconds(4.5f);
 		return Play.Find<Player_Controller>("Player");
 	}
@@ -182,6 +187,21 @@ public class BattleEnemyTests
 		Assert.Contains("sound: Shot_FireShot", printed);
 		Assert.Null(GameObject.Find("Enemy_RangeAttack_Fire_Prefab"));
 		Assert.Equal(250f, player.playerHp);
+	}
+
+	// 2. The remote bot can be an enemy's target: a round blast hurts the bot beside the player.
+	[Fact]
+	public void AnEnemyBlastHurtsTheRemoteBot()
+	{
+		Player_Controller player = Start(22, 101);
+		Enemy_AI_Controller stamper = Spawn("Enemy_Stamper01", new Vector3(1f, 0f, 0f));
+		Play.Call("Skill_CallRemoteBot", "SkillButton");
+		RemoteBot_AI_Controller bot = GameObject.FindWithTag("RemoteBot").GetComponent<RemoteBot_AI_Controller>();
+		Play.Seconds(0.6f);
+		float hp = bot.hp;
+		Event(stamper, "RoundExplosionShot");
+		Assert.True(bot.hp < hp);
+		Assert.True(player.playerHp < 250f);
 	}
 
 	// 3. A boss's appearance starts its playlist and HP bar; its death counts a boss kill and
@@ -449,6 +469,22 @@ public class BattleEnemyTests
 		Assert.Equal(player.playerMaxArmor - 10f, player.playerArmor);
 	}
 
+	// 10. Dashing through the electric bar in the evade window counts an evade, not a hit.
+	[Fact]
+	public void TheElectricBarCountsAnEvade()
+	{
+		Player_Controller player = Start(8);
+		WalkTo(new Vector3(0f, 0f, 53f));
+		int evades = Common.evadeSuccessNumbers;
+		float hp = player.playerHp;
+		Play.Call("Player", "ButtonEvade");
+		for (int frame = 0; frame < 400 && player.transform.position.z < 60f; frame++) Play.Frames(1);
+		Play.Call("Player", "EvadeMoveEnd");
+		Play.Frames(2);
+		Assert.Equal(evades + 1, (int)Common.evadeSuccessNumbers);
+		Assert.Equal(hp, player.playerHp);
+	}
+
 	// 10. A fire zone burns the player standing in it every 1.5 s.
 	[Fact]
 	public void AFireZoneBurnsEveryOneAndAHalfSeconds()
@@ -517,6 +553,23 @@ public class BattleEnemyTests
 		Assert.False(box.gameObject.activeSelf);
 		Assert.Equal(1, (int)Common.itemStorageDesroyNumbers);
 		Assert.True(GameObject.Find("Item_Coin_01_Prefab") != null || GameObject.FindGameObjectsWithTag("Untagged").Any(go => go.name.StartsWith("Item_")));
+	}
+
+	// 11. Hacking a box (Remote Bot bomb button with no bot out, beside a box) gives coins and all
+	// four items, or fails and loses the box.
+	[Fact]
+	public void HackingAnItemBox()
+	{
+		Player_Controller player = Start(1037, 101);
+		Play.Seconds(10.5f);
+		GameObject box = GameObject.Find("ItemBox_01_Prefab");
+		WalkTo(box.transform.position + new Vector3(1f, 0f, 0f));
+		Play.Call("Player", "HitStuckBack");
+		Play.Call("Skill_RemoteBotBomb", "SkillButton");
+		Assert.False(box.activeSelf);
+		string line = Label("talkLabel");
+		Assert.Contains(line, new[] { "HackSuccess", "HackFail" });
+		Assert.Equal(line == "HackSuccess", GameObject.Find("Item_HpUp_01_Prefab") != null);
 	}
 
 	// 12. Hostages: the prompt shows near one; the rescue pays once and counts.

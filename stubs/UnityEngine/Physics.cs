@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's physics: colliders are the shape their type says (sphere,
-// capsule, box) at their object's position and scale; OverlapSphere finds them; after each fixed
+// capsule, box) at their object's position, rotation and scale; OverlapSphere finds them; after each fixed
 // step overlapping pairs with a trigger get OnTriggerEnter/Stay/Exit; a Rigidbody moves by its
 // velocity. There are no 2D colliders, so Physics2D.Raycast finds nothing.
 using System;
@@ -22,7 +22,8 @@ namespace UnityEngine
 			radius = 0f;
 		}
 
-		internal virtual bool Box(out Vector3 min, out Vector3 max) { min = max = Vector3.zero; return false; }
+		// A box's corners in its own turned frame (min, max) and the turn of that frame.
+		internal virtual bool Box(out Vector3 min, out Vector3 max, out Quaternion turn) { min = max = Vector3.zero; turn = Quaternion.identity; return false; }
 
 		internal static float MaxScale(Transform t)
 		{
@@ -61,9 +62,10 @@ namespace UnityEngine
 	{
 		public Vector3 size = Vector3.one;
 
-		internal override bool Box(out Vector3 min, out Vector3 max)
+		internal override bool Box(out Vector3 min, out Vector3 max, out Quaternion turn)
 		{
 			Vector3 c = transform.TransformPoint(center);
+			turn = transform.rotation;
 			Vector3 s = Vector3.Scale(size, transform.lossyScale);
 			Vector3 half = new Vector3(Math.Abs(s.x), Math.Abs(s.y), Math.Abs(s.z)) / 2f;
 			min = c - half;
@@ -136,23 +138,29 @@ namespace UnityEngine
 
 		static float Distance(Collider c, Vector3 p)
 		{
-			if (c.Box(out Vector3 min, out Vector3 max)) return BoxDistance(min, max, p);
+			if (c.Box(out Vector3 min, out Vector3 max, out Quaternion turn)) return BoxDistance(min, max, turn, p);
 			c.Segment(out Vector3 a, out Vector3 b, out float r);
 			return Math.Max(0f, Vector3.Distance(p, Closest(a, b, p)) - r);
 		}
 
 		static bool Overlap(Collider x, Collider y)
 		{
-			bool xBox = x.Box(out Vector3 xMin, out Vector3 xMax), yBox = y.Box(out Vector3 yMin, out Vector3 yMax);
+			bool xBox = x.Box(out Vector3 xMin, out Vector3 xMax, out Quaternion xTurn), yBox = y.Box(out Vector3 yMin, out Vector3 yMax, out Quaternion yTurn);
 			if (xBox && yBox)
+			{
+				// Two boxes: their world-aligned bounds.
+				Bounds(ref xMin, ref xMax, xTurn);
+				Bounds(ref yMin, ref yMax, yTurn);
 				return xMin.x <= yMax.x && yMin.x <= xMax.x && xMin.y <= yMax.y && yMin.y <= xMax.y && xMin.z <= yMax.z && yMin.z <= xMax.z;
+			}
 			if (xBox || yBox)
 			{
 				Collider round = xBox ? y : x;
 				Vector3 min = xBox ? xMin : yMin, max = xBox ? xMax : yMax;
+				Quaternion turn = xBox ? xTurn : yTurn;
 				round.Segment(out Vector3 a, out Vector3 b, out float r);
 				for (int i = 0; i <= 8; i++)
-					if (BoxDistance(min, max, a + (b - a) * (i / 8f)) <= r) return true;
+					if (BoxDistance(min, max, turn, a + (b - a) * (i / 8f)) <= r) return true;
 				return false;
 			}
 			x.Segment(out Vector3 a1, out Vector3 b1, out float r1);
@@ -160,12 +168,24 @@ namespace UnityEngine
 			return SegmentDistance(a1, b1, a2, b2) <= r1 + r2;
 		}
 
-		static float BoxDistance(Vector3 min, Vector3 max, Vector3 p)
+		/// <summary>The distance from p to a box turned by turn about its centre.</summary>
+		static float BoxDistance(Vector3 min, Vector3 max, Quaternion turn, Vector3 p)
 		{
+			Vector3 c = (min + max) / 2f;
+			p = c + Quaternion.Inverse(turn) * (p - c);
 			float dx = Math.Max(0f, Math.Max(min.x - p.x, p.x - max.x));
 			float dy = Math.Max(0f, Math.Max(min.y - p.y, p.y - max.y));
 			float dz = Math.Max(0f, Math.Max(min.z - p.z, p.z - max.z));
 			return (float)Math.Sqrt(dx * dx + dy * dy + dz * dz);
+		}
+
+		static void Bounds(ref Vector3 min, ref Vector3 max, Quaternion turn)
+		{
+			Vector3 c = (min + max) / 2f, half = (max - min) / 2f, reach = Vector3.zero;
+			foreach (Vector3 axis in new[] { turn * new Vector3(half.x, 0f, 0f), turn * new Vector3(0f, half.y, 0f), turn * new Vector3(0f, 0f, half.z) })
+				reach += new Vector3(Math.Abs(axis.x), Math.Abs(axis.y), Math.Abs(axis.z));
+			min = c - reach;
+			max = c + reach;
 		}
 
 		static Vector3 Closest(Vector3 a, Vector3 b, Vector3 p)
