@@ -53,6 +53,7 @@ public static partial class Scenes
 		GameObject mainCamera = Make("Main Camera", typeof(Camera), typeof(Camera_Follow), typeof(CameraShake), typeof(RightStickRotate),
 			typeof(CC_ContrastVignette), typeof(CC_LookupFilter), typeof(CC_RGBSplit), typeof(CC_RadialBlur));
 		mainCamera.tag = "MainCamera";
+		mainCamera.GetComponent<RightStickRotate>().speed = 90f;
 		GameObject skillCamera = Make("SkillCamera", typeof(Camera), typeof(Animation), typeof(CC_LookupFilter), typeof(CC_RGBSplit));
 		GameObject miniMapCamera = Make("MiniMapCamera", typeof(Camera), typeof(MiniCamera_Follow));
 		Make("Directional light", typeof(Light));
@@ -96,6 +97,8 @@ public static partial class Scenes
 		GameObject evadeButton = Make("ButtonEvade", gameManager, typeof(ButtonSend));
 		evadeButton.GetComponent<ButtonSend>().MethodName = "ButtonEvade";
 
+		Make("Button_AutoBattle", gameManager, typeof(UIToggle)).GetComponent<UIToggle>().onChange.Add(ui.AutoBattle);
+
 		GameObject modeSelect = Make("GameModeSelect", gameManager, typeof(GameModeSelect));
 		GameModeSelect gm = modeSelect.GetComponent<GameModeSelect>();
 		gm.mode_KillAllWave = Make("KillAllWave_Mode", typeof(Mode_KillAllWave));
@@ -131,6 +134,8 @@ public static partial class Scenes
 		Sphere(hostage, 2f, true);
 		Make("HostageOn", typeof(HostageOn));
 		Make("Tutorial", typeof(TutorialControllerVisible));
+		// A dropped item's arc that removes itself after a second.
+		Make("DropItem", typeof(Trajectory), typeof(AutoDestroy)).GetComponent<Trajectory>().speed = 1f;
 
 		GameObject option = Make("Option", typeof(Option));
 		GameObject optionPanel = Make("OptionPanel", option, typeof(TweenPosition), typeof(TweenAlpha));
@@ -164,7 +169,9 @@ public static partial class Scenes
 				ui.powerUpIcon, ui.speedUpIcon, ui.vinnetingDamage, ui.gameResultUI, ui.gameResult_NextStageBigButton, ui.gameResult_MainMenuButton,
 				ui.gameResultMoodLight, ui.loadOff })
 				hidden.SetActive(false);
-			foreach (GameObject button in new[] { giantSpanner, mine, callRemoteBot, remoteBotBomb }) button.SetActive(true);
+			// The result screen holds its parts.
+			foreach (Transform part in gameManager.transform)
+				if (part.name.StartsWith("gameResult_")) part.SetParent(ui.gameResultUI.transform, false);
 			foreach (Transform button in skillButtons.transform) button.Find("skillLockPanel").gameObject.SetActive(false);
 			foreach (string name in new[] { "OptionPanel", "blackFade", "gamePause" }) option.transform.Find(name).gameObject.SetActive(false);
 			backButton.transform.Find("backButtonPopUp").gameObject.SetActive(false);
@@ -251,8 +258,8 @@ public static partial class Scenes
 		foreach (var kind in bossKinds) Enemy(kind.name, kind.id);
 
 		// Enemy shots (EnemyBasicAttack, one mover flag each) and their signs.
-		Shot("Enemy_MeleeAttack_Prefab", a => a.shotMeleeType = true, 1.2f);
-		Shot("Enemy_MeleeAttack_Wide_Prefab", a => a.shotMeleeType = true, 2f);
+		Shot("Enemy_MeleeAttack_Prefab", a => a.shotMeleeType = true, 1.2f, true);
+		Shot("Enemy_MeleeAttack_Wide_Prefab", a => a.shotMeleeType = true, 2f, true);
 		Shot("Enemy_RangeAttack_Fire_Prefab", a => { a.shotLineType = true; a.isProjectile = true; }, 0.4f);
 		Shot("Enemy_RangeAttack_Fire_Big_Prefab", a => { a.shotLineType = true; a.isProjectile = true; }, 0.8f);
 		Shot("Enemy_RangeAttack_ArcFire_Prefab", a => { a.shotArcType = true; a.isProjectile = true; }, 0.4f);
@@ -325,13 +332,15 @@ public static partial class Scenes
 		});
 	}
 
-	static void Shot(string name, Action<EnemyBasicAttack> type, float radius)
+	/// <summary>An enemy shot; a melee one reaches in front of where it spawns, as the player's hitboxes do.</summary>
+	static void Shot(string name, Action<EnemyBasicAttack> type, float radius, bool melee = false)
 	{
 		Prefab(name, () =>
 		{
 			GameObject shot = Make("shot", typeof(EnemyBasicAttack));
 			type(shot.GetComponent<EnemyBasicAttack>());
-			return Sphere(shot, radius, true).gameObject;
+			Sphere(shot, radius, true).center = new Vector3(0f, 0f, melee ? radius : 0f);
+			return shot;
 		});
 	}
 

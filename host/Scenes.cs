@@ -12,6 +12,8 @@ public static partial class Scenes
 	static readonly Dictionary<string, Action> table = new Dictionary<string, Action>
 	{
 		{ "Scene_Title", Title },
+		{ "Scene_Prologue", Prologue },
+		{ "Scene_MainMenu", MainMenu },
 		{ "Scene_Battle", Battle },
 	};
 	// How many entries an array field gets, where the code indexes more than one: "Type.field".
