@@ -138,14 +138,14 @@ public class BattleEnemyTests
 		Assert.Equal("240/250", Label("playerHpInfo"));
 		Assert.True(enemy.movePossible);
 
-		int evades = Common.evadeSuccessNumbers;
+		Common.evadeSuccessNumbers = 0;
 		Play.Call("Player", "HitStuckBack");
 		Play.Call("Player", "ButtonEvade");
 		enemy.transform.rotation = Quaternion.LookRotation(player.transform.position - enemy.transform.position);
 		Event(enemy, "EnemyBasicAttackShot");
 		Play.Frames(3);
 		Assert.Equal(240f, player.playerHp);
-		Assert.Equal(evades + 1, (int)Common.evadeSuccessNumbers);
+		Assert.Equal(1, (int)Common.evadeSuccessNumbers);
 	}
 
 	// 3. Enemies take damage and die: HP and the HP bar fall; at 0 the kill counter and the enemy
@@ -475,13 +475,13 @@ public class BattleEnemyTests
 	{
 		Player_Controller player = Start(8);
 		WalkTo(new Vector3(0f, 0f, 53f));
-		int evades = Common.evadeSuccessNumbers;
+		Common.evadeSuccessNumbers = 0;
 		float hp = player.playerHp;
 		Play.Call("Player", "ButtonEvade");
 		for (int frame = 0; frame < 400 && player.transform.position.z < 60f; frame++) Play.Frames(1);
 		Play.Call("Player", "EvadeMoveEnd");
 		Play.Frames(2);
-		Assert.Equal(evades + 1, (int)Common.evadeSuccessNumbers);
+		Assert.Equal(1, (int)Common.evadeSuccessNumbers);
 		Assert.Equal(hp, player.playerHp);
 	}
 
@@ -552,7 +552,7 @@ public class BattleEnemyTests
 		box.Hit(56f);
 		Assert.False(box.gameObject.activeSelf);
 		Assert.Equal(1, (int)Common.itemStorageDesroyNumbers);
-		Assert.True(GameObject.Find("Item_Coin_01_Prefab") != null || GameObject.FindGameObjectsWithTag("Untagged").Any(go => go.name.StartsWith("Item_")));
+		Assert.Contains(Engine.Roots(), go => go.activeSelf && go.name.StartsWith("Item_"));
 	}
 
 	// 11. Hacking a box (Remote Bot bomb button with no bot out, beside a box) gives coins and all
