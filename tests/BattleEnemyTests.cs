@@ -10,6 +10,12 @@ public class BattleEnemyTests
 	/// <summary>Opens the battle of a mission on a save with sound on, and runs the intro until the battle is in progress.</summary>
 	static Player_Controller Start(int mission, int character = 1)
 	{
+		// The upgrade grades a new game holds (the main menu loads them from the save).
+		Common_CharacterDB.player1_HpGrade = Common_CharacterDB.player1_SpGrade = Common_CharacterDB.player1_ArmorHpGrade = 1;
+		Common_CharacterDB.player1_PowerGrade = Common_CharacterDB.player2_HpGrade = Common_CharacterDB.player2_SpGrade = 1;
+		Common_CharacterDB.player2_ArmorHpGrade = Common_CharacterDB.player2_PowerGrade = Common_CharacterDB.player2_SkillShieldGrade = 1;
+		Common_CharacterDB.player1_SkillMinePowerGrade = Common_CharacterDB.player1_SkillGiantSpannerPowerGrade = 1;
+		Common_CharacterDB.player2_SkillRemoteBotBombPowerGrade = Common_CharacterDB.player2_SkillCallRemoteBotStatGrade = 1;
 		Common.gameMode = mission;
 		Common.GameProgress = false;
 		Common.GameProgressPlayer = false;
