@@ -11,8 +11,6 @@ public static class Program
 	{
 		PlayerPrefs.Load(PrefsFile);
 		Scenes.Register();
-		// An optional second argument is the mission, as the main menu's stage list sets it.
-		if (args.Length > 1) Common.gameMode = int.Parse(args[1]);
 		Engine.LoadScene(args.Length > 0 ? args[0] : "Scene_Title");
 		string line;
 		while ((line = Console.ReadLine()) != null)

@@ -58,8 +58,7 @@ public class Skill_RemoteBotBomb : MonoBehaviour {
     int hackingUse;
 
     /// <summary>
-    /// The pad's trigger is read only when Option_ControllerType is 1; the icon refresh and the
-    /// cooldown countdown run for every controller, as on the other skill buttons.
+    /// Input, icon refresh and the cooldown countdown all run only when Option_ControllerType is 1.
     /// </summary>
     void FixedUpdate()
     {
@@ -72,19 +71,19 @@ public class Skill_RemoteBotBomb : MonoBehaviour {
                 triggerOn = true;
                 Invoke("triggerOff", 0.5f);
             }
-        }
 
-        ActivateCheck();
-        // The cooldown pauses while armor is broken.
-        if (!player.armorBreakCheck && coolTimeCheck)
-        {
-            timeCheck -= Time.deltaTime;
-            // For example, 3.04 seconds left shows as "3.0".
-            coolTimeShow.text = string.Format("{0:N1}", timeCheck);
-            if (timeCheck <= 0)
+            ActivateCheck();
+            // The cooldown pauses while armor is broken.
+            if (!player.armorBreakCheck && coolTimeCheck)
             {
-                coolTimeCheck = false;
-                coolTimeShow.text = " ";
+                timeCheck -= Time.deltaTime;
+                // For example, 3.04 seconds left shows as "3.0".
+                coolTimeShow.text = string.Format("{0:N1}", timeCheck);
+                if (timeCheck <= 0)
+                {
+                    coolTimeCheck = false;
+                    coolTimeShow.text = " ";
+                }
             }
         }
     }

@@ -10,17 +10,9 @@ public class BattleEnemyTests
 	/// <summary>Opens the battle of a mission on a save with sound on, and runs the intro until the battle is in progress.</summary>
 	static Player_Controller Start(int mission, int character = 1)
 	{
-		// The upgrade grades a new game holds (the main menu loads them from the save).
-		Common_CharacterDB.player1_HpGrade = Common_CharacterDB.player1_SpGrade = Common_CharacterDB.player1_ArmorHpGrade = 1;
-		Common_CharacterDB.player1_PowerGrade = Common_CharacterDB.player2_HpGrade = Common_CharacterDB.player2_SpGrade = 1;
-		Common_CharacterDB.player2_ArmorHpGrade = Common_CharacterDB.player2_PowerGrade = Common_CharacterDB.player2_SkillShieldGrade = 1;
-		Common_CharacterDB.player1_SkillMinePowerGrade = Common_CharacterDB.player1_SkillGiantSpannerPowerGrade = 1;
-		Common_CharacterDB.player2_SkillRemoteBotBombPowerGrade = Common_CharacterDB.player2_SkillCallRemoteBotStatGrade = 1;
-		Common.gameMode = mission;
-		Common.GameProgress = false;
-		Common.GameProgressPlayer = false;
 		Play.Scene("Scene_Battle", () =>
 		{
+			Common.gameMode = mission;
 			ObscuredPrefs.SetInt("Option_Sound", 1);
 			ObscuredPrefs.SetInt("FirstPlay", 1);
 			ObscuredPrefs.SetInt("CharacterID", character);
@@ -561,12 +553,14 @@ public class BattleEnemyTests
 		Assert.Contains(Engine.Roots(), go => go.activeSelf && go.name.StartsWith("Item_"));
 	}
 
-	// 11. Hacking a box (Remote Bot bomb button with no bot out, beside a box) gives coins and all
+	// 11. Hacking a box (Remote Bot bomb button on the pad, with no bot out, beside a box) gives coins and all
 	// four items, or fails and loses the box.
 	[Fact]
 	public void HackingAnItemBox()
 	{
 		Player_Controller player = Start(1037, 101);
+		// The bomb button readies and counts its cooldown on the pad layout only.
+		Common.Option_ControllerType = 1;
 		Play.Seconds(10.5f);
 		GameObject box = GameObject.Find("ItemBox_01_Prefab");
 		WalkTo(box.transform.position + new Vector3(1f, 0f, 0f));
@@ -600,8 +594,7 @@ public class BattleEnemyTests
 	{
 		Start(22);
 		Assert.Null(GameObject.Find("HostageOn"));
-		Common.gameMode = 22;
-		Play.Scene("Scene_Battle", () => ObscuredPrefs.SetInt("RescueNumber", 1));
+		Play.Scene("Scene_Battle", () => { Common.gameMode = 22; ObscuredPrefs.SetInt("RescueNumber", 1); });
 		Play.Frames(2);
 		Assert.NotNull(GameObject.Find("HostageOn"));
 	}
