@@ -288,7 +288,6 @@ namespace UnityEngine
 		}
 
 		internal static void CancelInvoke(MonoBehaviour owner, string name) { invokes.RemoveAll(i => i.owner == owner && (name == null || i.name == name)); }
-		internal static bool IsInvoking(MonoBehaviour owner, string name) { return invokes.Exists(i => i.owner == owner && i.name == name); }
 
 		static void RunInvokes()
 		{

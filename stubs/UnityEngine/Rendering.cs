@@ -15,7 +15,6 @@ namespace UnityEngine
 
 		public Texture mainTexture;
 		public void SetColor(string propertyName, Color color) { colors[propertyName] = color; }
-		public Color GetColor(string propertyName) { return colors.TryGetValue(propertyName, out Color c) ? c : Color.white; }
 		public void SetTextureOffset(string propertyName, Vector2 offset) { offsets[propertyName] = offset; }
 		public Vector2 GetTextureOffset(string propertyName) { return offsets.TryGetValue(propertyName, out Vector2 v) ? v : new Vector2(0f, 0f); }
 	}
@@ -81,14 +80,11 @@ namespace UnityEngine
 		public void SetBool(string name, bool value) { parameters[name] = value; }
 		public void SetInteger(string name, int value) { parameters[name] = value; }
 		public void SetTrigger(string name) { parameters[name] = true; }
-		public bool GetBool(string name) { return parameters.TryGetValue(name, out object v) && v is bool b && b; }
-		public int GetInteger(string name) { return parameters.TryGetValue(name, out object v) && v is int i ? i : 0; }
 	}
 
 	public class Animation : Behaviour
 	{
 		string last;
 		public bool Play(string animation) { last = animation; return true; }
-		public bool IsPlaying(string name) { return last == name; }
 	}
 }
