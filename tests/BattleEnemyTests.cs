@@ -498,6 +498,20 @@ public class BattleEnemyTests
 		Assert.Equal(hp - 80f, player.playerHp);
 	}
 
+	// 10. A field mine arms 0.3 s after it is laid, then goes off on the player who stands on it.
+	[Fact]
+	public void AFieldMineArmsThenGoesOffOnThePlayer()
+	{
+		Player_Controller player = Start(8);
+		Transform mine = PoolBoss.SpawnInPool("StageGimmick_MineObject_01_Prefab", player.transform.position, Quaternion.identity);
+		Play.Seconds(0.2f);
+		Assert.True(mine.gameObject.activeSelf);
+		string printed = Play.Printed(() => Play.Seconds(0.2f));
+		Assert.Contains("sound: Hit_Player", printed);
+		Assert.False(mine.gameObject.activeSelf);
+		Assert.True(player.playerHp < 250f);
+	}
+
 	// 10. The EMP diffusers (mission 1062) stun the player now and then; one destroyed tells how
 	// many remain.
 	[Fact]
