@@ -76,7 +76,7 @@ public static class Commands
 		}
 		GameObject go = GameObject.Find(objectName);
 		if (go == null) { Console.WriteLine("no active object named " + objectName); return; }
-		foreach (Transform child in go.transform) if (child.gameObject.activeInHierarchy) Print(child.gameObject, 0);
+		Print(go, 0);
 	}
 
 	static void Print(GameObject go, int depth)
