@@ -24,7 +24,7 @@ public static class Commands
 				Call(word[1], word[2], word.Length > 3 ? string.Join(" ", word.Skip(3)) : null);
 				break;
 			case "key":
-				if (word.Length > 1 && Enum.TryParse(word[1], out KeyCode key)) Input.PressKey(key);
+				if (word.Length > 1 && Enum.TryParse(word[1], out KeyCode key)) { Engine.RunStarts(); Input.PressKey(key); }
 				else Console.WriteLine("keys: " + string.Join(", ", Enum.GetNames(typeof(KeyCode))));
 				break;
 			case "axis":
@@ -32,7 +32,7 @@ public static class Commands
 				Input.SetAxis(word[1], float.Parse(word[2], CultureInfo.InvariantCulture));
 				break;
 			case "show":
-				Show(word.Length > 1 ? word[1] : null);
+				Show(word.Length > 1 ? string.Join(" ", word.Skip(1)) : null);
 				break;
 			case "prefs":
 				foreach (string k in PlayerPrefs.Keys)
@@ -50,6 +50,7 @@ public static class Commands
 	/// <summary>Sends METHOD, with one number or text argument, to the active object named OBJECT.</summary>
 	public static void Call(string objectName, string method, string argument = null)
 	{
+		Engine.RunStarts();
 		GameObject go = GameObject.Find(objectName);
 		if (go == null) { Console.WriteLine("no active object named " + objectName); return; }
 		object arg = null;
@@ -71,19 +72,28 @@ public static class Commands
 	{
 		if (objectName == null)
 		{
-			foreach (GameObject root in Scenes.Roots()) Print(root, 0);
+			foreach (GameObject root in Scenes.Roots()) Print(root, 0, false);
 			return;
 		}
 		GameObject go = GameObject.Find(objectName);
 		if (go == null) { Console.WriteLine("no active object named " + objectName); return; }
-		Print(go, 0);
+		Print(go, 0, true);
 	}
 
-	static void Print(GameObject go, int depth)
+	/// <summary>An object with its label's text and colour (when not white), its children below; the named object also with its place and a camera's field of view.</summary>
+	static void Print(GameObject go, int depth, bool place)
 	{
 		if (!go.activeInHierarchy) return;
 		UILabel label = go.GetComponent<UILabel>();
-		Console.WriteLine(new string(' ', depth * 2) + go.name + (label != null ? " \"" + label.text + "\"" : ""));
-		foreach (Transform child in go.transform) Print(child.gameObject, depth + 1);
+		string line = new string(' ', depth * 2) + go.name + (label != null ? " \"" + label.text + "\"" : "");
+		if (label != null && !label.color.Equals(Color.white)) line += " " + label.color;
+		if (place)
+		{
+			line += " at " + go.transform.position + " turned " + go.transform.eulerAngles;
+			Camera camera = go.GetComponent<Camera>();
+			if (camera != null) line += " fov " + camera.fieldOfView.ToString(CultureInfo.InvariantCulture);
+		}
+		Console.WriteLine(line);
+		foreach (Transform child in go.transform) Print(child.gameObject, depth + 1, false);
 	}
 }

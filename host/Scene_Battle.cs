@@ -63,7 +63,7 @@ public static partial class Scenes
 		Make("Loading", typeof(Animator));
 		// The dialogue: the stage's intro and end-of-stage lines, shaking the UI camera.
 		Make("UICamera", typeof(Camera), typeof(ObjectShake)).GetComponent<ObjectShake>().useUI = true;
-		MakeConversation();
+		Conversation conversation = MakeConversation().GetComponent<Conversation>();
 
 		// The player: its costume models (PlayerCharacterSelect, as in the main menu's PlayerPool)
 		// and the character, with a hit volume tagged Player2 that rushes and blasts touch.
@@ -143,10 +143,13 @@ public static partial class Scenes
 		GameObject option = Make("Option", typeof(Option));
 		GameObject optionPanel = Make("OptionPanel", option, typeof(TweenPosition), typeof(TweenAlpha));
 		GameObject backButton = Make("AndroidBackButton_Battle", typeof(AndroidBackButton_Battle));
-		backButton.GetComponent<AndroidBackButton_Battle>().optionPanel = optionPanel;
+		AndroidBackButton_Battle back = backButton.GetComponent<AndroidBackButton_Battle>();
+		back.optionPanel = optionPanel;
 
 		Later(() =>
 		{
+			// The back key hides the dialogue's panel and PopUpClose brings it back.
+			back.conversationPanel = back.conversationPanel2 = conversation.conversationPanel;
 			OptionToggles(option);
 			Add<TweenAlpha>(option, "blackFade");
 			Add<Renderer>(player, "body", "armor", "bodyMesh", "armorMesh");
@@ -165,8 +168,8 @@ public static partial class Scenes
 			enemySpawn.GetComponent<EnemySpawn>().spawnPosition = null;
 			StageMaps(gm.BGListInfo.GetComponent<BGList>());
 			// What starts hidden: the mode objects and the spawner (GameModeSelect turns on the
-			// mission's), the pop-ups and banners, the skill locks and the result screen.
-			foreach (GameObject hidden in new[] { gm.mode_KillAllWave, gm.mode_TimeAttack, gm.mode_StageBattle, gm.mode_StageLightSet, enemySpawn,
+			// mission's), the player's lamp (lit in the dark), the pop-ups and banners, the skill locks and the result screen.
+			foreach (GameObject hidden in new[] { player.GetComponent<Player_Controller>().lamp, gm.mode_KillAllWave, gm.mode_TimeAttack, gm.mode_StageBattle, gm.mode_StageLightSet, enemySpawn,
 				ui.battleStart, ui.battleReady, ui.battleEnd, ui.battleTimeOut, ui.bossAppear, ui.bossKill, ui.zoneClear, ui.massiveKill,
 				ui.evadeSuccess, ui.enemyWaveStrengthWarning, ui.armorRegeneratePanel, ui.ballonText, ui.operatorPanel, ui.OverDriveStatIcon,
 				ui.powerUpIcon, ui.speedUpIcon, ui.vinnetingDamage, ui.gameResultUI, ui.gameResult_NextStageBigButton, ui.gameResult_MainMenuButton,
@@ -266,7 +269,17 @@ public static partial class Scenes
 		Shot("Enemy_RangeAttack_Fire_Prefab", a => { a.shotLineType = true; a.isProjectile = true; }, 0.4f);
 		Shot("Enemy_RangeAttack_Fire_Big_Prefab", a => { a.shotLineType = true; a.isProjectile = true; }, 0.8f);
 		Shot("Enemy_RangeAttack_ArcFire_Prefab", a => { a.shotArcType = true; a.isProjectile = true; }, 0.4f);
-		Shot("Enemy_RangeAttack_Laser_Prefab", a => a.shotLaserType = true, 0.4f);
+		// The laser is a beam (it lives 0.3 s and hardly moves): it reaches as far ahead as the lasers attack from.
+		Prefab("Enemy_RangeAttack_Laser_Prefab", () =>
+		{
+			GameObject beam = Make("shot", typeof(EnemyBasicAttack));
+			beam.GetComponent<EnemyBasicAttack>().shotLaserType = true;
+			BoxCollider box = beam.AddComponent<BoxCollider>();
+			box.size = new Vector3(0.8f, 0.8f, Common_EnemyDB.enemyBoss_Laser01_AttackRange);
+			box.center = new Vector3(0f, 0f, box.size.z / 2f);
+			box.isTrigger = true;
+			return beam;
+		});
 		Shot("Enemy_RangeAttack_ElectronicShock_Prefab", a => { a.shotElectronicShotType = true; a.isProjectile = true; }, 0.4f);
 		Shot("Enemy_RangeAttack_ElectronicShock_Big_Prefab", a => { a.shotElectronicShotType = true; a.isProjectile = true; }, 0.8f);
 		Prefab("Enemy_MiddleAttack_Grenade_Prefab", () =>
@@ -285,12 +298,13 @@ public static partial class Scenes
 			GameObject bot = Tagged(Make("bot", typeof(ObjectShake), typeof(EnemyBot_AI_Controller)), "EnemyBot");
 			return Sphere(bot, 0.6f, false).gameObject;
 		});
+		// Saved active: its OnEnable skips the enable that instantiating it makes.
 		Prefab("Enemy_EMPShot_01_Prefab", () =>
 		{
 			GameObject shot = Make("emp", typeof(Rigidbody), typeof(Enemy_EMPShot));
 			shot.GetComponent<Rigidbody>().isKinematic = true;
 			return Sphere(shot, 0.5f, true).gameObject;
-		});
+		}, true);
 		Prefab("Enemy_Magnet_01_Prefab", () => Tagged(Make("magnet", typeof(Enemy_MagnetObject)), "Magnet"));
 		Prefab("Enemy_Mine_01_Prefab", () => Tagged(Sphere(Make("mine", typeof(Enemy_MineAttack)), 1f, true).gameObject, "EnemyMine"));
 
@@ -302,6 +316,8 @@ public static partial class Scenes
 			BoxCollider box = bar.AddComponent<BoxCollider>();
 			box.size = new Vector3(12f, 2f, 0.5f);
 			box.isTrigger = true;
+			// The red light is lit in the dark only.
+			Later(() => bar.GetComponent<StageGimmick_ElectronicBar>().redLight.SetActive(false));
 			return bar;
 		});
 		Prefab("StageGimmick_FireZone_01_Prefab", () => Tagged(Sphere(Make("fire", typeof(StageGimmick_FireZone)), 1.5f, true).gameObject, "FireZone"));

@@ -16,8 +16,9 @@ public static partial class Scenes
 		Later(() =>
 		{
 			OptionToggles(option);
-			Add<TweenAlpha>(title, "studioLogo");
-			Add<TweenScale>(title, "studioLogoTex");
+			// The studio logo's tweens wait for DisappearResetCenter to turn them on.
+			title.transform.Find("studioLogo").gameObject.AddComponent<TweenAlpha>().enabled = false;
+			title.transform.Find("studioLogoTex").gameObject.AddComponent<TweenScale>().enabled = false;
 			GameObject.Find("deleteComfirm").SetActive(false);
 			GameObject.Find("OptionPanel").SetActive(false);
 		});

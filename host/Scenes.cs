@@ -57,8 +57,9 @@ public static partial class Scenes
 	/// <summary>Runs after the wiring, for what the rule leaves to the table (a panel that starts hidden).</summary>
 	static void Later(Action action) { afterWiring.Add(action); }
 
-	/// <summary>Registers a prefab with Pool Boss: built and wired like a scene of its own, inactive until spawned.</summary>
-	static void Prefab(string name, Func<GameObject> build)
+	/// <summary>Registers a prefab with Pool Boss: built and wired like a scene of its own, inactive until spawned;
+	/// savedActive where the code expects the prefab's own enable on instantiation.</summary>
+	static void Prefab(string name, Func<GameObject> build, bool savedActive = false)
 	{
 		PoolBoss.RegisterPrefab(name, () =>
 		{
@@ -70,7 +71,7 @@ public static partial class Scenes
 			made = outerMade;
 			afterWiring = outerAfter;
 			return root;
-		});
+		}, savedActive);
 	}
 
 	static void Wire(List<GameObject> scene)

@@ -58,7 +58,8 @@ public class Skill_RemoteBotBomb : MonoBehaviour {
     int hackingUse;
 
     /// <summary>
-    /// Input, icon refresh and the cooldown countdown all run only when Option_ControllerType is 1.
+    /// The right trigger is read only when Option_ControllerType is 1; the icon refresh and the
+    /// cooldown countdown run on every controller type.
     /// </summary>
     void FixedUpdate()
     {
@@ -71,19 +72,19 @@ public class Skill_RemoteBotBomb : MonoBehaviour {
                 triggerOn = true;
                 Invoke("triggerOff", 0.5f);
             }
+        }
 
-            ActivateCheck();
-            // The cooldown pauses while armor is broken.
-            if (!player.armorBreakCheck && coolTimeCheck)
+        ActivateCheck();
+        // The cooldown pauses while armor is broken.
+        if (!player.armorBreakCheck && coolTimeCheck)
+        {
+            timeCheck -= Time.deltaTime;
+            // For example, 3.04 seconds left shows as "3.0".
+            coolTimeShow.text = string.Format("{0:N1}", timeCheck);
+            if (timeCheck <= 0)
             {
-                timeCheck -= Time.deltaTime;
-                // For example, 3.04 seconds left shows as "3.0".
-                coolTimeShow.text = string.Format("{0:N1}", timeCheck);
-                if (timeCheck <= 0)
-                {
-                    coolTimeCheck = false;
-                    coolTimeShow.text = " ";
-                }
+                coolTimeCheck = false;
+                coolTimeShow.text = " ";
             }
         }
     }

@@ -15,6 +15,7 @@ public class Story : MonoBehaviour {
 
 	public void EndLoad()
 	{
+		Common.startEndConversationResult = true;
 		conversation.BeginConversation();
 	}
 }

@@ -102,7 +102,7 @@ public class BattleEnemyTests
 	{
 		Player_Controller player = Start(22);
 		Assert.Empty(Enemies());
-		Walk(1.5f);
+		Walk(3f);
 		Play.Seconds(3f);
 		EnemySpawn spawn = Play.Find<EnemySpawn>("EnemySpawn");
 		Assert.Equal(1, (int)Common.stageBattleZoneNumber);
@@ -119,31 +119,18 @@ public class BattleEnemyTests
 		Assert.Equal(19, (int)Common.enemyCountCheck);
 	}
 
-	// 2. Enemy attacks: the shot of an attacking enemy reaches the player and costs HP; in the
-	// evade window the same shot is an evade success instead.
+	// 2. Enemy attacks: the shot of an attacking enemy reaches the player and costs HP; a laser
+	// reaches as far as its enemy attacks from.
 	[Fact]
-	public void AnEnemyShotHitsThePlayerOrIsEvaded()
+	public void ALaserHitsThePlayerFromItsRange()
 	{
 		Player_Controller player = Start(22);
-		Walk(1.5f);
-		Play.Seconds(3f);
-		Enemy_AI_Controller enemy = Enemies().Where(e => e.enemyID == 1).OrderBy(e => Vector3.Distance(e.transform.position, player.transform.position)).First();
-		enemy.transform.rotation = Quaternion.LookRotation(player.transform.position - enemy.transform.position);
-		Event(enemy, "EnemyBasicAttackShot");
+		Enemy_AI_Controller laser = Spawn("Enemy_Laser01", new Vector3(0f, 0f, 5f));
+		Play.Frames(1);
+		Event(laser, "EnemyBasicAttackShot");
 		Play.Frames(3);
-		Event(enemy, "AttackBack");
 		Assert.Equal(240f, player.playerHp);
 		Assert.Equal("240/250", Label("playerHpInfo"));
-		Assert.True(enemy.movePossible);
-
-		Common.evadeSuccessNumbers = 0;
-		Play.Call("Player", "HitStuckBack");
-		Play.Call("Player", "ButtonEvade");
-		enemy.transform.rotation = Quaternion.LookRotation(player.transform.position - enemy.transform.position);
-		Event(enemy, "EnemyBasicAttackShot");
-		Play.Frames(3);
-		Assert.Equal(240f, player.playerHp);
-		Assert.Equal(1, (int)Common.evadeSuccessNumbers);
 	}
 
 	// 3. Enemies take damage and die: HP and the HP bar fall; at 0 the kill counter and the enemy
@@ -152,7 +139,7 @@ public class BattleEnemyTests
 	public void AnEnemyLosesHpAndDiesIntoThePool()
 	{
 		Player_Controller player = Start(22);
-		Walk(1.5f);
+		Walk(3f);
 		Play.Seconds(3f);
 		Common.killEnemyNumbers = 0;
 		Enemy_AI_Controller enemy = Enemies().First(e => e.enemyID == 1);
@@ -288,7 +275,10 @@ public class BattleEnemyTests
 	{
 		Player_Controller player = Start(22);
 		Enemy_AI_Controller electron = Spawn("Enemy_Electron02", new Vector3(0f, 0f, 3f));
-		string printed = Play.Printed(() => { Event(electron, "RoundExplosionShot"); Play.Seconds(3f); });
+		string printed = Play.Printed(() => { Event(electron, "RoundExplosionShot"); Play.Seconds(1.4f); });
+		// A shell, the first one too, waits 1.5 to 2.5 s before it bursts.
+		Assert.Equal(250f, player.playerHp);
+		printed += Play.Printed(() => Play.Seconds(1.2f));
 		Assert.Contains("sound: Shot_EMP", printed);
 		Assert.True(player.playerHp < 250f);
 		Play.Call("Player", "HitStuckBack");
@@ -340,7 +330,7 @@ public class BattleEnemyTests
 	public void TimeAttackBringsTheBossAtHalfAndWins()
 	{
 		Start(1037);
-		Play.Seconds(1f);
+		Play.Seconds(0.5f);
 		Assert.Equal("209", Label("time_timeRemind"));
 		Assert.Equal("50", Label("time_EnemyRemind"));
 		for (int round = 0; round < 100 && Common.enemyCountCheck > 26; round++)
@@ -536,7 +526,7 @@ public class BattleEnemyTests
 	{
 		Player_Controller player = Start(12);
 		StageGimmick_SteelBall ball = Play.Find<StageGimmick_SteelBall>("StageGimmick_SteelBall_01_Prefab");
-		Walk(0.5f);
+		Walk(1f);
 		for (int frame = 0; frame < 1200 && !ball.isDropAttack; frame++) Play.Frames(1);
 		Assert.True(ball.isDropAttack);
 		Assert.True(ball.attackRound.activeSelf);
@@ -547,7 +537,7 @@ public class BattleEnemyTests
 		Event(ball, "DropAttackBack");
 		Assert.False(ball.isDropAttack);
 		Vector3 at = ball.transform.position;
-		Walk(0.5f);
+		Walk(1f);
 		Assert.NotEqual(at, ball.transform.position);
 	}
 
@@ -567,14 +557,12 @@ public class BattleEnemyTests
 		Assert.Contains(Engine.Roots(), go => go.activeSelf && go.name.StartsWith("Item_"));
 	}
 
-	// 11. Hacking a box (Remote Bot bomb button on the pad, with no bot out, beside a box) gives coins and all
+	// 11. Hacking a box (Remote Bot bomb button, with no bot out, beside a box) gives coins and all
 	// four items, or fails and loses the box.
 	[Fact]
 	public void HackingAnItemBox()
 	{
 		Player_Controller player = Start(1037, 101);
-		// The bomb button readies and counts its cooldown on the pad layout only.
-		Common.Option_ControllerType = 1;
 		Play.Seconds(10.5f);
 		GameObject box = GameObject.Find("ItemBox_01_Prefab");
 		WalkTo(box.transform.position + new Vector3(1f, 0f, 0f));

@@ -67,10 +67,10 @@ public class BattlePlayerTests
 	{
 		Battle();
 		Input.SetAxis("Horizontal", 1f);
-		Play.Seconds(0.5f);
+		Play.Seconds(1f);
 		Assert.Equal(PlayerState.Run, player.PS);
 		Assert.True(player.transform.forward.x > 0.99f);
-		Assert.Equal(5f, player.transform.position.x, 1);
+		Assert.Equal(player.playerSpeed, player.transform.position.x, 1);
 		Input.SetAxis("Horizontal", 0f);
 		Play.Seconds(0.2f);
 		Assert.Equal(PlayerState.Idle, player.PS);
@@ -323,7 +323,7 @@ public class BattlePlayerTests
 		Play.Seconds(2f);
 		Play.Call("Skill_Mine", "SkillButton");
 		Input.SetAxis("Horizontal", 1f);
-		Play.Seconds(0.5f);
+		Play.Seconds(1f);
 		Input.SetAxis("Horizontal", 0f);
 		Play.Seconds(5f);
 		Assert.NotNull(GameObject.Find("Skill_MineObject_01_Prefab"));
@@ -441,7 +441,7 @@ public class BattlePlayerTests
 		Play.Call("Skill_CallRemoteBot", "SkillButton");
 		Play.Seconds(4.1f);
 		float sp = player.playerSp;
-		Play.Call("Skill_CallRemoteBot", "SkillButton");
+		Play.Call("Skill_RemoteBotBomb", "SkillButton");
 		Assert.Equal(sp - 40f, player.playerSp);
 		Assert.True(player.isSkillUse);
 		Play.Call("Player", "RemoteBotBombShot");
@@ -456,19 +456,14 @@ public class BattlePlayerTests
 	public void RemoteHackingOpensAnItemBoxInReach()
 	{
 		SecondCharacter();
-		Common.Option_ControllerType = 1;
-		try
-		{
-			Transform box = PoolBoss.SpawnInPool("ItemBox_01_Prefab", player.transform.position + player.transform.forward, Quaternion.identity);
-			Play.Frames(2);
-			UnityEngine.Random.InitState(14);
-			Play.Call("Skill_RemoteBotBomb", "SkillButton");
-			Assert.Equal(130f, player.playerSp);
-			Assert.Equal("HackSuccess", Label("talkLabel"));
-			Assert.False(box.gameObject.activeSelf);
-			Assert.NotNull(GameObject.Find("Item_PowerUp_01_Prefab"));
-		}
-		finally { Common.Option_ControllerType = 0; }
+		Transform box = PoolBoss.SpawnInPool("ItemBox_01_Prefab", player.transform.position + player.transform.forward, Quaternion.identity);
+		Play.Frames(2);
+		UnityEngine.Random.InitState(14);
+		Play.Call("Skill_RemoteBotBomb", "SkillButton");
+		Assert.Equal(130f, player.playerSp);
+		Assert.Equal("HackSuccess", Label("talkLabel"));
+		Assert.False(box.gameObject.activeSelf);
+		Assert.NotNull(GameObject.Find("Item_PowerUp_01_Prefab"));
 	}
 
 	[Fact]
@@ -506,7 +501,7 @@ public class BattlePlayerTests
 	public void WithAKeyTheLiftCarriesThePlayerAndSavesTheSpentKey()
 	{
 		Battle(8, () => ObscuredPrefs.SetInt("Key", 1));
-		Walk(1f, 0.4f);
+		Walk(1f, 0.8f);
 		Assert.True(Shown("actionLiftButton"));
 		Play.Call("GameManager", "GetOnLift");
 		Assert.Equal(0, ObscuredPrefs.GetInt("Key"));
@@ -521,7 +516,7 @@ public class BattlePlayerTests
 	public void WithoutAKeyTheLiftDoesNotMove()
 	{
 		Battle();
-		Walk(1f, 0.4f);
+		Walk(1f, 0.8f);
 		Vector3 at = player.transform.position;
 		Play.Call("GameManager", "GetOnLift");
 		Assert.Equal("LiftNeedKey", Label("talkLabel"));
@@ -534,7 +529,7 @@ public class BattlePlayerTests
 	public void ARescuedHostagePaysOnceAndCountsTheRescue()
 	{
 		Battle();
-		Walk(-1f, 0.4f);
+		Walk(-1f, 0.8f);
 		Assert.True(Shown("actionHostageButton"));
 		Play.Call("GameManager", "ResqueHostage");
 		Play.Call("GameManager", "ResqueHostage");
@@ -673,7 +668,7 @@ public class BattlePlayerTests
 
 		Battle();
 		Play.Call("GameManager", "ResqueHostage");
-		Walk(-1f, 0.4f);
+		Walk(-1f, 0.8f);
 		Play.Call("GameManager", "ResqueHostage");
 		Play.Call("GameManager", "PauseAndMainMenu");
 		Play.Seconds(1.1f);

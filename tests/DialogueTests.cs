@@ -166,6 +166,11 @@ public class DialogueTests
 		Conversation c = Play.Find<Conversation>("Conversation");
 		Assert.Equal("Story_EP1_01_0", c.chat_L_Text.text);
 		Assert.False(Common.GameProgress || Common.GameProgressPlayer);
+		Input.PressKey(KeyCode.Escape);
+		Play.Frames(1);
+		Assert.False(c.conversationPanel.activeSelf);
+		Play.Call("AndroidBackButton_Battle", "PopUpClose");
+		Assert.True(c.conversationPanel.activeSelf);
 		PlayToTheEnd();
 		Assert.False(Common.startConversation);
 		Play.Seconds(1.3f);

@@ -86,19 +86,16 @@ public class MainMenuTests : IDisposable
 			ObscuredPrefs.SetInt("Stage11Grade", 3);
 			ObscuredPrefs.SetInt("Stage12Grade", 1);
 		});
+		// Taps at once after the list opens: the locked Stage13 starts nothing, Stage12 the battle.
 		Play.Call("GameManager", "Mode_Stage");
-		Play.Frames(1);
+		Play.Call("Stage13", "startSceneMoveCoroutine");
+		Play.Call("Stage12", "startSceneMoveCoroutine");
 		Assert.True(UI.stageEpisode1List[1].activeSelf);
 		Assert.Equal("MenuStorySub [ffc000]2/3", UI.stageListPage.text);
 		Assert.True(Play.Find<StageSelect>("Stage11").GradeStar3.activeSelf);
 		StageSelect twelve = Play.Find<StageSelect>("Stage12");
 		Assert.True(twelve.GradeStar1.activeSelf && !twelve.GradeStar2.activeSelf && !twelve.unlock.activeSelf);
 		Assert.True(Play.Find<StageSelect>("Stage13").unlock.activeSelf);
-		Common.gameMode = 0;
-		Play.Call("Stage13", "startSceneMoveCoroutine");
-		Play.Seconds(2.1f);
-		Assert.Equal("Scene_MainMenu", Engine.SceneName);
-		Play.Call("Stage12", "startSceneMoveCoroutine");
 		Play.Seconds(2.1f);
 		Assert.Equal(12, (int)Common.gameMode);
 		Assert.Equal("Scene_Battle", Engine.SceneName);

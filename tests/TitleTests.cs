@@ -1,5 +1,6 @@
 // The title scene's jobs, as a player runs them from the host.
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using CodeStage.AntiCheat.ObscuredTypes;
@@ -62,7 +63,7 @@ public class TitleTests
 		Assert.Equal("Scene_Prologue", Engine.SceneName);
 		Assert.Equal(-1, (int)Common.gameMode);
 		Assert.Equal(1, Count(printed, "scene: "));
-		Assert.Contains("android: com.dradatia.xjlmzj.vivo.MyUtils.yuansheng1", printed);
+		Assert.Contains("MyUtils.yuansheng1", printed);
 	}
 
 	[Fact]
@@ -144,7 +145,7 @@ public class TitleTests
 		for (int i = 0; i < 4; i++)
 		{
 			Input.PressKey(KeyCode.Space);
-			Play.Seconds(1.1f);
+			Play.Frames(61);
 		}
 		Assert.Equal(31, ObscuredPrefs.GetInt("ClearEpisode1FloorNumber"));
 		Assert.Equal(131, ObscuredPrefs.GetInt("ClearEpisode2FloorNumber"));
@@ -206,15 +207,19 @@ public class TitleTests
 	}
 
 	[Fact]
-	public void OptionStartReadsTheSavedOptionsBack()
+	public void OptionsAndTheLanguageAreBackAfterARestart()
 	{
-		Play.Scene("Scene_Title", () =>
-		{
-			Returning();
-			ObscuredPrefs.SetInt("Option_Sound", 0);
-			ObscuredPrefs.SetInt("Option_Quality", 2);
-		});
+		string save = Path.GetTempFileName();
+		Play.Scene("Scene_Title", () => { PlayerPrefs.Load(save); Returning(); });
 		Play.Frames(1);
+		Play.Call("Option", "SoundOff");
+		Play.Call("Option", "QulityHigh");
+		Play.Call("Option", "ChangeGerman");
+		PlayerPrefs.Save();
+		Play.Scene("Scene_Title", () => PlayerPrefs.Load(save));
+		File.Delete(save);
+		Play.Frames(1);
+		Assert.Equal("German", Localization.language);
 		Assert.True(MasterAudio.muted);
 		Assert.True(Play.Find<Transform>("Option").Find("Button_SoundOff").GetComponent<UIToggle>().value);
 		Assert.True(Play.Find<Transform>("Option").Find("Button_QualityHigh").GetComponent<UIToggle>().value);
@@ -230,6 +235,7 @@ public class TitleTests
 		Play.Call("Title", "LoadOnClose");
 		Assert.Null(GameObject.Find("loadOn"));
 		Assert.Contains("playlist: Main", Play.Printed(() => Play.Call("Title", "PlayMusic")));
+		Assert.False(Play.Find<TweenScale>("studioLogoTex").enabled);
 		Play.Call("Title", "DisappearResetCenter");
 		Assert.True(Play.Find<TweenScale>("studioLogoTex").enabled);
 

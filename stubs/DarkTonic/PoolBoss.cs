@@ -1,9 +1,11 @@
 // Replacement for Dark Tonic's Pool Boss (object pooling). The host registers each prefab name
-// with a function that builds a new instance (RegisterPrefab, as Pool Boss's inspector list
-// would). SpawnInPool reuses a despawned instance of that name, or builds a new one, puts it at
-// the position and rotation, activates it (so its OnEnable sees the new place) and returns its
-// Transform; an unknown name is logged and gives null. Despawn deactivates an instance and keeps
-// it for reuse. Registering a name again replaces its function and forgets its old instances.
+// with a function that builds a new instance and whether the prefab is saved active
+// (RegisterPrefab, as Pool Boss's inspector list would). SpawnInPool reuses a despawned instance
+// of that name, or builds a new one (enabled and disabled once where the prefab is saved active,
+// as instantiating an active prefab does), puts it at the position and rotation, activates it (so
+// its OnEnable sees the new place) and returns its Transform; an unknown name is logged and gives
+// null. Despawn deactivates an instance and keeps it for reuse. Registering a name again replaces
+// its function and forgets its old instances.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -13,10 +15,12 @@ public static class PoolBoss
 	static readonly Dictionary<string, Func<GameObject>> factories = new Dictionary<string, Func<GameObject>>();
 	static readonly Dictionary<string, List<Transform>> despawned = new Dictionary<string, List<Transform>>();
 	static readonly Dictionary<Transform, string> poolOf = new Dictionary<Transform, string>();
+	static readonly HashSet<string> active = new HashSet<string>();
 
-	public static void RegisterPrefab(string name, Func<GameObject> factory)
+	public static void RegisterPrefab(string name, Func<GameObject> factory, bool savedActive = false)
 	{
 		factories[name] = factory;
+		if (savedActive) active.Add(name); else active.Remove(name);
 		despawned[name] = new List<Transform>();
 		List<Transform> old = new List<Transform>();
 		foreach (KeyValuePair<Transform, string> entry in poolOf)
@@ -46,6 +50,8 @@ public static class PoolBoss
 		{
 			instance = factory().transform;
 			poolOf[instance] = name;
+			// Instantiating an active prefab enables the new instance once before it is put away.
+			if (active.Contains(name)) instance.gameObject.SetActive(true);
 			instance.gameObject.SetActive(false);
 		}
 		instance.position = position;

@@ -2,15 +2,21 @@
 // The texts are read once from "Localization.csv" next to the program, if there is one: a header
 // row "KEY,<language>,<language>,..." then one row per key (fields may be in double quotes, with
 // "" for a quote; one line per row). A key, or a language, that the file lacks (or no file at
-// all, as the game ships none) gives back the key itself.
+// all, as the game ships none) gives back the key itself. The language is kept in PlayerPrefs.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using UnityEngine;
 
 public static class Localization
 {
-	public static string language { get; set; } = "English";
+	// Kept in PlayerPrefs "Language", so the chosen language is back at the next start.
+	public static string language
+	{
+		get { return PlayerPrefs.GetString("Language", "English"); }
+		set { PlayerPrefs.SetString("Language", value); }
+	}
 
 	static string[] header;
 	static Dictionary<string, string[]> rows;

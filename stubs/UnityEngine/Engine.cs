@@ -102,7 +102,8 @@ namespace UnityEngine
 
 		static bool Live(Behaviour b) { return !b.destroyed && b.awoken && b.enabled && b.gameObject.activeInHierarchy; }
 
-		static void RunStarts()
+		/// <summary>Runs the Start of each live component that hasn't started: a tap reaches a button after them.</summary>
+		public static void RunStarts()
 		{
 			foreach (Component c in components.ToArray())
 				if (c is MonoBehaviour b && !b.started && Live(b)) { b.started = true; Lifecycle(b, "Start"); }
@@ -244,7 +245,7 @@ namespace UnityEngine
 		{
 			co.lastFrame = Time.frameCount;
 			co.wait = null;
-			co.resumeAt = 0f;
+			co.resumeAt = 0d;
 			while (co.stack.Count > 0 && !co.done)
 			{
 				IEnumerator top = co.stack.Peek();
@@ -254,7 +255,7 @@ namespace UnityEngine
 				if (!more) { co.stack.Pop(); continue; }
 				object current = top.Current;
 				if (current is IEnumerator nested) { co.stack.Push(nested); continue; }
-				if (current is WaitForSeconds w) co.resumeAt = Time.time + w.seconds;
+				if (current is WaitForSeconds w) co.resumeAt = Time.clock + w.seconds;
 				else if (current is Coroutine || current is AsyncOperation) co.wait = current;
 				return;
 			}
@@ -267,7 +268,7 @@ namespace UnityEngine
 			{
 				if (co.done || co.lastFrame == Time.frameCount) continue;
 				if (co.owner.destroyed || !co.owner.gameObject.activeInHierarchy) { co.done = true; continue; }
-				if (co.resumeAt > Time.time) continue;
+				if (co.resumeAt > Time.clock) continue;
 				if (co.wait is Coroutine other && !other.done) continue;
 				if (co.wait is AsyncOperation op && !op.isDone) continue;
 				Step(co);
@@ -279,12 +280,13 @@ namespace UnityEngine
 		{
 			public MonoBehaviour owner;
 			public string name;
-			public float due, repeat;
+			public double due;
+			public float repeat;
 		}
 
 		internal static void AddInvoke(MonoBehaviour owner, string name, float time, float repeat)
 		{
-			invokes.Add(new InvokeEntry { owner = owner, name = name, due = Time.time + time, repeat = repeat });
+			invokes.Add(new InvokeEntry { owner = owner, name = name, due = Time.clock + time, repeat = repeat });
 		}
 
 		internal static void CancelInvoke(MonoBehaviour owner, string name) { invokes.RemoveAll(i => i.owner == owner && (name == null || i.name == name)); }
@@ -293,7 +295,7 @@ namespace UnityEngine
 		{
 			foreach (InvokeEntry entry in invokes.ToArray())
 			{
-				if (!invokes.Contains(entry) || entry.due > Time.time) continue;
+				if (!invokes.Contains(entry) || entry.due > Time.clock) continue;
 				if (entry.owner.destroyed) { invokes.Remove(entry); continue; }
 				if (entry.repeat > 0f) entry.due += entry.repeat;
 				else invokes.Remove(entry);
@@ -356,7 +358,7 @@ namespace UnityEngine
 		internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
 		internal bool done;
 		internal object wait;
-		internal float resumeAt;
+		internal double resumeAt;
 		internal int lastFrame;
 
 		internal Coroutine(MonoBehaviour owner, IEnumerator routine, string name)

@@ -12,7 +12,9 @@ namespace UnityEngine
 	public static class Time
 	{
 		static float scale = 1f;
-		public static float time { get; private set; }
+		// The clock adds up in double, so that a wait of whole frames ends on its frame.
+		internal static double clock;
+		public static float time { get { return (float)clock; } }
 		public static float deltaTime { get; internal set; }
 		public static float unscaledDeltaTime { get; private set; }
 		public static float smoothDeltaTime { get { return deltaTime; } }
@@ -24,12 +26,12 @@ namespace UnityEngine
 		{
 			frameCount++;
 			unscaledDeltaTime = seconds;
-			time += seconds * scale;
+			clock += (double)seconds * scale;
 		}
 
 		internal static void Reset()
 		{
-			time = 0f; deltaTime = 0f; unscaledDeltaTime = 0f; frameCount = 0; scale = 1f;
+			clock = 0d; deltaTime = 0f; unscaledDeltaTime = 0f; frameCount = 0; scale = 1f;
 		}
 	}
 
@@ -131,6 +133,7 @@ namespace UnityEngine
 		public static string GetString(string key, string defaultValue = "") { return values.TryGetValue(key, out object v) && v is string s ? s : defaultValue; }
 		public static void SetInt(string key, int value) { values[key] = value; }
 		public static void SetFloat(string key, float value) { values[key] = value; }
+		public static void SetString(string key, string value) { values[key] = value; }
 		public static bool HasKey(string key) { return values.ContainsKey(key); }
 		public static void DeleteKey(string key) { values.Remove(key); }
 		public static void DeleteAll() { values.Clear(); }
