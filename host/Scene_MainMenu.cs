@@ -4,7 +4,7 @@
 // menu helpers. Rows are named so that a player can tap them: Stage1..Stage30, Stage101..Stage130,
 // Stage1001..Stage1080, Costume1..Costume10, Costume101..Costume110, Upgrade_hp/sp/armor/power/
 // GiantSpanner/Mine/CallRemoteBot/Shield, Shop_Key/SpecialCoin/Money1..3, Document1..20,
-// Mission1..20. Each mode pop-up closes with `call <pop-up> ModePopUpCloseButton`.
+// Fanart1..10, Mission1..20. Each mode pop-up closes with `call <pop-up> ModePopUpCloseButton`.
 using System;
 using UnityEngine;
 
@@ -95,16 +95,15 @@ public static partial class Scenes
 		Make("SecretDocPrice", secret.secretDocumentUnlockPanel, typeof(SecretDocPrice));
 		secret.secretDocumentShowPanel = MenuPanel("secretDocumentShowPanel", secretInfo);
 		MenuCloser("DocumentClose", secret.secretDocumentShowPanel, ui.blackFade).secretDocumentClose = true;
-		GameObject fanartInfo = Make("FanArtInfo", typeof(FanArtInfo));
-		GameObject picture = fanartInfo.GetComponent<FanArtInfo>().fanArtPopUp = MenuPanel("fanArtPopUp", fanartInfo);
+		FanArtInfo fanart = Make("FanArtInfo", typeof(FanArtInfo)).GetComponent<FanArtInfo>();
+		fanart.fanArtUnlockPanel = MenuPanel("fanArtUnlockPanel", fanart.gameObject);
+		GameObject picture = fanart.fanArtPopUp = MenuPanel("fanArtPopUp", fanart.gameObject);
 		MenuCloser("FanartClose", picture, ui.blackFade).fanArtClose = true;
-		for (int n = 1; n <= 2; n++)
+		for (int n = 1; n <= 10; n++)
 		{
-			// A fan-art thumbnail: its button opens the picture, as the inspector sets it.
-			UIButton thumbnail = MenuRow<UIButton>("Fanart" + n, ui.fanartList[n - 1]);
-			thumbnail.onClick.Add(() => ui.fanartPopMenu.SetActive(false));
-			thumbnail.onClick.Add(() => ui.blackFade.SetActive(true));
-			thumbnail.onClick.Add(() => picture.SetActive(true));
+			// A fan-art thumbnail: its button calls FanArtInfo with its number, as the inspector sets it.
+			int number = n;
+			MenuRow<UIButton>("Fanart" + n, ui.fanartList[(n - 1) / 5]).onClick.Add(() => fanart.SelectFanArt(number));
 		}
 
 		GameObject option = Make("Option", typeof(Option));
@@ -119,7 +118,7 @@ public static partial class Scenes
 		back.upgradeBuyPanel = upgradeBuy;
 		back.shopBuyPanel = shopBuy;
 		back.secretBuyPanel = secret.secretDocumentUnlockPanel;
-		back.fanartBuyPanel = picture;
+		back.fanartBuyPanel = fanart.fanArtUnlockPanel;
 		AndroidBackButton_Main backMain = Make("AndroidBackButton_Main", typeof(AndroidBackButton_Main)).GetComponent<AndroidBackButton_Main>();
 		Make("GameCenterConnect", typeof(GameCenterConnect));
 		Make("GoToTitle", typeof(GoToScene)).GetComponent<GoToScene>().sceneName = "Scene_Title";
@@ -161,7 +160,7 @@ public static partial class Scenes
 				ui.clearEpisode1Panel, ui.clearEpisode2Panel, ui.clearChallengePanel, ui.Operator, ui.characterUpgradeEffect,
 				ui.characterCostumeEffect, ui.costumeBuyButton, ui.costumeNotBuyButton, ui.costumeNoCloseButton, ui.entitledAccessFail,
 				ui.rankingAccessFail, ui.loadOn, ui.loadOff, ui.blackFade, shopBuy, upgradeBuy, costumePopUp, buyItem.GetComponent<BuyItem>().Costume_PopUp,
-				secret.secretDocumentUnlockPanel, secret.secretDocumentShowPanel, picture, optionPanel, back.backButtonPopUp,
+				secret.secretDocumentUnlockPanel, secret.secretDocumentShowPanel, fanart.fanArtUnlockPanel, picture, optionPanel, back.backButtonPopUp,
 				backMain.backButtonPopUp, focus.focusPanel })
 				go.SetActive(false);
 			foreach (Component c in blackFades) c.transform.Find("blackFade").gameObject.SetActive(false);

@@ -213,24 +213,30 @@ public class MainMenuTests : IDisposable
 	}
 
 	[Fact]
-	public void FanArtPagesTurnAndThePictureClosesOnTheBackKey()
+	public void FanArtIsBoughtOnceAndCounted()
 	{
-		Menu();
+		Menu(() => Coins(9000));
 		Play.Call("GameManager", "Mode_FanArt");
-		Assert.True(UI.fanartList[0].activeSelf);
 		Play.Call("GameManager", "FanartNext");
 		Assert.True(UI.fanartList[1].activeSelf && !UI.fanartList[0].activeSelf);
-		Play.Call("GameManager", "FanartNext");
-		Assert.True(UI.fanartList[0].activeSelf);
-		Play.Call("GameManager", "FanartPrev");
-		Assert.True(UI.fanartList[1].activeSelf);
-		Play.Call("Fanart2", "OnClick");
-		GameObject picture = Play.Find<FanArtInfo>("FanArtInfo").fanArtPopUp;
-		Assert.True(picture.activeSelf);
+		Play.Call("Fanart8", "OnClick");
+		FanArtInfo info = Play.Find<FanArtInfo>("FanArtInfo");
+		Assert.True(info.fanArtUnlockPanel.activeSelf && !info.fanArtPopUp.activeSelf);
 		Input.PressKey(KeyCode.Escape);
 		Play.Seconds(0.45f);
-		Assert.False(picture.activeSelf);
-		Assert.True(UI.fanartPopMenu.activeSelf);
+		Assert.True(UI.fanartPopMenu.activeSelf && !info.fanArtUnlockPanel.activeSelf);
+		Play.Call("Fanart8", "OnClick");
+		Play.Call("FanArtInfo", "Button_Unlock");
+		Assert.Equal(5000, Saved("Coin"));
+		Assert.Equal(1, Saved("FanArt8"));
+		Assert.Equal(1, Saved("UnLockFanart"));
+		Assert.Equal("CapSuccessFanart", Caption);
+		Assert.True(info.fanArtPopUp.activeSelf);
+		Play.Call("FanartClose", "ModePopUpCloseButton");
+		Play.Seconds(0.45f);
+		Play.Call("Fanart8", "OnClick");
+		Assert.True(info.fanArtPopUp.activeSelf && !info.fanArtUnlockPanel.activeSelf);
+		Assert.Equal(5000, Saved("Coin"));
 	}
 
 	[Fact]
