@@ -8,7 +8,7 @@ using Xunit;
 public class BattleEnemyTests
 {
 	/// <summary>Opens the battle of a mission on a save with sound on, and runs the intro until the battle is in progress.</summary>
-	static Player_Controller Start(int mission, int character = 1)
+	static Player_Controller Start(int mission, int character = 1, string build = null)
 	{
 		Play.Scene("Scene_Battle", () =>
 		{
@@ -16,6 +16,7 @@ public class BattleEnemyTests
 			ObscuredPrefs.SetInt("Option_Sound", 1);
 			ObscuredPrefs.SetInt("FirstPlay", 1);
 			ObscuredPrefs.SetInt("CharacterID", character);
+			if (build != null) Program.Build(build);
 		});
 		Play.Seconds(4.5f);
 		return Play.Find<Player_Controller>("Player");
@@ -568,13 +569,12 @@ public class BattleEnemyTests
 	}
 
 	// 11. Hacking a box (Remote Bot bomb button on the pad, with no bot out, beside a box) gives coins and all
-	// four items, or fails and loses the box.
+	// four items, or fails and loses the box; the pad build's hostage caption names the pad's button.
 	[Fact]
 	public void HackingAnItemBox()
 	{
-		Player_Controller player = Start(1037, 101);
 		// The bomb button readies and counts its cooldown on the pad layout only.
-		Common.Option_ControllerType = 1;
+		Player_Controller player = Start(1037, 101, "Option_ControllerType=1");
 		Play.Seconds(10.5f);
 		GameObject box = GameObject.Find("ItemBox_01_Prefab");
 		WalkTo(box.transform.position + new Vector3(1f, 0f, 0f));
@@ -584,6 +584,8 @@ public class BattleEnemyTests
 		string line = Label("talkLabel");
 		Assert.Contains(line, new[] { "HackSuccess", "HackFail" });
 		Assert.Equal(line == "HackSuccess", GameObject.Find("Item_HpUp_01_Prefab") != null);
+		WalkTo(GameObject.Find("Hostage").transform.position);
+		Assert.Equal("RescuePad", Label("actionCaptionText"));
 	}
 
 	// 12. Hostages: the prompt shows near one; the rescue pays once and counts.

@@ -27,9 +27,14 @@ public class BattlePlayerTests
 		return enemy.GetComponent<Enemy_AI_Controller>();
 	}
 
-	static Player_Controller SecondCharacter()
+	static Player_Controller SecondCharacter(string build = null)
 	{
-		return Battle(8, () => { ObscuredPrefs.SetInt("FirstPlay", 1); ObscuredPrefs.SetInt("CharacterID", 101); });
+		return Battle(8, () =>
+		{
+			ObscuredPrefs.SetInt("FirstPlay", 1);
+			ObscuredPrefs.SetInt("CharacterID", 101);
+			if (build != null) Program.Build(build);
+		});
 	}
 
 	static string Label(string name) { return Play.Find<UILabel>(name).text; }
@@ -453,22 +458,17 @@ public class BattlePlayerTests
 	}
 
 	[Fact]
-	public void RemoteHackingOpensAnItemBoxInReach()
+	public void OnThePadTheRightTriggerHacksAnItemBoxInReach()
 	{
-		SecondCharacter();
-		Common.Option_ControllerType = 1;
-		try
-		{
-			Transform box = PoolBoss.SpawnInPool("ItemBox_01_Prefab", player.transform.position + player.transform.forward, Quaternion.identity);
-			Play.Frames(2);
-			UnityEngine.Random.InitState(14);
-			Play.Call("Skill_RemoteBotBomb", "SkillButton");
-			Assert.Equal(130f, player.playerSp);
-			Assert.Equal("HackSuccess", Label("talkLabel"));
-			Assert.False(box.gameObject.activeSelf);
-			Assert.NotNull(GameObject.Find("Item_PowerUp_01_Prefab"));
-		}
-		finally { Common.Option_ControllerType = 0; }
+		SecondCharacter("Option_ControllerType=1");
+		Transform box = PoolBoss.SpawnInPool("ItemBox_01_Prefab", player.transform.position + player.transform.forward, Quaternion.identity);
+		Play.Frames(2);
+		UnityEngine.Random.InitState(14);
+		Input.SetAxis("RightTrigger", -1f);
+		Play.Frames(2);
+		Assert.Equal(130f, player.playerSp);
+		Assert.False(box.gameObject.activeSelf);
+		Assert.NotNull(GameObject.Find("Item_PowerUp_01_Prefab"));
 	}
 
 	[Fact]
@@ -731,15 +731,41 @@ public class BattlePlayerTests
 		player.GetComponent<ObjectShake>().ShakingStart(0.3f);
 		Play.Seconds(0.5f);
 		Assert.Equal(0f, player.GetComponent<ObjectShake>().shake);
+	}
 
-		Common.Option_VR = 1;
-		try
-		{
-			Input.SetAxis("RightHorizontal", 1f);
-			Play.Seconds(0.5f);
-			Assert.NotEqual(0f, Play.Find<Transform>("Main Camera").eulerAngles.y);
-		}
-		finally { Common.Option_VR = 0; }
+	[Fact]
+	public void InVrTheRightStickTurnsTheCameraAndTheLiftIconFollowsIt()
+	{
+		Battle(8, () => Program.Build("Option_VR=1"));
+		Input.SetAxis("RightHorizontal", 1f);
+		Play.Seconds(0.5f);
+		Transform camera = Play.Find<Transform>("Main Camera");
+		Assert.Equal(315f, camera.eulerAngles.y, 0);
+		Assert.True(Vector3.Dot(camera.forward, GameObject.Find("liftIcon").transform.forward) > 0.9999f);
+	}
+
+	[Fact]
+	public void WithTheFreeCameraTheStickMovesAlongTheCamerasForward()
+	{
+		Battle(8, () => Program.Build("Option_FreeCamera=1"));
+		Play.Find<Transform>("Main Camera").rotation = Quaternion.Euler(0f, 90f, 0f);
+		Input.SetAxis("Vertical", 1f);
+		Play.Seconds(0.5f);
+		// The keys move the player along the camera's forward (+x here), 5 a second.
+		Assert.Equal(2.5f, player.transform.position.x, 1);
+	}
+
+	[Fact]
+	public void WithThreeDSoundTheArmorBreakTakesTheThreeDBranch()
+	{
+		// That branch plays the two sounds at the player, the second one first; the flat branch plays them the other way round.
+		Battle(8, () => { ObscuredPrefs.SetInt("Option_Sound", 1); Program.Build("Option_3DSound=1"); });
+		player.playerArmor = 3f;
+		Enemy_AI_Controller enemy = Enemy(2f);
+		Play.Frames(1);
+		Play.Call(enemy.name, "EnemyBasicAttackShot");
+		string printed = Play.Printed(() => Play.Frames(2));
+		Assert.Contains("sound: Player_ArmorBreak2" + Environment.NewLine + "sound: Player_ArmorBreak" + Environment.NewLine, printed);
 	}
 
 	[Fact]

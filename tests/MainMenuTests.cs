@@ -22,7 +22,6 @@ public class MainMenuTests : IDisposable
 		{
 			Common.buttonTwiceDont = false;
 			Common.dontChangeArmor = false;
-			Common.Option_ControllerType = 0;
 			ObscuredPrefs.SetInt("FirstPlay", 1);
 			ObscuredPrefs.SetInt("CharacterID", 1);
 			ObscuredPrefs.SetInt("Option_Sound", 1);
@@ -367,9 +366,13 @@ public class MainMenuTests : IDisposable
 	}
 
 	[Fact]
-	public void APcClickFindsNoColliderAndArrowsAndPadSetTheInputMode()
+	public void ThePadBuildShowsItsGuideStartsTheKeysOnTheCharacterAndReadsArrowsClicksAndStick()
 	{
-		Menu(() => Common.Option_ControllerType = 1);
+		Menu(() => Program.Build("Option_ControllerType=1"));
+		Assert.NotNull(GameObject.Find("PadGuide"));
+		Assert.Null(GameObject.Find("TouchGuide"));
+		Play.Call("GameManager", "Mode_Character");
+		Assert.True(UI.character1Button.GetComponent<UIKeyNavigation>().startsSelected);
 		MouseClickCheck check = Play.Find<MouseClickCheck>("MouseClickCheck");
 		Assert.True(check.gameCamera.GetComponent<SSAOEffect>().enabled);
 		Assert.False(check.cameraOption.useMouse);
@@ -383,7 +386,6 @@ public class MainMenuTests : IDisposable
 		Input.PressKey(KeyCode.LeftArrow);
 		Play.Frames(1);
 		Assert.Equal(1, (int)Common.Option_MouseChecking);
-		Common.Option_ControllerType = 0;
 	}
 
 	[Fact]
