@@ -13,6 +13,8 @@ public static partial class Scenes
 		GameObject title = Make("Title", typeof(UI_Title));
 		GameObject option = Make("Option", typeof(Option));
 		option.GetComponent<Option>().title = true;
+		// The VR build's camera reset button (its only call is the inspector's).
+		Make("ResetVRCamera", typeof(ResetVRCamera)).GetComponent<ResetVRCamera>().isTitle = true;
 		Later(() =>
 		{
 			OptionToggles(option);

@@ -8,7 +8,7 @@ using Xunit;
 public class BattleEnemyTests
 {
 	/// <summary>Opens the battle of a mission on a save with sound on, and runs the intro until the battle is in progress.</summary>
-	static Player_Controller Start(int mission, int character = 1)
+	static Player_Controller Start(int mission, int character = 1, string build = null)
 	{
 		Play.Scene("Scene_Battle", () =>
 		{
@@ -16,6 +16,7 @@ public class BattleEnemyTests
 			ObscuredPrefs.SetInt("Option_Sound", 1);
 			ObscuredPrefs.SetInt("FirstPlay", 1);
 			ObscuredPrefs.SetInt("CharacterID", character);
+			if (build != null) Program.Build(build);
 		});
 		Play.Seconds(4.5f);
 		return Play.Find<Player_Controller>("Player");
