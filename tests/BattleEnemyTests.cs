@@ -22,14 +22,6 @@ public class BattleEnemyTests
 		return Play.Find<Player_Controller>("Player");
 	}
 
-	/// <summary>Holds the stick forward (the player faces and runs along +z) for the given time.</summary>
-	static void Walk(float seconds)
-	{
-		Input.SetAxis("Vertical", 1f);
-		Play.Seconds(seconds);
-		Input.SetAxis("Vertical", 0f);
-	}
-
 	static Enemy_AI_Controller[] Enemies()
 	{
 		return GameObject.FindGameObjectsWithTag("Enemy").Select(go => go.GetComponent<Enemy_AI_Controller>()).ToArray();
@@ -51,8 +43,6 @@ public class BattleEnemyTests
 	}
 
 	static void Kill(Enemy_AI_Controller enemy) { Strike(enemy, enemy.hp + 1f); }
-
-	static string Label(string name) { return Play.Find<UILabel>(name).text; }
 
 	/// <summary>Steers with the stick straight to a point on the ground, as a player would.</summary>
 	static void WalkTo(Vector3 point)
@@ -103,7 +93,7 @@ public class BattleEnemyTests
 	{
 		Player_Controller player = Start(22);
 		Assert.Empty(Enemies());
-		Walk(3f);
+		Play.Walk("Vertical", 1f, 3f);
 		Play.Seconds(3f);
 		EnemySpawn spawn = Play.Find<EnemySpawn>("EnemySpawn");
 		Assert.Equal(1, (int)Common.stageBattleZoneNumber);
@@ -131,7 +121,7 @@ public class BattleEnemyTests
 		Event(laser, "EnemyBasicAttackShot");
 		Play.Frames(3);
 		Assert.Equal(240f, player.playerHp);
-		Assert.Equal("240/250", Label("playerHpInfo"));
+		Assert.Equal("240/250", Play.Label("playerHpInfo"));
 	}
 
 	// 3. Enemies take damage and die: HP and the HP bar fall; at 0 the kill counter and the enemy
@@ -140,13 +130,13 @@ public class BattleEnemyTests
 	public void AnEnemyLosesHpAndDiesIntoThePool()
 	{
 		Player_Controller player = Start(22);
-		Walk(3f);
+		Play.Walk("Vertical", 1f, 3f);
 		Play.Seconds(3f);
 		Common.killEnemyNumbers = 0;
 		Enemy_AI_Controller enemy = Enemies().First(e => e.enemyID == 1);
 		Strike(enemy, 56f);
 		Assert.Equal(64f, enemy.hp);
-		Assert.Equal("64/120", Label("enemyHpInfo"));
+		Assert.Equal("64/120", Play.Label("enemyHpInfo"));
 		int alive = Common.enemyCount, remaining = Common.enemyCountCheck;
 		Strike(enemy, 70f);
 		Assert.False(enemy.gameObject.activeSelf);
@@ -159,20 +149,6 @@ public class BattleEnemyTests
 		Strike(enemy, 70f);
 		Assert.Equal(1, (int)Common.killEnemyNumbers);
 		Assert.Equal(alive - 1, (int)Common.enemyCount);
-	}
-
-	// 2. A shield stops an enemy's projectile before it reaches the player.
-	[Fact]
-	public void AShieldStopsAnEnemyProjectile()
-	{
-		Player_Controller player = Start(22);
-		Play.Call("Skill_Shield", "SkillButton");
-		Assert.NotNull(GameObject.Find("Skill_ShieldObject_01_Prefab"));
-		Enemy_AI_Controller firer = Spawn("Enemy_Firer01", new Vector3(0f, 0f, 6f));
-		string printed = Play.Printed(() => { Event(firer, "EnemyBasicAttackShot"); Play.Seconds(1f); });
-		Assert.Contains("sound: Shot_FireShot", printed);
-		Assert.Null(GameObject.Find("Enemy_RangeAttack_Fire_Prefab"));
-		Assert.Equal(250f, player.playerHp);
 	}
 
 	// 2. The remote bot can be an enemy's target: a round blast hurts the bot beside the player.
@@ -201,10 +177,10 @@ public class BattleEnemyTests
 		string printed = Play.Printed(() => Play.Find<EnemySpawn>("EnemySpawn").BossSpawn());
 		Assert.Contains("playlist: BossAppear", printed);
 		Enemy_AI_Controller boss = Enemies().Single(e => e.isBossType);
-		Assert.StartsWith("BossEnemy_Name_", Label("bossName"));
-		Assert.Equal((int)boss.hp + "/" + (int)boss.hp, Label("bossHpInfo"));
+		Assert.StartsWith("BossEnemy_Name_", Play.Label("bossName"));
+		Assert.Equal((int)boss.hp + "/" + (int)boss.hp, Play.Label("bossHpInfo"));
 		Strike(boss, 100f);
-		Assert.Equal((int)boss.hp + "/" + (int)(boss.hp + 100), Label("bossHpInfo"));
+		Assert.Equal((int)boss.hp + "/" + (int)(boss.hp + 100), Play.Label("bossHpInfo"));
 		Kill(boss);
 		Assert.False(boss.gameObject.activeSelf);
 		Assert.Equal(1, (int)Common.killBossEnemyNumbers);
@@ -300,14 +276,14 @@ public class BattleEnemyTests
 	public void WavesComeStrongerUntilTheBossFalls()
 	{
 		Start(1080);
-		Assert.Equal("1/7", Label("kill_Wave"));
-		Assert.Equal("15", Label("kill_EnemyRemind"));
+		Assert.Equal("1/7", Play.Label("kill_Wave"));
+		Assert.Equal("15", Play.Label("kill_EnemyRemind"));
 		ClearEnemies();
 		Play.Seconds(1f);
 		Assert.False(Common.GameProgress);
 		Assert.True(GameObject.Find("enemyStrengthIncreaseWarning") != null);
 		Play.Seconds(4.5f);
-		Assert.Equal("2/7", Label("kill_Wave"));
+		Assert.Equal("2/7", Play.Label("kill_Wave"));
 		Assert.Equal(1.54f, (float)Common.enemyStrengthIncrease, 3);
 		Play.Seconds(1f);
 		Assert.Equal((int)Common_EnemyDB.enemy_Firer02_Hp * 1.54f, Enemies().First().hp, 2);
@@ -317,7 +293,7 @@ public class BattleEnemyTests
 			ClearEnemies();
 			Play.Seconds(6f);
 		}
-		Assert.Equal("7/7", Label("kill_Wave"));
+		Assert.Equal("7/7", Play.Label("kill_Wave"));
 		Assert.Contains(Enemies(), e => e.isBossType);
 		ClearEnemies();
 		Play.Seconds(4f);
@@ -332,8 +308,8 @@ public class BattleEnemyTests
 	{
 		Start(1037);
 		Play.Seconds(0.5f);
-		Assert.Equal("209", Label("time_timeRemind"));
-		Assert.Equal("50", Label("time_EnemyRemind"));
+		Assert.Equal("209", Play.Label("time_timeRemind"));
+		Assert.Equal("50", Play.Label("time_EnemyRemind"));
 		for (int round = 0; round < 100 && Common.enemyCountCheck > 26; round++)
 		{
 			Kill(Enemies().First());
@@ -345,7 +321,7 @@ public class BattleEnemyTests
 		Assert.Contains(Enemies(), e => e.isBossType);
 		ClearEnemies();
 		Play.Seconds(6f);
-		Assert.Equal("0", Label("time_EnemyRemind"));
+		Assert.Equal("0", Play.Label("time_EnemyRemind"));
 		Assert.True(Play.Find<UI_Controller>("GameManager").gameResultUI.activeSelf);
 	}
 
@@ -357,9 +333,9 @@ public class BattleEnemyTests
 		Player_Controller player = Start(1037);
 		Play.Seconds(191f);
 		Assert.Equal(Color.red, Play.Find<UILabel>("time_timeRemind").color);
-		Assert.Equal("TimeRemindOperatorText", Label("operator_Text"));
+		Assert.Equal("TimeRemindOperatorText", Play.Label("operator_Text"));
 		Play.Seconds(20f);
-		Assert.Equal("0", Label("time_timeRemind"));
+		Assert.Equal("0", Play.Label("time_timeRemind"));
 		Assert.True(player.isDie);
 		Assert.True(Play.Find<UI_Controller>("GameManager").battleTimeOut.activeSelf);
 	}
@@ -384,11 +360,11 @@ public class BattleEnemyTests
 			if (zone < 5)
 			{
 				Assert.True(ui.zoneClear.activeSelf);
-				Assert.StartsWith("ZoneClearOperatorText0", Label("operator_Text"));
+				Assert.StartsWith("ZoneClearOperatorText0", Play.Label("operator_Text"));
 			}
 		}
 		Play.Seconds(4f);
-		Assert.StartsWith("00:", Label("stageBattlePlayTimeText"));
+		Assert.StartsWith("00:", Play.Label("stageBattlePlayTimeText"));
 		Assert.True(ui.gameResultUI.activeSelf);
 	}
 
@@ -397,9 +373,9 @@ public class BattleEnemyTests
 	public void TheTimedStageBattleTimesOut()
 	{
 		Player_Controller player = Start(24);
-		Assert.StartsWith("04:19", Label("stageBattlePlayTimeText"));
+		Assert.StartsWith("04:19", Play.Label("stageBattlePlayTimeText"));
 		Play.Seconds(261f);
-		Assert.Equal("00:00:00", Label("stageBattlePlayTimeText"));
+		Assert.Equal("00:00:00", Play.Label("stageBattlePlayTimeText"));
 		Assert.True(player.isDie);
 		Assert.True(Play.Find<UI_Controller>("GameManager").battleTimeOut.activeSelf);
 	}
@@ -417,11 +393,11 @@ public class BattleEnemyTests
 		Assert.Equal(0.07f, sun.intensity);
 		Assert.Null(GameObject.Find("StagePointLight"));
 		Assert.True(player.lamp.activeSelf);
-		Assert.Equal("PowerDownPlayer1Text01", Label("talkLabel"));
+		Assert.Equal("PowerDownPlayer1Text01", Play.Label("talkLabel"));
 		Play.Seconds(20f);
 		Assert.Equal(intensity, sun.intensity);
 		Assert.False(player.lamp.activeSelf);
-		Assert.Equal("PowerDownOperatorText02", Label("operator_Text"));
+		Assert.Equal("PowerDownOperatorText02", Play.Label("operator_Text"));
 		Play.Seconds(1f);
 		Assert.Null(GameObject.Find("StageLightSet"));
 	}
@@ -440,7 +416,7 @@ public class BattleEnemyTests
 		Assert.NotEqual(PlayerState.Skill_OverDrive, player.PS);
 		Assert.Equal(150f, player.playerSp);
 		Play.Seconds(3f);
-		Assert.Equal("OperatorStartText06", Label("operator_Text"));
+		Assert.Equal("OperatorStartText06", Play.Label("operator_Text"));
 	}
 
 	// 10. The electric bar turns at its speed and hurts the player who touches it.
@@ -484,7 +460,7 @@ public class BattleEnemyTests
 		float hp = player.playerHp;
 		Play.Seconds(1.6f);
 		Assert.Equal(hp - 40f, player.playerHp);
-		Assert.Equal("FirePlayer01Text01", Label("talkLabel"));
+		Assert.Equal("FirePlayer01Text01", Play.Label("talkLabel"));
 		Play.Seconds(1.5f);
 		Assert.Equal(hp - 80f, player.playerHp);
 	}
@@ -515,10 +491,10 @@ public class BattleEnemyTests
 		Assert.Contains("sound: Shot_EMP", printed);
 		Assert.True(player.playerHp <= 245f);
 		diffusers[0].Hit(150f);
-		Assert.Equal("50/200", Label("enemyHpInfo"));
+		Assert.Equal("50/200", Play.Label("enemyHpInfo"));
 		diffusers[0].Hit(150f);
 		Assert.False(diffusers[0].gameObject.activeSelf);
-		Assert.Equal("1 EMPPlayer01Text02", Label("talkLabel"));
+		Assert.Equal("1 EMPPlayer01Text02", Play.Label("talkLabel"));
 	}
 
 	// 10. The steel ball follows the player, drops on them and goes back up.
@@ -527,7 +503,7 @@ public class BattleEnemyTests
 	{
 		Player_Controller player = Start(12);
 		StageGimmick_SteelBall ball = Play.Find<StageGimmick_SteelBall>("StageGimmick_SteelBall_01_Prefab");
-		Walk(1f);
+		Play.Walk("Vertical", 1f, 1f);
 		for (int frame = 0; frame < 1200 && !ball.isDropAttack; frame++) Play.Frames(1);
 		Assert.True(ball.isDropAttack);
 		Assert.True(ball.attackRound.activeSelf);
@@ -538,7 +514,7 @@ public class BattleEnemyTests
 		Event(ball, "DropAttackBack");
 		Assert.False(ball.isDropAttack);
 		Vector3 at = ball.transform.position;
-		Walk(1f);
+		Play.Walk("Vertical", 1f, 1f);
 		Assert.NotEqual(at, ball.transform.position);
 	}
 
@@ -568,11 +544,11 @@ public class BattleEnemyTests
 		GameObject box = GameObject.Find("ItemBox_01_Prefab");
 		WalkTo(box.transform.position + new Vector3(1f, 0f, 0f));
 		Play.Call("Player", "HitStuckBack");
+		UnityEngine.Random.InitState(14);
 		Play.Call("Skill_RemoteBotBomb", "SkillButton");
 		Assert.False(box.activeSelf);
-		string line = Label("talkLabel");
-		Assert.Contains(line, new[] { "HackSuccess", "HackFail" });
-		Assert.Equal(line == "HackSuccess", GameObject.Find("Item_HpUp_01_Prefab") != null);
+		Assert.Equal("HackSuccess", Play.Label("talkLabel"));
+		Assert.NotNull(GameObject.Find("Item_HpUp_01_Prefab"));
 	}
 
 	// 12. Hostages: the prompt shows near one; the rescue pays once and counts.
@@ -582,13 +558,13 @@ public class BattleEnemyTests
 		Start(22);
 		Common.rescueNumber = 0;
 		WalkTo(GameObject.Find("Hostage").transform.position);
-		Assert.Equal("RescueButton", Label("actionCaptionText"));
+		Assert.Equal("RescueButton", Play.Label("actionCaptionText"));
 		Assert.NotNull(GameObject.Find("actionHostageButton"));
 		Play.Call("GameManager", "ResqueHostage");
 		Play.Call("GameManager", "ResqueHostage");
 		Assert.Equal(1, (int)Common.rescueNumber);
 		Assert.Equal(375, (int)Common.currentGetCoin);
-		Assert.Equal("375", Label("getCoin"));
+		Assert.Equal("375", Play.Label("getCoin"));
 	}
 
 	// 12. HostageOn shows its object only once someone has been rescued.

@@ -37,34 +37,30 @@ public class BattlePlayerTests
 		});
 	}
 
-	static string Label(string name) { return Play.Find<UILabel>(name).text; }
-
-	static bool Shown(string name) { return GameObject.Find(name) != null; }
-
 	[Fact]
 	public void TheBattleStartsWithTheMissionsModeAndTheCharactersSkills()
 	{
 		Play.Scene("Scene_Battle", () => { Common.gameMode = 8; ObscuredPrefs.SetInt("Key", 3); ObscuredPrefs.SetInt("RescueNumber", 2); });
 		Play.Frames(1);
-		Assert.True(Shown("StageBattle_Mode"));
-		Assert.False(Shown("KillAllWave_Mode"));
-		Assert.True(Shown("Stage3BBGList_3"));
-		Assert.True(Shown("StageGimmick_ElectronicBar_02_Prefab"));
+		Assert.True(Play.Shown("StageBattle_Mode"));
+		Assert.False(Play.Shown("KillAllWave_Mode"));
+		Assert.True(Play.Shown("Stage3BBGList_3"));
+		Assert.True(Play.Shown("StageGimmick_ElectronicBar_02_Prefab"));
 		Assert.Equal("Boss_Grenader01_Prefab", Play.Find<EnemySpawn>("EnemySpawn").boss_Enemy.name);
-		Assert.Equal("3", Label("getKey"));
+		Assert.Equal("3", Play.Label("getKey"));
 		Assert.Equal(2, (int)Common.rescueNumber);
-		Assert.Equal("MenuSubStory1.8", Label("stageNumber"));
-		Assert.True(Shown("player1_Portrait"));
-		Assert.False(Shown("player2_Portrait"));
-		Assert.True(Shown("Skill_GiantSpanner"));
-		Assert.False(Shown("Skill_CallRemoteBot"));
+		Assert.Equal("MenuSubStory1.8", Play.Label("stageNumber"));
+		Assert.True(Play.Shown("player1_Portrait"));
+		Assert.False(Play.Shown("player2_Portrait"));
+		Assert.True(Play.Shown("Skill_GiantSpanner"));
+		Assert.False(Play.Shown("Skill_CallRemoteBot"));
 
 		Play.Seconds(3.5f);
 		Assert.True(Common.GameProgressPlayer);
 		Assert.False(Common.GameProgress);
 		Play.Seconds(0.6f);
 		Assert.True(Common.GameProgress);
-		Assert.True(Shown("battleStart"));
+		Assert.True(Play.Shown("battleStart"));
 	}
 
 	[Fact]
@@ -94,7 +90,7 @@ public class BattlePlayerTests
 		Play.Frames(2);
 		Assert.Equal(75f - 60f, enemy.hp);
 		Assert.Equal(1f, Vector3.Distance(before, enemy.transform.position), 1);
-		Assert.Equal("15/75", Label("enemyHpInfo"));
+		Assert.Equal("15/75", Play.Label("enemyHpInfo"));
 
 		Play.Call("Player", "IncreaseCombo");
 		Play.Call("Player", "ButtonAttack");
@@ -137,7 +133,7 @@ public class BattlePlayerTests
 		Assert.Equal(1, player.evadeSuccessCount);
 		Assert.Equal(120f, player.playerSp);
 		Assert.Equal(250f, player.playerHp);
-		Assert.True(Shown("evadeSuccess"));
+		Assert.True(Play.Shown("evadeSuccess"));
 
 		Play.Call("Player", "EvadeAttackOn");
 		Play.Call("Player", "ButtonAttack");
@@ -158,7 +154,7 @@ public class BattlePlayerTests
 		Play.Frames(2);
 		Assert.Equal(245f, player.playerHp);
 		Assert.Equal(212f, player.playerArmor);
-		Assert.Equal("245/250", Label("playerHpInfo"));
+		Assert.Equal("245/250", Play.Label("playerHpInfo"));
 		Assert.Equal(245f / 250f, Play.Find<UISlider>("playerHpGauge").value, 3);
 		Assert.True(player.isHitStuck);
 		Play.Call("Player", "HitStuckBack");
@@ -198,9 +194,9 @@ public class BattlePlayerTests
 		Assert.True(player.isDie);
 		Assert.False(Common.GameProgress);
 		Play.Seconds(5f);
-		Assert.True(Shown("gameResultUI"));
-		Assert.True(Shown("gameResult_DefeatUI"));
-		Assert.True(Shown("gameResult_ReStartStageButton"));
+		Assert.True(Play.Shown("gameResultUI"));
+		Assert.True(Play.Shown("gameResult_DefeatUI"));
+		Assert.True(Play.Shown("gameResult_ReStartStageButton"));
 	}
 
 	[Fact]
@@ -214,20 +210,20 @@ public class BattlePlayerTests
 		Play.Frames(2);
 		Assert.True(player.isArmorBreak);
 		Assert.Equal(PlayerState.ArmorBreak, player.PS);
-		Assert.False(Shown("armor"));
-		Assert.True(Shown("armorRegeneratePanel"));
+		Assert.False(Play.Shown("armor"));
+		Assert.True(Play.Shown("armorRegeneratePanel"));
 		Assert.Equal(0.4f, Time.timeScale);
 		Play.Seconds(2.1f);
 		Assert.Equal(1f, Time.timeScale);
 		Play.Call("Player", "ArmorBreakBack");
 		Play.Seconds(7.6f);
-		Assert.Equal("50%", Label("armorRegeneratePercent"));
+		Assert.Equal("50%", Play.Label("armorRegeneratePercent"));
 		Play.Seconds(7.5f);
 		Assert.Equal(129f, player.playerArmor);
-		Assert.True(Shown("armor"));
-		Assert.Equal("129/215", Label("playerArmorInfo"));
+		Assert.True(Play.Shown("armor"));
+		Assert.Equal("129/215", Play.Label("playerArmorInfo"));
 		Play.Seconds(1.1f);
-		Assert.False(Shown("armorRegeneratePanel"));
+		Assert.False(Play.Shown("armorRegeneratePanel"));
 	}
 
 	[Fact]
@@ -240,9 +236,9 @@ public class BattlePlayerTests
 		Play.Call(enemy.name, "EnemyBasicAttackShot");
 		Play.Seconds(1f);
 		Assert.Equal(75f, player.playerHp);
-		Assert.True(Shown("vinnetingDamage"));
-		Assert.False(Shown("vinnetingBG"));
-		Assert.Equal("WarningCaption02_1", Label("captionBig"));
+		Assert.True(Play.Shown("vinnetingDamage"));
+		Assert.False(Play.Shown("vinnetingBG"));
+		Assert.Equal("WarningCaption02_1", Play.Label("captionBig"));
 		Assert.Empty(Engine.Exceptions);
 	}
 
@@ -254,7 +250,7 @@ public class BattlePlayerTests
 		Play.Seconds(2.9f);
 		Assert.Equal(100f, player.playerSp);
 		Play.Seconds(0.2f);
-		Assert.Equal("104/150", Label("playerSpInfo"));
+		Assert.Equal("104/150", Play.Label("playerSpInfo"));
 	}
 
 	[Fact]
@@ -269,10 +265,10 @@ public class BattlePlayerTests
 		Play.Frames(2);
 		Assert.Equal(1, player.MassiveKillCount);
 		Assert.Equal(150, (int)Common.currentGetCoin);
-		Assert.Equal("150", Label("getCoin"));
+		Assert.Equal("150", Play.Label("getCoin"));
 		Assert.Equal(10, (int)Common.playerScore);
-		Assert.True(Shown("massiveKill"));
-		Assert.Equal("8 ComboKill", Label("killComboText"));
+		Assert.True(Play.Shown("massiveKill"));
+		Assert.Equal("8 ComboKill", Play.Label("killComboText"));
 		Assert.Equal(8, (int)Common.bestContunuousKill);
 	}
 
@@ -285,15 +281,15 @@ public class BattlePlayerTests
 		Play.Call("Skill_GiantSpanner", "SkillButton");
 		Assert.Equal(90f, player.playerSp);
 		Assert.Equal(PlayerState.Skill_GiantSpanner, player.PS);
-		Assert.False(Shown("Main Camera"));
+		Assert.False(Play.Shown("Main Camera"));
 		Play.Call("Player", "Skill_GiantSpanner_Shot");
 		Play.Frames(2);
 		Assert.Equal(800f - 107f, boss.hp);
-		Assert.Equal("693/800", Label("bossHpInfo"));
+		Assert.Equal("693/800", Play.Label("bossHpInfo"));
 		Play.Call("Player", "Skill_GiantSpannerBack");
 		Play.Seconds(1f);
 		Play.Call("Skill_GiantSpanner", "SkillButton");
-		Assert.Equal("SkillUseText01", Label("talkLabel"));
+		Assert.Equal("SkillUseText01", Play.Label("talkLabel"));
 		Assert.Equal("9.0", Play.Find<Transform>("Skill_GiantSpanner").Find("coolTimeShow").GetComponent<UILabel>().text);
 		Assert.False(player.isSkillUse);
 	}
@@ -305,7 +301,7 @@ public class BattlePlayerTests
 		player.playerSp = 20f;
 		Play.Frames(1);
 		Play.Call("Skill_GiantSpanner", "SkillButton");
-		Assert.Equal("SkillUseText02", Label("talkLabel"));
+		Assert.Equal("SkillUseText02", Play.Label("talkLabel"));
 		Play.Call("Skill_Heal", "SkillButton");
 		Assert.Equal(20f, player.playerSp);
 		Assert.Equal(PlayerState.Idle, player.PS);
@@ -384,7 +380,7 @@ public class BattlePlayerTests
 		Assert.Equal(202f, player.playerHp);
 		Assert.Equal(202f, player.playerArmor);
 		Assert.Equal(100f, player.playerSp);
-		Assert.Equal("WarningCaption12_1", Label("captionBig"));
+		Assert.Equal("WarningCaption12_1", Play.Label("captionBig"));
 	}
 
 	[Fact]
@@ -397,7 +393,7 @@ public class BattlePlayerTests
 		Assert.Equal(215f, player.playerArmor);
 		Assert.Equal(105f, player.playerPower, 3);
 		Assert.Equal(5.5f, player.playerSpeed, 3);
-		Assert.True(Shown("OverDriveStatIcon"));
+		Assert.True(Play.Shown("OverDriveStatIcon"));
 		Play.Call("Player", "Skill_OverDriveBack");
 		Enemy_AI_Controller enemy = Enemy(2f);
 		Play.Frames(1);
@@ -432,7 +428,7 @@ public class BattlePlayerTests
 		Play.Call(bot.name, "AttackBack");
 		Play.Seconds(0.5f);
 		Assert.True(enemy.hp < 0f);
-		Assert.Equal("RemoteBotCap01_01", Label("captionBig"));
+		Assert.Equal("RemoteBotCap01_01", Play.Label("captionBig"));
 		Play.Seconds(1f);
 		Assert.Null(GameObject.FindWithTag("RemoteBot"));
 	}
@@ -471,8 +467,8 @@ public class BattlePlayerTests
 		Assert.False(box.gameObject.activeSelf);
 		Assert.NotNull(GameObject.Find("Item_PowerUp_01_Prefab"));
 		// The pad build's captions name the pad's button.
-		Walk(-1f, 0.8f);
-		Assert.Equal("RescuePad", Label("actionCaptionText"));
+		Play.Walk("Horizontal", -1f, 0.8f);
+		Assert.Equal("RescuePad", Play.Label("actionCaptionText"));
 	}
 
 	[Fact]
@@ -484,37 +480,29 @@ public class BattlePlayerTests
 		foreach (string item in new[] { "Coin", "SpecialCoin", "PowerUp", "SpeedUp", "SpUp", "HpUp" })
 			PoolBoss.SpawnInPool("Item_" + item + "_01_Prefab", player.transform.position, Quaternion.identity);
 		Play.Seconds(0.6f);
-		Assert.Equal("1", Label("getCoin"));
-		Assert.Equal("1", Label("getSpecialCoin"));
+		Assert.Equal("1", Play.Label("getCoin"));
+		Assert.Equal("1", Play.Label("getSpecialCoin"));
 		Assert.Equal(90f, player.playerPower, 3);
 		Assert.Equal(6f, player.playerSpeed, 3);
 		Assert.Equal(140f, player.playerSp);
 		Assert.Equal(225f, player.playerHp);
-		Assert.True(Shown("powerUpIcon"));
-		Assert.True(Shown("speedUpIcon"));
+		Assert.True(Play.Shown("powerUpIcon"));
+		Assert.True(Play.Shown("speedUpIcon"));
 		Play.Seconds(10f);
 		Assert.Equal(75f, player.playerPower, 3);
 		Assert.Equal(5f, player.playerSpeed, 3);
-		Assert.False(Shown("powerUpIcon"));
-	}
-
-	static void Walk(float horizontal, float seconds)
-	{
-		Input.SetAxis("Horizontal", horizontal);
-		Play.Seconds(seconds);
-		Input.SetAxis("Horizontal", 0f);
-		Play.Frames(1);
+		Assert.False(Play.Shown("powerUpIcon"));
 	}
 
 	[Fact]
 	public void WithAKeyTheLiftCarriesThePlayerAndSavesTheSpentKey()
 	{
 		Battle(8, () => ObscuredPrefs.SetInt("Key", 1));
-		Walk(1f, 0.8f);
-		Assert.True(Shown("actionLiftButton"));
+		Play.Walk("Horizontal", 1f, 0.8f);
+		Assert.True(Play.Shown("actionLiftButton"));
 		Play.Call("GameManager", "GetOnLift");
 		Assert.Equal(0, ObscuredPrefs.GetInt("Key"));
-		Assert.Equal("0", Label("getKey"));
+		Assert.Equal("0", Play.Label("getKey"));
 		Assert.False(Common.GameProgressPlayer);
 		Play.Seconds(6.5f);
 		Assert.True(Common.GameProgressPlayer);
@@ -525,27 +513,13 @@ public class BattlePlayerTests
 	public void WithoutAKeyTheLiftDoesNotMove()
 	{
 		Battle();
-		Walk(1f, 0.8f);
+		Play.Walk("Horizontal", 1f, 0.8f);
 		Vector3 at = player.transform.position;
 		Play.Call("GameManager", "GetOnLift");
-		Assert.Equal("LiftNeedKey", Label("talkLabel"));
+		Assert.Equal("LiftNeedKey", Play.Label("talkLabel"));
 		Play.Seconds(4f);
 		Assert.Equal(at, player.transform.position);
 		Assert.True(Common.GameProgressPlayer);
-	}
-
-	[Fact]
-	public void ARescuedHostagePaysOnceAndCountsTheRescue()
-	{
-		Battle();
-		Walk(-1f, 0.8f);
-		Assert.True(Shown("actionHostageButton"));
-		Play.Call("GameManager", "ResqueHostage");
-		Play.Call("GameManager", "ResqueHostage");
-		Assert.Equal(375, (int)Common.currentGetCoin);
-		Assert.Equal(1, (int)Common.rescueNumber);
-		Assert.Equal("WarningCaption13_1", Label("captionBig"));
-		Assert.False(Shown("actionHostageButton"));
 	}
 
 	[Fact]
@@ -565,7 +539,7 @@ public class BattlePlayerTests
 	{
 		Battle();
 		Play.Call("Option", "OptionPopUp");
-		Assert.True(Shown("OptionPanel"));
+		Assert.True(Play.Shown("OptionPanel"));
 		Assert.Equal(0f, Time.timeScale);
 		Assert.True(Common.GamePause);
 		Play.Call("Skill_Heal", "SkillButton");
@@ -575,7 +549,7 @@ public class BattlePlayerTests
 		Assert.Equal(1f, Time.timeScale);
 		Assert.False(Common.GamePause);
 		Play.Seconds(0.6f);
-		Assert.False(Shown("OptionPanel"));
+		Assert.False(Play.Shown("OptionPanel"));
 
 		Input.PressKey(KeyCode.Escape);
 		Play.Frames(1);
@@ -590,7 +564,7 @@ public class BattlePlayerTests
 		Play.Call("GameManager", "GameWin");
 		Assert.Equal(0.25f, Time.timeScale);
 		Play.Seconds(1.3f);
-		Assert.True(Shown("battleEnd"));
+		Assert.True(Play.Shown("battleEnd"));
 		Play.Seconds(4f);
 	}
 
@@ -601,18 +575,18 @@ public class BattlePlayerTests
 		Common.stageEpisode1FloorNumber = 8;
 		Common.playerScore = 0;
 		Win();
-		Assert.True(Shown("gameResultUI"));
-		Assert.True(Shown("gameResult_ClearUI"));
-		Assert.True(Shown("gameResult_GradeStar3"));
-		Assert.True(Shown("gameResult_GradeKey"));
-		Assert.True(Shown("gameResult_NextStageButton"));
+		Assert.True(Play.Shown("gameResultUI"));
+		Assert.True(Play.Shown("gameResult_ClearUI"));
+		Assert.True(Play.Shown("gameResult_GradeStar3"));
+		Assert.True(Play.Shown("gameResult_GradeKey"));
+		Assert.True(Play.Shown("gameResult_NextStageButton"));
 		Assert.Equal(3, ObscuredPrefs.GetInt("Stage8Grade"));
 		Assert.Equal(9, ObscuredPrefs.GetInt("ClearEpisode1FloorNumber"));
 		Assert.Equal(1, ObscuredPrefs.GetInt("Key"));
 		Assert.Equal(100, (int)Common.playerScore);
-		Assert.Equal("300  (+ResultText07 300)", Label("gameResult_GetCoin"));
-		Assert.Equal("36  (+ResultText08 36)", Label("gameResult_GetSpecialCoin"));
-		Assert.Equal("0[e70000]  /2[-]", Label("gameResult_MassiveKill"));
+		Assert.Equal("300  (+ResultText07 300)", Play.Label("gameResult_GetCoin"));
+		Assert.Equal("36  (+ResultText08 36)", Play.Label("gameResult_GetSpecialCoin"));
+		Assert.Equal("0[e70000]  /2[-]", Play.Label("gameResult_MassiveKill"));
 	}
 
 	[Fact]
@@ -622,8 +596,8 @@ public class BattlePlayerTests
 		player.isPerfectGame = false;
 		Play.Find<UI_Controller>("GameManager").gameClearTime = 101f;
 		Win();
-		Assert.True(Shown("gameResult_GradeStar1"));
-		Assert.False(Shown("gameResult_GradeStar2"));
+		Assert.True(Play.Shown("gameResult_GradeStar1"));
+		Assert.False(Play.Shown("gameResult_GradeStar2"));
 		Assert.Equal(2, ObscuredPrefs.GetInt("Stage8Grade"));
 		Assert.Equal(0, ObscuredPrefs.GetInt("Key"));
 		Assert.Equal(0, (int)Common.currentGetSpecialCoin);
@@ -631,10 +605,10 @@ public class BattlePlayerTests
 		Battle(8, () => ObscuredPrefs.SetInt("Stage8Grade", 2));
 		Play.Call("GameManager", "TimeOut");
 		Play.Seconds(0.5f);
-		Assert.True(Shown("battleTimeOut"));
+		Assert.True(Play.Shown("battleTimeOut"));
 		Play.Seconds(3f);
-		Assert.True(Shown("gameResult_DefeatUI"));
-		Assert.False(Shown("gameResult_GradeStar1"));
+		Assert.True(Play.Shown("gameResult_DefeatUI"));
+		Assert.False(Play.Shown("gameResult_GradeStar1"));
 		Assert.Equal(2, ObscuredPrefs.GetInt("Stage8Grade"));
 	}
 
@@ -677,7 +651,7 @@ public class BattlePlayerTests
 
 		Battle();
 		Play.Call("GameManager", "ResqueHostage");
-		Walk(-1f, 0.8f);
+		Play.Walk("Horizontal", -1f, 0.8f);
 		Play.Call("GameManager", "ResqueHostage");
 		Play.Call("GameManager", "PauseAndMainMenu");
 		Play.Seconds(1.1f);
@@ -777,13 +751,13 @@ public class BattlePlayerTests
 	{
 		Play.Scene("Scene_Battle", () => Common.gameMode = 2);
 		Play.Frames(1);
-		Assert.True(Shown("TutorialList_0"));
-		Assert.False(Shown("TutorialList_1"));
+		Assert.True(Play.Shown("TutorialList_0"));
+		Assert.False(Play.Shown("TutorialList_1"));
 		Play.Seconds(6.6f);
-		Assert.True(Shown("TutorialList_1"));
+		Assert.True(Play.Shown("TutorialList_1"));
 
 		Play.Scene("Scene_Battle", () => Common.gameMode = 8);
 		Play.Frames(1);
-		Assert.False(Shown("Tutorial"));
+		Assert.False(Play.Shown("Tutorial"));
 	}
 }

@@ -30,33 +30,31 @@ public class DialogueTests
 		Assert.Equal(step + 1, c.conversationNumber);
 	}
 
-	static bool Shown(string name) { return GameObject.Find(name) != null; }
-
 	[Fact]
 	public void ProloguePlaysItsLinesAndScenesThenSavesAndGoesToTheMainMenu()
 	{
 		Conversation c = Prologue();
 		Assert.Equal("Story_EP1_00_0", c.chat_L_Text.text);
 		Assert.Equal("Player1Name", c.chat_L_Name.text);
-		Assert.True(Shown("battleGirl_Prologue_L"));
+		Assert.True(Play.Shown("battleGirl_Prologue_L"));
 		Assert.Equal("battleGirl_Prologue_Normal", c.battleGirl_Prologue_L_Texture.GetComponent<Renderer>().material.mainTexture.name);
 
 		ShowStep(c, 13);
 		Assert.Equal("Story_EP1_00_13", c.chat_R_Text.text);
 		Assert.Equal("NpcIvanName", c.chat_R_Name.text);
-		Assert.True(Shown("ivan_R"));
+		Assert.True(Play.Shown("ivan_R"));
 
 		// Step 17 hands over to the enemies' warp-in; its ChatRestart brings step 18 back.
 		ShowStep(c, 17);
-		Assert.False(Shown("chat_L") || Shown("chat_R") || Shown("buttonNextConversation"));
-		Assert.True(Shown("enemys_0"));
+		Assert.False(Play.Shown("chat_L") || Play.Shown("chat_R") || Play.Shown("buttonNextConversation"));
+		Assert.True(Play.Shown("enemys_0"));
 		Play.Seconds(1.3f);
 		Assert.Equal("Story_EP1_00_18", c.chat_L_Text.text);
-		Assert.True(Shown("buttonNextConversation"));
+		Assert.True(Play.Shown("buttonNextConversation"));
 
 		// The armoured portrait takes over at step 90.
 		ShowStep(c, 90);
-		Assert.True(Shown("battleGirl_L") && !Shown("battleGirl_Prologue_L"));
+		Assert.True(Play.Shown("battleGirl_L") && !Play.Shown("battleGirl_Prologue_L"));
 		Assert.Equal("battleGirl_Embarrass", c.battleGirl_L_Texture.GetComponent<Renderer>().material.mainTexture.name);
 
 		ShowStep(c, 102);
@@ -73,12 +71,12 @@ public class DialogueTests
 		ShowStep(c, 17);
 		Play.Seconds(0.5f);
 		Play.Call("buttonSkip", "OnClick");
-		Assert.False(Shown("conversationPanel") || Shown("buttonSkip"));
+		Assert.False(Play.Shown("conversationPanel") || Play.Shown("buttonSkip"));
 		// The warp-in ends and calls ChatRestart before the main menu loads.
 		Play.Seconds(0.9f);
 		Assert.Equal("Scene_Prologue", Engine.SceneName);
 		Assert.Equal(18, c.conversationNumber);
-		Assert.False(Shown("buttonNextConversation") || Shown("chat_L"));
+		Assert.False(Play.Shown("buttonNextConversation") || Play.Shown("chat_L"));
 		Assert.Equal(1, ObscuredPrefs.GetInt("FirstPlay"));
 		Play.Seconds(0.5f);
 		Assert.Equal("Scene_MainMenu", Engine.SceneName);
@@ -95,14 +93,14 @@ public class DialogueTests
 		Assert.Equal(0.2f, Play.Find<ObjectShake>("UICamera").shake);
 
 		ShowStep(c, 10);
-		Assert.True(Shown("effect_RedAlert"));
+		Assert.True(Play.Shown("effect_RedAlert"));
 		ShowStep(c, 17);
-		Assert.False(Shown("effect_RedAlert"));
+		Assert.False(Play.Shown("effect_RedAlert"));
 
 		ShowStep(c, 81);
-		Assert.True(Shown("popUpImage_14"));
+		Assert.True(Play.Shown("popUpImage_14"));
 		ShowStep(c, 90);
-		Assert.False(Shown("popUpImage_14"));
+		Assert.False(Play.Shown("popUpImage_14"));
 		// Skip ends the pop-up a second time: harmless.
 		Play.Call("buttonSkip", "OnClick");
 		Play.Seconds(1.1f);
@@ -143,7 +141,7 @@ public class DialogueTests
 		Play.Call("Conversation", "NextConversation");
 		Play.Call("Conversation", "ChatRestart");
 		Assert.Equal(3, c.conversationNumber);
-		Assert.False(Shown("chat_L") || Shown("buttonNextConversation"));
+		Assert.False(Play.Shown("chat_L") || Play.Shown("buttonNextConversation"));
 	}
 
 	/// <summary>Taps Next, or waits while a step hides it, until the dialogue closes.</summary>
@@ -152,7 +150,7 @@ public class DialogueTests
 		GameObject panel = Play.Find<Conversation>("Conversation").conversationPanel;
 		for (int guard = 0; panel.activeSelf && guard < 2000; guard++)
 		{
-			if (Shown("buttonNextConversation")) Play.Call("buttonNextConversation", "OnClick");
+			if (Play.Shown("buttonNextConversation")) Play.Call("buttonNextConversation", "OnClick");
 			else Play.Frames(5);
 		}
 		Assert.False(panel.activeSelf);
@@ -175,7 +173,7 @@ public class DialogueTests
 		Assert.False(Common.startConversation);
 		Play.Seconds(1.3f);
 		Assert.True(Common.GameProgress);
-		Assert.True(Shown("battleStart"));
+		Assert.True(Play.Shown("battleStart"));
 		Assert.Empty(Engine.Exceptions);
 	}
 
@@ -200,14 +198,14 @@ public class DialogueTests
 		Assert.True(Common.GameProgress);
 		Play.Call("GameManager", "GameWin");
 		Play.Seconds(8f);
-		Assert.False(Shown("gameResultUI"));
+		Assert.False(Play.Shown("gameResultUI"));
 		Assert.Equal(0, ObscuredPrefs.GetInt("Key"));
 		Conversation c = Play.Find<Conversation>("Conversation");
 		Assert.True(c.conversationPanel.activeSelf);
 		Assert.StartsWith(c.scenarioNumber, c.textLine);
 		PlayToTheEnd();
-		Assert.True(Shown("gameResultUI"));
-		Assert.True(Shown("gameResult_GradePrize"));
+		Assert.True(Play.Shown("gameResultUI"));
+		Assert.True(Play.Shown("gameResult_GradePrize"));
 		Assert.Equal(1, ObscuredPrefs.GetInt("Key"));
 		Assert.Equal(3, ObscuredPrefs.GetInt("Stage14Grade"));
 		Assert.Empty(Engine.Exceptions);

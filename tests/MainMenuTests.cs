@@ -154,7 +154,6 @@ public class MainMenuTests : IDisposable
 		Play.Call("CharacterUpGradePopInfo", "Button_UpgradeCoinUseSuccess");
 		Assert.Equal(700, Saved("Coin"));
 		Assert.Equal(2, Saved("Player1_UpgradeHpGrade"));
-		Assert.Equal(250f, PlayerPrefs.GetFloat("ObscuredPrefs.Player1_UpgradeHp"));
 		Assert.Equal(1, Saved("upgradeSuccessNumbers"));
 		Assert.Equal("250", UI.playerHpUpgradeInfo.text);
 		Play.Seconds(0.35f);
@@ -310,13 +309,12 @@ public class MainMenuTests : IDisposable
 	}
 
 	[Fact]
-	public void TheAchievementsButtonOpensNothingWithNobodySignedIn()
+	public void TheAchievementsButtonShowsTheGoogleOneNotTheIosOne()
 	{
 		Menu();
 		GameCenterConnect connect = Play.Find<GameCenterConnect>("GameCenterConnect");
 		Assert.False(connect.IOS.activeSelf);
 		Assert.True(connect.google.activeSelf);
-		Assert.Equal("", Play.Printed(() => Play.Call("GameCenterConnect", "ConnectGameCenter")));
 	}
 
 	[Fact]

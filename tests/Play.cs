@@ -41,6 +41,17 @@ public static class Play
 	public static void Seconds(float seconds) { Frames((int)Math.Ceiling(seconds * 60f)); }
 	public static void Call(string objectName, string method, string argument = null) { Commands.Call(objectName, method, argument); }
 	public static T Find<T>(string objectName) { return GameObject.Find(objectName).GetComponent<T>(); }
+	public static string Label(string objectName) { return Find<UILabel>(objectName).text; }
+	public static bool Shown(string objectName) { return GameObject.Find(objectName) != null; }
+
+	/// <summary>Holds an axis of the keys at a value for the given time, then lets go.</summary>
+	public static void Walk(string axis, float value, float seconds)
+	{
+		Input.SetAxis(axis, value);
+		Seconds(seconds);
+		Input.SetAxis(axis, 0f);
+		Frames(1);
+	}
 
 	/// <summary>What the game printed while the action ran.</summary>
 	public static string Printed(Action action)

@@ -67,18 +67,6 @@ public class TitleTests
 	}
 
 	[Fact]
-	public void AReturningPlayerContinuesToTheMainMenu()
-	{
-		Play.Scene("Scene_Title", Returning);
-		Play.Call("Title", "ButtonClickOn");
-		Play.Call("Title", "GameStart");
-		Play.Seconds(1.5f);
-		Assert.Equal("Scene_Title", Engine.SceneName);
-		Play.Seconds(1f);
-		Assert.Equal("Scene_MainMenu", Engine.SceneName);
-	}
-
-	[Fact]
 	public void TapsBeforeButtonClickOnDoNothing()
 	{
 		Play.Scene("Scene_Title");

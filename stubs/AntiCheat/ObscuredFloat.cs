@@ -35,10 +35,5 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 		{
 			return value.ToString();
 		}
-
-		public string ToString(string format)
-		{
-			return value.ToString(format);
-		}
 	}
 }

@@ -29,11 +29,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 			return new ObscuredInt(obscured.value + 1);
 		}
 
-		public static ObscuredInt operator --(ObscuredInt obscured)
-		{
-			return new ObscuredInt(obscured.value - 1);
-		}
-
 		public static bool operator ==(ObscuredInt obscured, bool flag)
 		{
 			return obscured.value == (flag ? 1 : 0);
@@ -57,11 +52,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 		public override string ToString()
 		{
 			return value.ToString();
-		}
-
-		public string ToString(string format)
-		{
-			return value.ToString(format);
 		}
 	}
 }

@@ -12,8 +12,6 @@ public class UM_GameServiceManager : SA.Common.Pattern.Singleton<UM_GameServiceM
 
 	public void UnlockAchievement(string id)
 	{
-		if (player == null) return;
-		Console.WriteLine("achievement: " + id);
 	}
 
 	public void ShowAchievementsUI()

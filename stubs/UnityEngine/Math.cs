@@ -17,7 +17,6 @@ namespace UnityEngine
 	{
 		public float x, y, z;
 		public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-		public Vector3(float x, float y) : this(x, y, 0f) { }
 
 		public static Vector3 zero { get { return new Vector3(0f, 0f, 0f); } }
 		public static Vector3 one { get { return new Vector3(1f, 1f, 1f); } }
@@ -211,8 +210,7 @@ namespace UnityEngine
 		/// <summary>Seeds the one generator that every Range call draws from.</summary>
 		public static void InitState(int seed) { generator = new System.Random(seed); }
 
-		public static float value { get { return (float)generator.NextDouble(); } }
-		public static float Range(float min, float max) { return min + (max - min) * value; }
+		public static float Range(float min, float max) { return min + (max - min) * (float)generator.NextDouble(); }
 		public static int Range(int min, int max) { return max <= min ? min : generator.Next(min, max); }
 
 		public static Vector3 insideUnitSphere

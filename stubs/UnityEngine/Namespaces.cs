@@ -8,6 +8,8 @@ namespace UnityEngine.SceneManagement
 	}
 }
 
+// src imports UnityEngine.UI and uses none of it: a namespace needs a type to be seen from another
+// assembly, so it holds one.
 namespace UnityEngine.UI
 {
 	public abstract class Graphic : MonoBehaviour { }

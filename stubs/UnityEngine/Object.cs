@@ -47,7 +47,6 @@ namespace UnityEngine
 		string objectTag = "Untagged";
 
 		public Transform transform { get; }
-		public int layer;
 		public string tag { get { return objectTag; } set { objectTag = value; } }
 		public bool activeSelf { get { return active; } }
 		public bool activeInHierarchy { get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }

@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine's renderer, cameras, lights, immediate GUI, gizmos and animation:
-// they hold the values they are given and draw or play nothing. Animator and Animation keep the
-// parameters and the last clip asked for.
+// they hold the values they are given and draw or play nothing. Animator keeps its parameters.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -22,7 +21,6 @@ namespace UnityEngine
 	public class Renderer : Component
 	{
 		Material own;
-		public bool enabled = true;
 		public Material material { get { return own ?? (own = new Material()); } set { own = value; } }
 	}
 
@@ -75,7 +73,6 @@ namespace UnityEngine
 	public class Animator : Behaviour
 	{
 		readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
-		public float speed = 1f;
 
 		public void SetBool(string name, bool value) { parameters[name] = value; }
 		public void SetInteger(string name, int value) { parameters[name] = value; }
@@ -84,7 +81,6 @@ namespace UnityEngine
 
 	public class Animation : Behaviour
 	{
-		string last;
-		public bool Play(string animation) { last = animation; return true; }
+		public bool Play(string animation) { return true; }
 	}
 }

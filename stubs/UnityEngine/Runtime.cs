@@ -35,7 +35,7 @@ namespace UnityEngine
 		}
 	}
 
-	public enum KeyCode { None, Space, Escape, UpArrow, DownArrow, LeftArrow, RightArrow }
+	public enum KeyCode { Space, Escape, UpArrow, DownArrow, LeftArrow, RightArrow }
 
 	public static class Input
 	{
@@ -136,7 +136,6 @@ namespace UnityEngine
 		public static void SetString(string key, string value) { values[key] = value; }
 		public static bool HasKey(string key) { return values.ContainsKey(key); }
 		public static void DeleteKey(string key) { values.Remove(key); }
-		public static void DeleteAll() { values.Clear(); }
 
 		/// <summary>Binds the preferences to a file and reads it; without a file they live in memory only.</summary>
 		public static void Load(string path)
