@@ -71,8 +71,6 @@ public class FanArtInfo : MonoBehaviour {
         ObscuredPrefs.SetInt(fanArtID, 1);
         UnlockClose();
         UI.CoinUpdate();
-        // Runs after the coin change so the refreshed prices reflect the new balance.
-        UpgradeInstall();
         FanArtShow(1);
         UI.OperatorBallonOff();
         UI.CaptionShow(Localization.Get("CapSuccessFanart"));
@@ -81,22 +79,6 @@ public class FanArtInfo : MonoBehaviour {
         Common.UnLockFanart = ObscuredPrefs.GetInt("UnLockFanart");
         Common.UnLockFanart++;
         ObscuredPrefs.SetInt("UnLockFanart", Common.UnLockFanart);
-    }
-    /// <summary>
-    /// The pop menus are briefly activated so BroadcastMessage reaches their inactive children,
-    /// then hidden again.
-    /// </summary>
-    void UpgradeInstall()
-    {
-        UI.LoadStat();
-        UI.CharacterUpgradeEffectOn();
-        UI.upgradePopMenu.SetActive(true);
-        UI.armorPopMenu.SetActive(true);
-        UI.shopPopMenu.SetActive(true);
-        GameObject.Find("Anchor_Right").BroadcastMessage("PriceInfoInit");
-        UI.armorPopMenu.SetActive(false);
-        UI.upgradePopMenu.SetActive(false);
-        UI.shopPopMenu.SetActive(false);
     }
     /// <summary>
     /// The panel is deactivated after 0.4 s, giving the reverse tweens time to play.
