@@ -121,13 +121,14 @@ public class DialogueTests
 		Play.Seconds(0.5f);
 		Assert.Equal("Story_EP1_00_1", c.chat_L_Text.text);
 
-		// The end path: EndLoad begins the dialogue again from its first step.
+		// The end path: EndLoad begins the dialogue again from its first step, to end in the result.
 		ShowStep(c, 3);
 		Play.Call("Conversation", "StartEndConversation");
 		Play.Seconds(2.6f);
 		Assert.Equal(Common.ScreenStatus.End, Common.screenStatus);
 		Assert.Equal(0, c.conversationNumber);
 		Play.Seconds(3.5f);
+		Assert.True(Common.startEndConversationResult);
 		Assert.Equal(1, c.conversationNumber);
 		Assert.Equal("Story_EP1_00_0", c.chat_L_Text.text);
 	}
