@@ -269,13 +269,14 @@ public static partial class Scenes
 		Shot("Enemy_RangeAttack_Fire_Prefab", a => { a.shotLineType = true; a.isProjectile = true; }, 0.4f);
 		Shot("Enemy_RangeAttack_Fire_Big_Prefab", a => { a.shotLineType = true; a.isProjectile = true; }, 0.8f);
 		Shot("Enemy_RangeAttack_ArcFire_Prefab", a => { a.shotArcType = true; a.isProjectile = true; }, 0.4f);
-		// The laser is a beam (it lives 0.3 s and hardly moves): it reaches as far ahead as the lasers attack from.
+		// The laser is a beam (it lives 0.3 s and hardly moves): it reaches as far ahead as any laser fires
+		// from, the Laser boss's range and a tenth (Enemy_AI_Controller picks up to range * 1.1).
 		Prefab("Enemy_RangeAttack_Laser_Prefab", () =>
 		{
 			GameObject beam = Make("shot", typeof(EnemyBasicAttack));
 			beam.GetComponent<EnemyBasicAttack>().shotLaserType = true;
 			BoxCollider box = beam.AddComponent<BoxCollider>();
-			box.size = new Vector3(0.8f, 0.8f, Common_EnemyDB.enemyBoss_Laser01_AttackRange);
+			box.size = new Vector3(0.8f, 0.8f, Common_EnemyDB.enemyBoss_Laser01_AttackRange * 1.1f);
 			box.center = new Vector3(0f, 0f, box.size.z / 2f);
 			box.isTrigger = true;
 			return beam;

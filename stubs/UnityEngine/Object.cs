@@ -70,6 +70,7 @@ namespace UnityEngine
 			bool was = activeInHierarchy;
 			active = value;
 			if (was != activeInHierarchy) Engine.ActivationChanged(this, !was);
+			if (!value) Physics.Drop();
 		}
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }

@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine's physics: colliders are the shape their type says (sphere,
 // capsule, box) at their object's position, rotation and scale; OverlapSphere finds them; after each fixed
-// step overlapping pairs with a trigger get OnTriggerEnter/Stay/Exit; a Rigidbody moves by its
-// velocity. There are no 2D colliders, so Physics2D.Raycast finds nothing.
+// step overlapping pairs with a trigger get OnTriggerEnter/Stay/Exit, and a collider switched off
+// loses its contacts, so it enters anew; a Rigidbody moves by its velocity. There are no 2D
+// colliders, so Physics2D.Raycast finds nothing.
 using System;
 using System.Collections.Generic;
 
@@ -9,7 +10,8 @@ namespace UnityEngine
 {
 	public abstract class Collider : Component
 	{
-		public bool enabled = true;
+		bool on = true;
+		public bool enabled { get { return on; } set { on = value; if (!value) Physics.Drop(); } }
 		public bool isTrigger;
 		public Vector3 center;
 
@@ -99,6 +101,9 @@ namespace UnityEngine
 		{
 			return colliders.FindAll(c => c.Live && Distance(c, position) <= radius).ToArray();
 		}
+
+		// A collider switched off loses its contacts, so when it is live again it enters anew.
+		internal static void Drop() { touching.RemoveWhere(p => !p.Item1.Live || !p.Item2.Live); }
 
 		internal static void Reset() { colliders.Clear(); bodies.Clear(); ignored.Clear(); touching.Clear(); }
 
