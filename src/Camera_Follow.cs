@@ -33,14 +33,19 @@ public class Camera_Follow : MonoBehaviour
         }
         else
         {
-            // The player may not exist yet on the first frame, so the lookup is retried once after
-            // 0.1 seconds. Until it succeeds, Update will fail on a null player.
+            // The player may not exist yet on the first frame, so the lookup is retried every
+            // 0.1 seconds. Until it succeeds, Update skips the camera.
             Invoke("TargetGet", 0.1f);
         }
     }
 
     private void TargetGet()
     {
+        if (GameObject.FindGameObjectWithTag("Player") == null)
+        {
+            Invoke("TargetGet", 0.1f);
+            return;
+        }
         Target = GameObject.FindGameObjectWithTag("Player").transform;
         player = GameObject.FindGameObjectWithTag("Player").GetComponent<Player_Controller>();
         UI = GameObject.Find("GameManager").GetComponent<UI_Controller>();
@@ -49,6 +54,10 @@ public class Camera_Follow : MonoBehaviour
 
     void Update()
     {
+        if (Target == null || (!mapType && player == null))
+        {
+            return;
+        }
         CameraControl();
     }
 
