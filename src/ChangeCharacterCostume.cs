@@ -318,14 +318,13 @@ public class ChangeCharacterCostume : MonoBehaviour
             {
                 if (Common.ownCoin >= priceSpecialCoin)
                 {
-                    // These ranges leave out ID 101, which then gets no buy or no-buy button even
-                    // with enough coins.
+                    // These ranges cover the two costume groups, IDs 1 to 100 and 101 to 200.
                     if (currentCharacterID >= 1 && currentCharacterID <= 100)
                     {
                         CostumeInfoSetting();
                         Button_Buy_Set();
                     }
-                    if (currentCharacterID >= 102 && currentCharacterID <= 200)
+                    if (currentCharacterID >= 101 && currentCharacterID <= 200)
                     {
                         CostumeInfoSetting();
                         Button_Buy_Set();
