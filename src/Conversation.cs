@@ -1007,6 +1007,7 @@ public partial class Conversation : MonoBehaviour
         ivan_R.SetActive(false);
         kate_R.SetActive(false);
         battleGirl_Prologue_R.SetActive(false);
+        kate_Cap_R.SetActive(false);
         kate_Cap_R.GetComponent<TweenPosition>().PlayForward();
         worker_R.SetActive(true);
         chat_R.GetComponent<TweenAlpha>().PlayForward();
