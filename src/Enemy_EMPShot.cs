@@ -41,8 +41,8 @@ public class Enemy_EMPShot : MonoBehaviour
 	}
 	void HitPlayer()
 	{
-		// If this gate is false the shot is not despawned and endCheck stays set, so it sits in
-		// place until taken back some other way.
+		// If this gate is false the shot is not despawned and endCheck is cleared, so the
+		// countdown check tries again on the next tick.
 		if (Common.GameProgress && Common.GameProgressPlayer && !player.isArmorBreak && !player.isSkillUse) 
 		{
 			Collider[] hits = Physics.OverlapSphere (transform.position, 2f); 
@@ -74,6 +74,10 @@ public class Enemy_EMPShot : MonoBehaviour
 			Common.cameraShakeTime = 0.1f;
 			areaRound.SetActive (false);
 			PoolBoss.Despawn(transform);
+		}
+		else
+		{
+			endCheck = false;
 		}
 
 	}
