@@ -14,6 +14,12 @@ public class ItemBox : MonoBehaviour
     private bool useObjectPool;
     public Player_Controller player;
 
+    private void OnEnable()
+    {
+        hp = 5f;
+        maxHp = hp;
+    }
+
     private void Start()
     {
         UI = GameObject.Find("GameManager").GetComponent<UI_Controller>();
