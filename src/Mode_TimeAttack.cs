@@ -63,7 +63,7 @@ public class Mode_TimeAttack : MonoBehaviour {
 
 	void TimeCheckRun() {
 		// Timer runs only while GameProgress is true, so it pauses whenever the game is stopped.
-		timeAttackMax -= Time.smoothDeltaTime;
+		timeAttackMax -= Time.fixedDeltaTime;
 	
 		//time
 		if (timeAttackMax <= 20) {
