@@ -92,7 +92,7 @@ public class MyTween : MonoBehaviour {
 	}
 	IEnumerator Loadexit(string name){
 		WWW www2=new WWW(Application.streamingAssetsPath+"/"+name);
-		while(www2.isDone==false){};
+		while(www2.isDone==false){ yield return null; }
 		yield return www2;
 		tex_exit=www2.texture;
 	}
