@@ -66,7 +66,7 @@ public class ObjectShake : MonoBehaviour {
 			//AddNumber(+ -) * ShakeAmount
 			currentZPosition += randumRangeX * shakeAmount;
 			currentZPosition += randumRangeY * shakeAmount;
-			transform.position = new Vector3(currentXPosition, 0f, currentZPosition);
+			transform.position = new Vector3(currentXPosition, transform.position.y, currentZPosition);
 			//TimeDelta Effect
 			shake -= Time.deltaTime * decreaseFactor;
 		}
