@@ -2691,7 +2691,7 @@ public class Player_Controller : MonoBehaviour
 		}
 		// SP regenerates in ticks every playerSpRegenerateTime seconds, adding 3 plus the costume
 		// bonus plus the SP grade. With grade 2 and a bonus of 1, each tick adds 6.
-		if (this.speedKeepTimeMax <= 0f)
+		if (this.SpRegenerateCheck <= 0f)
 		{
 			if (Common_CharacterDB.characterID >= 1 && Common_CharacterDB.characterID <= 100)
 			{
