@@ -79,7 +79,7 @@ public class ShopItemInfo : MonoBehaviour {
     {
         // After a purchase this flag stays true until ClosePopUpPanel runs 0.3 s later. A second
         // tap while the popup closes therefore buys nothing.
-        if (Common.buttonTwiceDont == false)
+        if (Common.buttonTwiceDont == false && Common.ownCoin >= itemPrice)
         {
             DarkTonic.MasterAudio.MasterAudio.PlaySoundAndForget("UI_Buy", 1.0f, null, 0f, null);
             Common.ownCoin = Common.ownCoin - itemPrice;
@@ -88,6 +88,9 @@ public class ShopItemInfo : MonoBehaviour {
             }
             if (itemType == "SpecialCoin") {
                 Common.ownSpecialCoin = Common.ownSpecialCoin + Common.shopBuySpecialCoin;
+            }
+            if (itemType == "Coin") {
+                Common.ownCoin = Common.ownCoin + Common.shopBuySpecialCoin;
             }
 
             if (itemType == "Money1") {
