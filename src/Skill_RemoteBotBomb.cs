@@ -147,6 +147,7 @@ public class Skill_RemoteBotBomb : MonoBehaviour {
     /// </summary>
     void HackingCheck()
     {
+        hackingItemBox = false;
         Collider[] colliders = Physics.OverlapSphere(player.transform.position, 1.5f);
         for (int i = 0; i < colliders.Length; i++)
         {
