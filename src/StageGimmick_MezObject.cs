@@ -64,6 +64,9 @@ public class StageGimmick_MezObject : MonoBehaviour
     {
         hp = currentHp;
         maxHp = currentHp;
+        exlposion = false;
+        hacking = false;
+        this.gameObject.tag = "Mez";
         spGet = currentSpGet;
         power = currentPower;
         // The first interval is randomised like later ones; with a base of 10 it falls between 7
@@ -106,8 +109,7 @@ public class StageGimmick_MezObject : MonoBehaviour
 
     void FixedUpdate()
     {
-        // After a hack the countdown stops for good, since nothing here sets hacking back to
-        // false.
+        // After a hack the countdown stops until SetMezType readies the device again.
         if (hacking == false)
         {
             MezAttackTimeCheck();
