@@ -49,7 +49,7 @@ public class StageGimmick_Mine_Object : MonoBehaviour
                 enemy.Hit(10, 1);
 
             }
-            if (hitCollider.CompareTag("Player") && player.evadeTiming != true)
+            if (hitCollider.CompareTag("Player") && player.evadeTiming != true && player.armorBreakUnbeatable != true)
             {
                 DarkTonic.MasterAudio.MasterAudio.PlaySoundAndForget("Hit_Player");
                 player.Hit(10, 10, "Eff_HitCircle_01_Prefab", 1);
