@@ -63,7 +63,7 @@ public class StagebyStageJump : MonoBehaviour
         }
 		// Reaching the target ends the ride once; transformPlayer is cleared before the coroutine
 		// starts so Destination runs a single time.
-		distance = Vector3.Distance(transform.position, movePoint.transform.position);
+		distance = Vector3.Distance(transform.position, movePointPos);
 		if (distance <= 0.01f && transformPlayer){
 			transformPlayer = false;
 			StartCoroutine ("Destination");
