@@ -5,6 +5,7 @@ public class Trajectory : MonoBehaviour
 
 	Vector3 startPos;
 	Vector3 endPos;
+	float startTime;
 	public float speed;
 	public float trajectoryHeight = 5.0f;
 
@@ -14,6 +15,7 @@ public class Trajectory : MonoBehaviour
 		startPos = new Vector3(2, 0f, 0);
 		// The int overload of Random.Range returns only 1, so endPos z is always 1.
 		endPos = new Vector3(2, 0f, Random.Range(1, 2));
+		startTime = Time.time;
 	}
 	
 	// Update is called once per frame
@@ -22,9 +24,8 @@ public class Trajectory : MonoBehaviour
 		DropItem();
 	}
 	void DropItem() {
-		// Uses time since game start, not since this object appeared, so objects created later
-		// begin part way or at the end of the arc.
-		float cTime = Time.time * speed;
+		// Uses time since this object started, so every object follows the arc from its start point.
+		float cTime = (Time.time - startTime) * speed;
 		Vector3 newPlatformPos = Vector3.Lerp (startPos, endPos, cTime);
 		newPlatformPos.y += trajectoryHeight * Mathf.Sin (Mathf.Clamp01 (cTime) * Mathf.PI);
 		transform.position = newPlatformPos;
