@@ -1546,12 +1546,12 @@ public class Enemy_AI_Controller : MonoBehaviour {
         // Attack rolls are gated to roughly twice a second rather than once per physics step.
         if (TimeCheck <= 0.5f)
         {
-            TimeCheck += Time.smoothDeltaTime;
+            TimeCheck += Time.fixedDeltaTime;
         }
         else
         {
             // TimeCheck has already passed 0.5 here, so this check always holds; the roll fires
-            // about every 0.5 seconds of smoothed time while the unit stays in range.
+            // about every 0.5 seconds of game time while the unit stays in range.
             if (TimeCheck > 0)
             {
                 int attackRandom = UnityEngine.Random.Range(0, 100);
