@@ -270,6 +270,23 @@ public class BattleEnemyTests
 		Assert.Equal(alive, (int)Common.enemyCount);
 	}
 
+	// 4. A shell whose fuse runs out during an armor break bursts once the armor is repaired.
+	[Fact]
+	public void AnEmpShellWaitsOutAnArmorBreak()
+	{
+		Player_Controller player = Start(22);
+		Event(Spawn("Enemy_Electron02", new Vector3(0f, 0f, 3f)), "RoundExplosionShot");
+		player.playerArmor = 3f;
+		player.Hit(5f, 5f, "Eff_HitCircle_01_Prefab", 1);
+		Assert.True(player.isArmorBreak);
+		Play.Seconds(3f);
+		Assert.NotNull(GameObject.Find("Enemy_EMPShot_01_Prefab"));
+		Play.Call("Player", "ArmorBreakBack");
+		Play.Seconds(16f);
+		Assert.False(player.isArmorBreak);
+		Assert.Null(GameObject.Find("Enemy_EMPShot_01_Prefab"));
+	}
+
 	// 5. Kill all waves (mission 1080): a cleared wave brings the next after its pause, 1.1 times
 	// stronger; the last wave brings the boss, and its death wins.
 	[Fact]

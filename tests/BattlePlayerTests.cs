@@ -251,6 +251,10 @@ public class BattlePlayerTests
 		Assert.Equal(100f, player.playerSp);
 		Play.Seconds(0.2f);
 		Assert.Equal("104/150", Play.Label("playerSpInfo"));
+		// A speed item's buff doesn't hold the ticks back.
+		PoolBoss.SpawnInPool("Item_SpeedUp_01_Prefab", player.transform.position, Quaternion.identity);
+		Play.Seconds(3.1f);
+		Assert.Equal("108/150", Play.Label("playerSpInfo"));
 	}
 
 	[Fact]
@@ -438,6 +442,15 @@ public class BattlePlayerTests
 	{
 		SecondCharacter();
 		Enemy_AI_Controller enemy = Enemy(5f, "Enemy_Stamper01_Prefab");
+		// A press in an evade beside a box, with no bot out, hacks nothing and leaves nothing for
+		// the bomb.
+		Transform box = PoolBoss.SpawnInPool("ItemBox_01_Prefab", player.transform.position - player.transform.forward, Quaternion.identity);
+		Play.Frames(1);
+		Play.Call("Player", "ButtonEvade");
+		Play.Call("Skill_RemoteBotBomb", "SkillButton");
+		Play.Call("Player", "EvadeEnd");
+		Play.Call("Player", "EvadeBack");
+		PoolBoss.Despawn(box);
 		Play.Frames(1);
 		Play.Call("Skill_CallRemoteBot", "SkillButton");
 		Play.Seconds(4.1f);

@@ -178,6 +178,12 @@ public class MainMenuTests : IDisposable
 		GameObject hpRow = UI.upgradePopMenu.transform.Find("Upgrade_hp").gameObject;
 		Assert.True(hpRow.GetComponent<CharacterUpGrade>().noCoinUpgrade.activeSelf);
 		Play.Seconds(0.35f);
+		Play.Call("Shop_Key", "ShopItemBuySelect");
+		Play.Call("ShopItemInfo", "BuyItem");
+		Assert.Equal(1, Saved("Key"));
+		Assert.Equal(200, Saved("Coin"));
+		Play.Call("ShopItemInfo", "Button_ClosePopUp");
+		Play.Seconds(0.35f);
 		Play.Call("Shop_Money1", "ShopItemBuySelect");
 		Play.Call("ShopItemInfo", "BuyItem");
 		Assert.Equal(10100, Saved("Coin"));
