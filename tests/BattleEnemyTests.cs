@@ -86,7 +86,7 @@ public class BattleEnemyTests
 		return GameObject.Find(name);
 	}
 
-	// 1. Spawning: entering zone 1 of mission 22 spawns its enemies by prefab name until
+	// Spawning: entering zone 1 of mission 22 spawns its enemies by prefab name until
 	// Common.enemyLimitSetting of them are alive; a kill lets the next one in.
 	[Fact]
 	public void AZoneSpawnsItsEnemiesUpToTheLimit()
@@ -110,7 +110,7 @@ public class BattleEnemyTests
 		Assert.Equal(19, (int)Common.enemyCountCheck);
 	}
 
-	// 2. Enemy attacks: the shot of an attacking enemy reaches the player and costs HP; a laser
+	// Enemy attacks: the shot of an attacking enemy reaches the player and costs HP; a laser
 	// reaches as far as its enemy attacks from.
 	[Fact]
 	public void ALaserHitsThePlayerFromItsRange()
@@ -124,7 +124,7 @@ public class BattleEnemyTests
 		Assert.Equal("240/250", Play.Label("playerHpInfo"));
 	}
 
-	// 3. Enemies take damage and die: HP and the HP bar fall; at 0 the kill counter and the enemy
+	// Enemies take damage and die: HP and the HP bar fall; at 0 the kill counter and the enemy
 	// counts change, coins drop and the enemy goes back to the pool.
 	[Fact]
 	public void AnEnemyLosesHpAndDiesIntoThePool()
@@ -151,7 +151,7 @@ public class BattleEnemyTests
 		Assert.Equal(alive - 1, (int)Common.enemyCount);
 	}
 
-	// 2. The remote bot can be an enemy's target: a round blast hurts the bot beside the player.
+	// The remote bot can be an enemy's target: a round blast hurts the bot beside the player.
 	[Fact]
 	public void AnEnemyBlastHurtsTheRemoteBot()
 	{
@@ -166,7 +166,7 @@ public class BattleEnemyTests
 		Assert.True(player.playerHp < 250f);
 	}
 
-	// 3. A boss's appearance starts its playlist and HP bar; its death counts a boss kill and
+	// A boss's appearance starts its playlist and HP bar; its death counts a boss kill and
 	// scores 10 in an episode-2 mission (101..200).
 	[Fact]
 	public void ABossAppearsWithItsBarAndScoresOnDeath()
@@ -188,7 +188,7 @@ public class BattleEnemyTests
 		Assert.True(Play.Find<UI_Controller>("GameManager").bossKill.activeSelf);
 	}
 
-	// 4. Enemy skills: the magnet of the Firer boss pulls the player in reach.
+	// Enemy skills: the magnet of the Firer boss pulls the player in reach.
 	[Fact]
 	public void AnEnemyMagnetPullsThePlayerIn()
 	{
@@ -204,7 +204,7 @@ public class BattleEnemyTests
 		Assert.True(Vector3.Distance(player.transform.position, magnet.transform.position) < before - 1f);
 	}
 
-	// 4. The Grenader boss lays mines around its spawn point; one explodes when the player steps
+	// The Grenader boss lays mines around its spawn point; one explodes when the player steps
 	// on it. (Mission 18: the player goes round zone 1's trigger, so no zone opens.)
 	[Fact]
 	public void AnEnemyMineExplodesOnThePlayer()
@@ -222,7 +222,7 @@ public class BattleEnemyTests
 		Assert.True(player.playerHp < 250f);
 	}
 
-	// 4. The Laser boss calls bot turrets: a bot attacks after its wait, and its death lowers the
+	// The Laser boss calls bot turrets: a bot attacks after its wait, and its death lowers the
 	// boss's bot count.
 	[Fact]
 	public void EnemyBotsAttackAndDie()
@@ -245,7 +245,7 @@ public class BattleEnemyTests
 		Assert.Equal(bots - 1, boss.enemyBotNumber);
 	}
 
-	// 4. An Electron's round attack fires EMP shells that hit around the player; a Blaster that
+	// An Electron's round attack fires EMP shells that hit around the player; a Blaster that
 	// touches the player explodes, hurting it, and leaves without a kill.
 	[Fact]
 	public void EmpShellsAndTheBlasterSelfDestruct()
@@ -270,7 +270,7 @@ public class BattleEnemyTests
 		Assert.Equal(alive, (int)Common.enemyCount);
 	}
 
-	// 4. A shell whose fuse runs out during an armor break bursts once the armor is repaired.
+	// A shell whose fuse runs out during an armor break bursts once the armor is repaired.
 	[Fact]
 	public void AnEmpShellWaitsOutAnArmorBreak()
 	{
@@ -287,7 +287,7 @@ public class BattleEnemyTests
 		Assert.Null(GameObject.Find("Enemy_EMPShot_01_Prefab"));
 	}
 
-	// 5. Kill all waves (mission 1080): a cleared wave brings the next after its pause, 1.1 times
+	// Kill all waves (mission 1080): a cleared wave brings the next after its pause, 1.1 times
 	// stronger; the last wave brings the boss, and its death wins.
 	[Fact]
 	public void WavesComeStrongerUntilTheBossFalls()
@@ -318,7 +318,7 @@ public class BattleEnemyTests
 		Assert.True(Play.Find<UI_Controller>("GameManager").gameResultUI.activeSelf);
 	}
 
-	// 6. Time attack (mission 1037): the clock counts down; the boss comes when half the enemies
+	// Time attack (mission 1037): the clock counts down; the boss comes when half the enemies
 	// are gone; all gone wins.
 	[Fact]
 	public void TimeAttackBringsTheBossAtHalfAndWins()
@@ -342,7 +342,7 @@ public class BattleEnemyTests
 		Assert.True(Play.Find<UI_Controller>("GameManager").gameResultUI.activeSelf);
 	}
 
-	// 6. At 20 s the clock turns red with the operator's warning; at 0 the player dies and the
+	// At 20 s the clock turns red with the operator's warning; at 0 the player dies and the
 	// battle is a time-out.
 	[Fact]
 	public void TimeAttackTimesOut()
@@ -357,7 +357,7 @@ public class BattleEnemyTests
 		Assert.True(Play.Find<UI_Controller>("GameManager").battleTimeOut.activeSelf);
 	}
 
-	// 7. Stage battle (mission 18): a zone's trigger closes the door and spawns its enemies; a
+	// Stage battle (mission 18): a zone's trigger closes the door and spawns its enemies; a
 	// cleared zone opens it with the banner; the boss waits in the last zone, whose clearing wins.
 	[Fact]
 	public void ZonesOpenOneByOneToTheBoss()
@@ -385,7 +385,7 @@ public class BattleEnemyTests
 		Assert.True(ui.gameResultUI.activeSelf);
 	}
 
-	// 7. The timed stage battle (mission 24) times out: the player dies and the time-out shows.
+	// The timed stage battle (mission 24) times out: the player dies and the time-out shows.
 	[Fact]
 	public void TheTimedStageBattleTimesOut()
 	{
@@ -397,7 +397,7 @@ public class BattleEnemyTests
 		Assert.True(Play.Find<UI_Controller>("GameManager").battleTimeOut.activeSelf);
 	}
 
-	// 8. Dark stage (mission 1008): entering zone 1 flickers the lights off, with the character's
+	// Dark stage (mission 1008): entering zone 1 flickers the lights off, with the character's
 	// line; after 20 s they come back with the operator's.
 	[Fact]
 	public void TheLightsGoOutInTheDarkZoneAndComeBack()
@@ -419,7 +419,7 @@ public class BattleEnemyTests
 		Assert.Null(GameObject.Find("StageLightSet"));
 	}
 
-	// 9. Skill lock (mission 1 locks OverDrive): the button shows its lock and does nothing.
+	// Skill lock (mission 1 locks OverDrive): the button shows its lock and does nothing.
 	[Fact]
 	public void TheLockedSkillCannotBeUsed()
 	{
@@ -436,7 +436,7 @@ public class BattleEnemyTests
 		Assert.Equal("OperatorStartText06", Play.Label("operator_Text"));
 	}
 
-	// 10. The electric bar turns at its speed and hurts the player who touches it.
+	// The electric bar turns at its speed and hurts the player who touches it.
 	[Fact]
 	public void TheElectricBarTurnsAndHurts()
 	{
@@ -451,7 +451,7 @@ public class BattleEnemyTests
 		Assert.Equal(player.playerMaxArmor - 10f, player.playerArmor);
 	}
 
-	// 10. Dashing through the electric bar in the evade window counts an evade, not a hit.
+	// Dashing through the electric bar in the evade window counts an evade, not a hit.
 	[Fact]
 	public void TheElectricBarCountsAnEvade()
 	{
@@ -467,7 +467,7 @@ public class BattleEnemyTests
 		Assert.Equal(hp, player.playerHp);
 	}
 
-	// 10. A fire zone burns the player standing in it every 1.5 s.
+	// A fire zone burns the player standing in it every 1.5 s.
 	[Fact]
 	public void AFireZoneBurnsEveryOneAndAHalfSeconds()
 	{
@@ -482,7 +482,7 @@ public class BattleEnemyTests
 		Assert.Equal(hp - 80f, player.playerHp);
 	}
 
-	// 10. A field mine arms 0.3 s after it is laid, then goes off on the player who stands on it.
+	// A field mine arms 0.3 s after it is laid, then goes off on the player who stands on it.
 	[Fact]
 	public void AFieldMineArmsThenGoesOffOnThePlayer()
 	{
@@ -496,7 +496,7 @@ public class BattleEnemyTests
 		Assert.True(player.playerHp < 250f);
 	}
 
-	// 10. The EMP diffusers (mission 1062) stun the player now and then; one destroyed tells how
+	// The EMP diffusers (mission 1062) stun the player now and then; one destroyed tells how
 	// many remain.
 	[Fact]
 	public void EmpDiffusersStunUntilDestroyed()
@@ -514,7 +514,7 @@ public class BattleEnemyTests
 		Assert.Equal("1 EMPPlayer01Text02", Play.Label("talkLabel"));
 	}
 
-	// 10. The steel ball follows the player, drops on them and goes back up.
+	// The steel ball follows the player, drops on them and goes back up.
 	[Fact]
 	public void TheSteelBallFollowsDropsAndReturns()
 	{
@@ -535,7 +535,7 @@ public class BattleEnemyTests
 		Assert.NotEqual(at, ball.transform.position);
 	}
 
-	// 11. Item boxes come in the timed modes; a player's hit opens one.
+	// Item boxes come in the timed modes; a player's hit opens one.
 	[Fact]
 	public void AnItemBoxComesAndOpens()
 	{
@@ -551,7 +551,7 @@ public class BattleEnemyTests
 		Assert.Contains(Engine.Roots(), go => go.activeSelf && go.name.StartsWith("Item_"));
 	}
 
-	// 11. Hacking a box (Remote Bot bomb button, with no bot out, beside a box) gives coins and all
+	// Hacking a box (Remote Bot bomb button, with no bot out, beside a box) gives coins and all
 	// four items, or fails and loses the box.
 	[Fact]
 	public void HackingAnItemBox()
@@ -568,7 +568,7 @@ public class BattleEnemyTests
 		Assert.NotNull(GameObject.Find("Item_HpUp_01_Prefab"));
 	}
 
-	// 12. Hostages: the prompt shows near one; the rescue pays once and counts.
+	// Hostages: the prompt shows near one; the rescue pays once and counts.
 	[Fact]
 	public void AHostageIsRescuedOnce()
 	{
@@ -584,7 +584,7 @@ public class BattleEnemyTests
 		Assert.Equal("375", Play.Label("getCoin"));
 	}
 
-	// 12. HostageOn shows its object only once someone has been rescued.
+	// HostageOn shows its object only once someone has been rescued.
 	[Fact]
 	public void HostageOnShowsAfterARescue()
 	{
@@ -595,7 +595,7 @@ public class BattleEnemyTests
 		Assert.NotNull(GameObject.Find("HostageOn"));
 	}
 
-	// 13. The mission's stage background is the only one shown.
+	// The mission's stage background is the only one shown.
 	[Fact]
 	public void OnlyTheMissionsBackgroundShows()
 	{

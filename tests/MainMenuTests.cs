@@ -1,4 +1,4 @@
-// The main menu (issue 4): one test a job, driven through the host's Scene_MainMenu as a player
+// The main menu: one test a job, driven through the host's Scene_MainMenu as a player
 // taps it, then the rules and mistakes the jobs rest on.
 using System;
 using CodeStage.AntiCheat.ObscuredTypes;
