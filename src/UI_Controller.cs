@@ -699,20 +699,20 @@ public class UI_Controller : MonoBehaviour {
 		armorRegeneratePosition.PlayForward ();
 	}
 	
-	public void KillComboUpdate(int num){
+	public void KillComboUpdate(int killCount){
 		CancelInvoke ("KillComboPanelOff");
 		
 		// A count of 1 to 4 leaves the panel as it was. Only 5 or more shows it, and only 0 hides
 		// it at once.
-		if (num == 0) {
+		if (killCount == 0) {
 			killComboPanel.SetActive (false);
 		}
 		
-		if (num >= 5) {
+		if (killCount >= 5) {
 			killComboPanel.SetActive (true);
 			killComboText.GetComponent<TweenAlpha> ().ResetToBeginning ();
 			killComboText.GetComponent<TweenScale> ().ResetToBeginning ();
-			killComboText.text = num + " " + Localization.Get("ComboKill");
+			killComboText.text = killCount + " " + Localization.Get("ComboKill");
 			killComboText.GetComponent<TweenAlpha> ().PlayForward ();
 			killComboText.GetComponent<TweenScale> ().PlayForward ();
 
