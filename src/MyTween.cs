@@ -56,15 +56,15 @@ public class MyTween : MonoBehaviour {
 		int value = int.Parse (str);
 	}
 	void init_rect(){
-		rect_exit = new Rect ((float)1100, (float)900, (float)750 ,(float)200);
-		rect_exit = change (rect_exit);
+		rect_exit = new Rect (1100, 900, 750 ,200);
+		rect_exit = fit_screen (rect_exit);
 	}
-	Rect change(Rect befor){
+	Rect fit_screen(Rect layout){
 		float ss_x = Screen.width;
 		float ss_y = Screen.height;
 		// Scales from a 1920x1080 layout: at 1280x720, (1100,900,750,200) becomes
 		// (733.3,600,500,133.3).
-		return new Rect (befor.x*ss_x/1920, befor.y*ss_y/1080, befor.width *ss_x/1920, befor.height *ss_y/1080);
+		return new Rect (layout.x*ss_x/1920, layout.y*ss_y/1080, layout.width *ss_x/1920, layout.height *ss_y/1080);
 	}
  
 	public void sse(){
