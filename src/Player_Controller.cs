@@ -357,18 +357,18 @@ public class Player_Controller : MonoBehaviour
 	public void MainMenuIdle()
 	{
 		float stiffnessForce;
-		float num;
+		float dragForce;
 		// Costume 81 gets loose spring bones with low stiffness and drag. Others are fully stiff
 		// at 1.
 		if (Common.extraCostume == 81)
 		{
 			stiffnessForce = 0.06f;
-			num = 0.08f;
+			dragForce = 0.08f;
 		}
 		else
 		{
 			stiffnessForce = 1f;
-			num = 1f;
+			dragForce = 1f;
 		}
 		// The orbit-camera scene plays the win pose. A battle scene plays the intro. Any other
 		// scene falls back to the win pose.
@@ -379,7 +379,7 @@ public class Player_Controller : MonoBehaviour
 			for (int i = 0; i < this.boneSetting.Length; i++)
 			{
 				this.boneSetting[i].stiffnessForce = stiffnessForce;
-				this.boneSetting[i].dragForce = num;
+				this.boneSetting[i].dragForce = dragForce;
 			}
 			return;
 		}
@@ -389,7 +389,7 @@ public class Player_Controller : MonoBehaviour
 			for (int j = 0; j < this.boneSetting.Length; j++)
 			{
 				this.boneSetting[j].stiffnessForce = stiffnessForce;
-				this.boneSetting[j].dragForce = num;
+				this.boneSetting[j].dragForce = dragForce;
 			}
 			return;
 		}
@@ -397,7 +397,7 @@ public class Player_Controller : MonoBehaviour
 		for (int k = 0; k < this.boneSetting.Length; k++)
 		{
 			this.boneSetting[k].stiffnessForce = stiffnessForce;
-			this.boneSetting[k].dragForce = num;
+			this.boneSetting[k].dragForce = dragForce;
 		}
 	}
 
@@ -432,32 +432,32 @@ public class Player_Controller : MonoBehaviour
 				{
 					// The lock-on sphere sits 1.2 units in front with a 2.2 radius, so it favours
 					// targets ahead and reaches slightly behind the player's centre.
-					Collider[] array = Physics.OverlapSphere(base.transform.position + base.transform.forward * 1.2f, 2.2f);
-					for (int i = 0; i < array.Length; i++)
+					Collider[] colliders = Physics.OverlapSphere(base.transform.position + base.transform.forward * 1.2f, 2.2f);
+					for (int i = 0; i < colliders.Length; i++)
 					{
 						// An Enemy tag turns the player and returns without attacking this press.
 						// The next press performs the attack already facing the target.
-						if (array[i].CompareTag("Enemy") && !this.attackEnemyAutoDirection)
+						if (colliders[i].CompareTag("Enemy") && !this.attackEnemyAutoDirection)
 						{
-							base.transform.LookAt(array[i].transform);
+							base.transform.LookAt(colliders[i].transform);
 							// attackEnemyAutoDirection makes only the first matching collider
 							// steer the facing. Each Attack method clears it for the next swing.
 							this.attackEnemyAutoDirection = true;
 							return;
 						}
-						if (array[i].CompareTag("Mez") && !this.attackEnemyAutoDirection)
+						if (colliders[i].CompareTag("Mez") && !this.attackEnemyAutoDirection)
 						{
-							base.transform.LookAt(array[i].transform);
+							base.transform.LookAt(colliders[i].transform);
 							this.attackEnemyAutoDirection = true;
 						}
-						else if (array[i].CompareTag("ItemBox") && !this.attackEnemyAutoDirection)
+						else if (colliders[i].CompareTag("ItemBox") && !this.attackEnemyAutoDirection)
 						{
-							base.transform.LookAt(array[i].transform);
+							base.transform.LookAt(colliders[i].transform);
 							this.attackEnemyAutoDirection = true;
 						}
-						else if (array[i].CompareTag("EnemyBot") && !this.attackEnemyAutoDirection)
+						else if (colliders[i].CompareTag("EnemyBot") && !this.attackEnemyAutoDirection)
 						{
-							base.transform.LookAt(array[i].transform);
+							base.transform.LookAt(colliders[i].transform);
 							this.attackEnemyAutoDirection = true;
 						}
 					}
@@ -495,26 +495,26 @@ public class Player_Controller : MonoBehaviour
 
 	public void GetOnLift()
 	{
-		Collider[] array = Physics.OverlapSphere(base.transform.position, 4f);
-		for (int i = 0; i < array.Length; i++)
+		Collider[] colliders = Physics.OverlapSphere(base.transform.position, 4f);
+		for (int i = 0; i < colliders.Length; i++)
 		{
 			// Lift and hostage use are blocked during invulnerability after a break, overdrive and
 			// skills. The 4-unit sphere is centred on the player.
-			if (array[i].CompareTag("Lift") && !this.armorBreakUnbeatable && this.PS != PlayerState.Skill_OverDrive && !this.isSkillUse)
+			if (colliders[i].CompareTag("Lift") && !this.armorBreakUnbeatable && this.PS != PlayerState.Skill_OverDrive && !this.isSkillUse)
 			{
-				array[i].GetComponent<StagebyStageJump>().GetOnLift();
+				colliders[i].GetComponent<StagebyStageJump>().GetOnLift();
 			}
 		}
 	}
 
 	public void ResqueHostage()
 	{
-		Collider[] array = Physics.OverlapSphere(base.transform.position, 4f);
-		for (int i = 0; i < array.Length; i++)
+		Collider[] colliders = Physics.OverlapSphere(base.transform.position, 4f);
+		for (int i = 0; i < colliders.Length; i++)
 		{
-			if (array[i].CompareTag("Hostage") && !this.armorBreakUnbeatable && this.PS != PlayerState.Skill_OverDrive && !this.isSkillUse)
+			if (colliders[i].CompareTag("Hostage") && !this.armorBreakUnbeatable && this.PS != PlayerState.Skill_OverDrive && !this.isSkillUse)
 			{
-				array[i].GetComponent<Hostage>().RescueHostage();
+				colliders[i].GetComponent<Hostage>().RescueHostage();
 			}
 		}
 	}
@@ -616,11 +616,11 @@ public class Player_Controller : MonoBehaviour
 	{
 		if (Common.gameMode >= 1 && Common.gameMode <= 100)
 		{
-			Vector3 position = new Vector3(base.transform.position.x, base.transform.position.y + 3f, base.transform.position.z);
+			Vector3 dropPosition = new Vector3(base.transform.position.x, base.transform.position.y + 3f, base.transform.position.z);
 			// Mode range 1..100 pays 15 coins of 10 each, which is 150 coin and 10 score.
 			for (int i = 0; i < 15; i++)
 			{
-				PoolBoss.SpawnInPool("Item_Coin_01_Prefab", position, Quaternion.identity);
+				PoolBoss.SpawnInPool("Item_Coin_01_Prefab", dropPosition, Quaternion.identity);
 				Common.currentGetCoin += 10;
 				this.UI.GetCoinUpdate();
 			}
@@ -630,18 +630,18 @@ public class Player_Controller : MonoBehaviour
 		{
 			for (int j = 0; j < 20; j++)
 			{
-				Vector3 position2 = new Vector3(base.transform.position.x, base.transform.position.y + 3f, base.transform.position.z);
+				Vector3 dropPosition = new Vector3(base.transform.position.x, base.transform.position.y + 3f, base.transform.position.z);
 				// Range(0,100) > 30 is true for 31..99, so about 69 percent of drops are normal
 				// coins and 31 percent special coins.
 				if (UnityEngine.Random.Range(0, 100) > 30)
 				{
-					PoolBoss.SpawnInPool("Item_Coin_01_Prefab", position2, Quaternion.identity);
+					PoolBoss.SpawnInPool("Item_Coin_01_Prefab", dropPosition, Quaternion.identity);
 					Common.currentGetCoin += 10;
 					this.UI.GetCoinUpdate();
 				}
 				else
 				{
-					PoolBoss.SpawnInPool("Item_SpecialCoin_01_Prefab", position2, Quaternion.identity);
+					PoolBoss.SpawnInPool("Item_SpecialCoin_01_Prefab", dropPosition, Quaternion.identity);
 					Common.currentGetSpecialCoin += 5;
 					this.UI.GetCoinUpdate();
 				}
@@ -653,16 +653,16 @@ public class Player_Controller : MonoBehaviour
 		{
 			for (int k = 0; k < 30; k++)
 			{
-				Vector3 position3 = new Vector3(base.transform.position.x, base.transform.position.y + 3f, base.transform.position.z);
+				Vector3 dropPosition = new Vector3(base.transform.position.x, base.transform.position.y + 3f, base.transform.position.z);
 				if (UnityEngine.Random.Range(0, 100) > 30)
 				{
-					PoolBoss.SpawnInPool("Item_Coin_01_Prefab", position3, Quaternion.identity);
+					PoolBoss.SpawnInPool("Item_Coin_01_Prefab", dropPosition, Quaternion.identity);
 					Common.currentGetCoin += 18;
 					this.UI.GetCoinUpdate();
 				}
 				else
 				{
-					PoolBoss.SpawnInPool("Item_SpecialCoin_01_Prefab", position3, Quaternion.identity);
+					PoolBoss.SpawnInPool("Item_SpecialCoin_01_Prefab", dropPosition, Quaternion.identity);
 					Common.currentGetSpecialCoin += 5;
 					this.UI.GetCoinUpdate();
 				}
@@ -749,24 +749,24 @@ public class Player_Controller : MonoBehaviour
 	{
 		if (Common.GameProgressPlayer)
 		{
-			float axisRaw = Input.GetAxisRaw("Vertical");
-			float axisRaw2 = Input.GetAxisRaw("Horizontal");
+			float vertical = Input.GetAxisRaw("Vertical");
+			float horizontal = Input.GetAxisRaw("Horizontal");
 			Vector3 movement;
 			if (Common.Option_FreeCamera == 0)
 			{
 				// With the fixed camera, input maps to world axes. With the free camera, it maps
 				// to the camera's forward and right, and the y part is removed before facing.
-				movement = axisRaw * Vector3.forward + axisRaw2 * Vector3.right;
+				movement = vertical * Vector3.forward + horizontal * Vector3.right;
 			}
 			else
 			{
-				movement = axisRaw * this.UI.mainCamera.transform.forward + axisRaw2 * this.UI.mainCamera.transform.right;
+				movement = vertical * this.UI.mainCamera.transform.forward + horizontal * this.UI.mainCamera.transform.right;
 			}
 			// Keyboard input is multiplied by playerSpeed here and again inside. Joystick input is
 			// passed raw and multiplied once.
 			this.CommonMovementMethod(movement * this.playerSpeed);
-			Vector3 movement2 = new Vector3(this.MovementJoystick.GetAxis("Horizontal"), 0f, this.MovementJoystick.GetAxis("Vertical"));
-			this.CommonMovementMethod(movement2);
+			Vector3 joystickMovement = new Vector3(this.MovementJoystick.GetAxis("Horizontal"), 0f, this.MovementJoystick.GetAxis("Vertical"));
+			this.CommonMovementMethod(joystickMovement);
 		}
 	}
 
@@ -1309,8 +1309,8 @@ public class Player_Controller : MonoBehaviour
 	private void BasicAttackShot1()
 	{
 		Vector3 position = new Vector3(base.transform.position.x, base.transform.position.y + 1f, base.transform.position.z);
-		Transform transform = PoolBoss.SpawnInPool("PlayerBasicAttack_Prefab", position, Quaternion.LookRotation(base.transform.forward));
-		PlayerBasicAttack component = transform.GetComponent<PlayerBasicAttack>();
+		Transform attackTransform = PoolBoss.SpawnInPool("PlayerBasicAttack_Prefab", position, Quaternion.LookRotation(base.transform.forward));
+		PlayerBasicAttack attack = attackTransform.GetComponent<PlayerBasicAttack>();
 		if (Common_CharacterDB.characterID >= 1 && Common_CharacterDB.characterID <= 100)
 		{
 			this.BattleGirlVoice();
@@ -1321,14 +1321,14 @@ public class Player_Controller : MonoBehaviour
 		}
 		// The basic combo scales power by 0.8, then 0.5 for each of two hits, then 1.3 on the
 		// finisher. Only the finisher passes stagger type 1.
-		component.SetAttackType(this.playerPower * 0.8f, this.playerBasicAttackSpeed, "Hit_Enemy1", 0, 0);
+		attack.SetAttackType(this.playerPower * 0.8f, this.playerBasicAttackSpeed, "Hit_Enemy1", 0, 0);
 	}
 
 	private void BasicAttackShot2_1()
 	{
 		Vector3 position = new Vector3(base.transform.position.x, base.transform.position.y + 1f, base.transform.position.z);
-		Transform transform = PoolBoss.SpawnInPool("PlayerBasicAttack_Prefab", position, Quaternion.LookRotation(base.transform.forward));
-		PlayerBasicAttack component = transform.GetComponent<PlayerBasicAttack>();
+		Transform attackTransform = PoolBoss.SpawnInPool("PlayerBasicAttack_Prefab", position, Quaternion.LookRotation(base.transform.forward));
+		PlayerBasicAttack attack = attackTransform.GetComponent<PlayerBasicAttack>();
 		if (Common_CharacterDB.characterID >= 1 && Common_CharacterDB.characterID <= 100)
 		{
 			this.BattleGirlVoice();
@@ -1337,14 +1337,14 @@ public class Player_Controller : MonoBehaviour
 		{
 			this.HammerGirlVoice();
 		}
-		component.SetAttackType(this.playerPower * 0.5f, this.playerBasicAttackSpeed, "Hit_Enemy2", 0, 0);
+		attack.SetAttackType(this.playerPower * 0.5f, this.playerBasicAttackSpeed, "Hit_Enemy2", 0, 0);
 	}
 
 	private void BasicAttackShot2_2()
 	{
 		Vector3 position = new Vector3(base.transform.position.x, base.transform.position.y + 1f, base.transform.position.z);
-		Transform transform = PoolBoss.SpawnInPool("PlayerBasicAttack_Prefab", position, Quaternion.LookRotation(base.transform.forward));
-		PlayerBasicAttack component = transform.GetComponent<PlayerBasicAttack>();
+		Transform attackTransform = PoolBoss.SpawnInPool("PlayerBasicAttack_Prefab", position, Quaternion.LookRotation(base.transform.forward));
+		PlayerBasicAttack attack = attackTransform.GetComponent<PlayerBasicAttack>();
 		if (Common_CharacterDB.characterID >= 1 && Common_CharacterDB.characterID <= 100)
 		{
 			this.BattleGirlVoice();
@@ -1353,14 +1353,14 @@ public class Player_Controller : MonoBehaviour
 		{
 			this.HammerGirlVoice();
 		}
-		component.SetAttackType(this.playerPower * 0.5f, this.playerBasicAttackSpeed, "Hit_Enemy1", 0, 0);
+		attack.SetAttackType(this.playerPower * 0.5f, this.playerBasicAttackSpeed, "Hit_Enemy1", 0, 0);
 	}
 
 	private void BasicAttackShot3()
 	{
 		Vector3 position = new Vector3(base.transform.position.x, base.transform.position.y + 1f, base.transform.position.z);
-		Transform transform = PoolBoss.SpawnInPool("PlayerBasicAttack_Prefab", position, Quaternion.LookRotation(base.transform.forward));
-		PlayerBasicAttack component = transform.GetComponent<PlayerBasicAttack>();
+		Transform attackTransform = PoolBoss.SpawnInPool("PlayerBasicAttack_Prefab", position, Quaternion.LookRotation(base.transform.forward));
+		PlayerBasicAttack attack = attackTransform.GetComponent<PlayerBasicAttack>();
 		if (Common_CharacterDB.characterID >= 1 && Common_CharacterDB.characterID <= 100)
 		{
 			this.BattleGirlVoice();
@@ -1369,14 +1369,14 @@ public class Player_Controller : MonoBehaviour
 		{
 			this.HammerGirlVoice();
 		}
-		component.SetAttackType(this.playerPower * 1.3f, this.playerBasicAttackSpeed, "Hit_Enemy3", 1, 0);
+		attack.SetAttackType(this.playerPower * 1.3f, this.playerBasicAttackSpeed, "Hit_Enemy3", 1, 0);
 	}
 
 	private void EvadeAttackShot1()
 	{
 		Vector3 position = new Vector3(base.transform.position.x, base.transform.position.y + 1f, base.transform.position.z);
-		Transform transform = PoolBoss.SpawnInPool("PlayerEvadeAttack01_Prefab", position, Quaternion.LookRotation(base.transform.forward));
-		PlayerBasicAttack component = transform.GetComponent<PlayerBasicAttack>();
+		Transform attackTransform = PoolBoss.SpawnInPool("PlayerEvadeAttack01_Prefab", position, Quaternion.LookRotation(base.transform.forward));
+		PlayerBasicAttack attack = attackTransform.GetComponent<PlayerBasicAttack>();
 		if (Common_CharacterDB.characterID >= 1 && Common_CharacterDB.characterID <= 100)
 		{
 			this.BattleGirlVoice();
@@ -1393,14 +1393,14 @@ public class Player_Controller : MonoBehaviour
 			this.playerSp = 0f;
 		}
 		this.UI.PlayerSpUpdate(this.playerSp, this.playerMaxSp);
-		component.SetAttackType(this.playerPower * 0.7f, this.playerBasicAttackSpeed, "Hit_Enemy3", 1, 0);
+		attack.SetAttackType(this.playerPower * 0.7f, this.playerBasicAttackSpeed, "Hit_Enemy3", 1, 0);
 	}
 
 	private void EvadeAttackShot2()
 	{
 		Vector3 position = new Vector3(base.transform.position.x, base.transform.position.y + 1f, base.transform.position.z);
-		Transform transform = PoolBoss.SpawnInPool("PlayerEvadeAttack02_Prefab", position, Quaternion.LookRotation(base.transform.forward));
-		PlayerBasicAttack component = transform.GetComponent<PlayerBasicAttack>();
+		Transform attackTransform = PoolBoss.SpawnInPool("PlayerEvadeAttack02_Prefab", position, Quaternion.LookRotation(base.transform.forward));
+		PlayerBasicAttack attack = attackTransform.GetComponent<PlayerBasicAttack>();
 		if (Common_CharacterDB.characterID >= 1 && Common_CharacterDB.characterID <= 100)
 		{
 			this.BattleGirlVoice();
@@ -1410,7 +1410,7 @@ public class Player_Controller : MonoBehaviour
 			this.HammerGirlVoice();
 		}
 		// The second evade attack hit rolls a random multiplier from 1 to 2.5 times power.
-		float num = UnityEngine.Random.Range(1f, 2.5f);
+		float powerMultiplier = UnityEngine.Random.Range(1f, 2.5f);
 		if (Common.Option_3DSound == 1)
 		{
 			MasterAudio.PlaySound3DAndForget("Enemy_RushAttackHit", base.transform, false, 1f, null, 0f, null);
@@ -1425,14 +1425,14 @@ public class Player_Controller : MonoBehaviour
 			this.playerSp = 0f;
 		}
 		this.UI.PlayerSpUpdate(this.playerSp, this.playerMaxSp);
-		component.SetAttackType(this.playerPower * num, this.playerBasicAttackSpeed, "Hit_Enemy3", 1, 0);
+		attack.SetAttackType(this.playerPower * powerMultiplier, this.playerBasicAttackSpeed, "Hit_Enemy3", 1, 0);
 	}
 
 	private void Player2_AttackShot1()
 	{
 		Vector3 position = new Vector3(base.transform.position.x, base.transform.position.y + 1f, base.transform.position.z);
-		Transform transform = PoolBoss.SpawnInPool("PlayerBasicAttackWide_Prefab", position, Quaternion.LookRotation(base.transform.forward));
-		PlayerBasicAttack component = transform.GetComponent<PlayerBasicAttack>();
+		Transform attackTransform = PoolBoss.SpawnInPool("PlayerBasicAttackWide_Prefab", position, Quaternion.LookRotation(base.transform.forward));
+		PlayerBasicAttack attack = attackTransform.GetComponent<PlayerBasicAttack>();
 		if (Common_CharacterDB.characterID >= 1 && Common_CharacterDB.characterID <= 100)
 		{
 			this.BattleGirlVoice();
@@ -1442,14 +1442,14 @@ public class Player_Controller : MonoBehaviour
 			this.HammerGirlVoice();
 		}
 		// The wide variant scales the steps by 0.8, 1.0 and 1.5.
-		component.SetAttackType(this.playerPower * 0.8f, this.playerBasicAttackSpeed, "Hit_Enemy1", 0, 0);
+		attack.SetAttackType(this.playerPower * 0.8f, this.playerBasicAttackSpeed, "Hit_Enemy1", 0, 0);
 	}
 
 	private void Player2_AttackShot2()
 	{
 		Vector3 position = new Vector3(base.transform.position.x, base.transform.position.y + 1f, base.transform.position.z);
-		Transform transform = PoolBoss.SpawnInPool("PlayerBasicAttackWide_Prefab", position, Quaternion.LookRotation(base.transform.forward));
-		PlayerBasicAttack component = transform.GetComponent<PlayerBasicAttack>();
+		Transform attackTransform = PoolBoss.SpawnInPool("PlayerBasicAttackWide_Prefab", position, Quaternion.LookRotation(base.transform.forward));
+		PlayerBasicAttack attack = attackTransform.GetComponent<PlayerBasicAttack>();
 		if (Common_CharacterDB.characterID >= 1 && Common_CharacterDB.characterID <= 100)
 		{
 			this.BattleGirlVoice();
@@ -1458,14 +1458,14 @@ public class Player_Controller : MonoBehaviour
 		{
 			this.HammerGirlVoice();
 		}
-		component.SetAttackType(this.playerPower * 1f, this.playerBasicAttackSpeed, "Hit_Enemy2", 0, 0);
+		attack.SetAttackType(this.playerPower * 1f, this.playerBasicAttackSpeed, "Hit_Enemy2", 0, 0);
 	}
 
 	private void Player2_AttackShot3()
 	{
 		Vector3 position = new Vector3(base.transform.position.x, base.transform.position.y + 1f, base.transform.position.z);
-		Transform transform = PoolBoss.SpawnInPool("PlayerBasicAttackWide_Prefab", position, Quaternion.LookRotation(base.transform.forward));
-		PlayerBasicAttack component = transform.GetComponent<PlayerBasicAttack>();
+		Transform attackTransform = PoolBoss.SpawnInPool("PlayerBasicAttackWide_Prefab", position, Quaternion.LookRotation(base.transform.forward));
+		PlayerBasicAttack attack = attackTransform.GetComponent<PlayerBasicAttack>();
 		if (Common_CharacterDB.characterID >= 1 && Common_CharacterDB.characterID <= 100)
 		{
 			this.BattleGirlVoice();
@@ -1474,18 +1474,18 @@ public class Player_Controller : MonoBehaviour
 		{
 			this.HammerGirlVoice();
 		}
-		component.SetAttackType(this.playerPower * 1.5f, this.playerBasicAttackSpeed, "Hit_Enemy3", 1, 0);
+		attack.SetAttackType(this.playerPower * 1.5f, this.playerBasicAttackSpeed, "Hit_Enemy3", 1, 0);
 	}
 
 	private void Player2_AttackShot3_1()
 	{
 		// The follow-up of the third hammer hit fires backwards, a 180-degree turn of forward, at
 		// 0.6 times power.
-		Vector3 b = Quaternion.Euler(0f, 180f, 0f) * base.transform.forward;
-		b.Normalize();
+		Vector3 backward = Quaternion.Euler(0f, 180f, 0f) * base.transform.forward;
+		backward.Normalize();
 		Vector3 position = new Vector3(base.transform.position.x, base.transform.position.y + 1f, base.transform.position.z);
-		Transform transform = PoolBoss.SpawnInPool("PlayerBasicAttackWide_Prefab", position, Quaternion.LookRotation(b));
-		PlayerBasicAttack component = transform.GetComponent<PlayerBasicAttack>();
+		Transform attackTransform = PoolBoss.SpawnInPool("PlayerBasicAttackWide_Prefab", position, Quaternion.LookRotation(backward));
+		PlayerBasicAttack attack = attackTransform.GetComponent<PlayerBasicAttack>();
 		if (Common_CharacterDB.characterID >= 1 && Common_CharacterDB.characterID <= 100)
 		{
 			this.BattleGirlVoice();
@@ -1494,7 +1494,7 @@ public class Player_Controller : MonoBehaviour
 		{
 			this.HammerGirlVoice();
 		}
-		component.SetAttackType(this.playerPower * 0.6f, this.playerBasicAttackSpeed, "Hit_Enemy3", 1, 0);
+		attack.SetAttackType(this.playerPower * 0.6f, this.playerBasicAttackSpeed, "Hit_Enemy3", 1, 0);
 	}
 
 	private void EffectPlay(string effectName)
@@ -1531,10 +1531,10 @@ public class Player_Controller : MonoBehaviour
 		{
 			this.playerSp = this.playerMaxSp;
 		}
-		int num = UnityEngine.Random.Range(0, 100);
+		int roll = UnityEngine.Random.Range(0, 100);
 		// About half of the hits show the balloon. mezMessageCheck then blocks it for 9 s so
 		// repeated hits do not spam the text.
-		if (num > 50 && !this.mezMessageCheck)
+		if (roll > 50 && !this.mezMessageCheck)
 		{
 			this.UI.BallonTextShow(Localization.Get("EMPHitPlayer01"), 1.5f);
 			this.mezMessageCheck = true;
@@ -1553,9 +1553,9 @@ public class Player_Controller : MonoBehaviour
 			MasterAudio.PlaySoundAndForget("Shot_EMP", 1f, null, 0f, null);
 		}
 		Vector3 position = new Vector3(base.transform.position.x, base.transform.position.y + 0.7f, base.transform.position.z);
-		Transform transform = PoolBoss.SpawnInPool("Eff_MezHit_01_Prefab", position, Quaternion.Euler(-90f, 0f, 0f));
+		Transform hitEffect = PoolBoss.SpawnInPool("Eff_MezHit_01_Prefab", position, Quaternion.Euler(-90f, 0f, 0f));
 		// The hit effect is parented to the player so it follows movement for its lifetime.
-		transform.parent = base.transform;
+		hitEffect.parent = base.transform;
 		base.StartCoroutine("HitMaterialBlink");
 		if (Common_CharacterDB.characterID >= 1 && Common_CharacterDB.characterID <= 100)
 		{
@@ -1640,8 +1640,8 @@ public class Player_Controller : MonoBehaviour
 		// Any hit breaks the kill streak that AttackSuccess builds up.
 		this.contunuousKillCount = 0;
 		// Being hit feeds SP as half the damage, truncated. A hit of 25 power grants 12 SP.
-		float num = Power * 0.5f;
-		this.playerSp += (float)((int)num);
+		float spGain = Power * 0.5f;
+		this.playerSp += (float)((int)spGain);
 		if (this.playerSp >= this.playerMaxSp)
 		{
 			this.playerSp = this.playerMaxSp;
@@ -1889,16 +1889,16 @@ public class Player_Controller : MonoBehaviour
 		this.skillMoveCheck = false;
 		this.AttackingDirectionStop();
 		// One of three skill camera animations is picked at random, each with equal chance.
-		int num = UnityEngine.Random.Range(0, 3);
-		if (num == 0)
+		int cameraChoice = UnityEngine.Random.Range(0, 3);
+		if (cameraChoice == 0)
 		{
 			this.UI.SkillCameraStart("Skill_GiantSpanner_Camera_Animation1", 0.8f);
 		}
-		if (num == 1)
+		if (cameraChoice == 1)
 		{
 			this.UI.SkillCameraStart("Skill_GiantSpanner_Camera_Animation2", 0.8f);
 		}
-		if (num == 2)
+		if (cameraChoice == 2)
 		{
 			this.UI.SkillCameraStart("Skill_GiantSpanner_Camera_Animation3", 0.8f);
 		}
@@ -1948,8 +1948,8 @@ public class Player_Controller : MonoBehaviour
 	private void Skill_GiantSpanner_Shot()
 	{
 		Vector3 position = new Vector3(base.transform.position.x, base.transform.position.y + 1f, base.transform.position.z);
-		Transform transform = PoolBoss.SpawnInPool("Player_Skill_GiantSpannerShot_Prefab", position, Quaternion.LookRotation(base.transform.forward));
-		PlayerBasicAttack component = transform.GetComponent<PlayerBasicAttack>();
+		Transform attackTransform = PoolBoss.SpawnInPool("Player_Skill_GiantSpannerShot_Prefab", position, Quaternion.LookRotation(base.transform.forward));
+		PlayerBasicAttack attack = attackTransform.GetComponent<PlayerBasicAttack>();
 		this.BattleGirlVoice();
 		if (Common.Option_3DSound == 1)
 		{
@@ -1965,20 +1965,20 @@ public class Player_Controller : MonoBehaviour
 		{
 			if (!this.item_PowerUpCheck)
 			{
-				component.SetAttackType(this.skillGiantSpannerPower * Common_CharacterDB.playerOverDrivePowerUp, this.playerBasicAttackSpeed, "Hit_Skill_GiantSpanner", 1, 0);
+				attack.SetAttackType(this.skillGiantSpannerPower * Common_CharacterDB.playerOverDrivePowerUp, this.playerBasicAttackSpeed, "Hit_Skill_GiantSpanner", 1, 0);
 				return;
 			}
 			if (!this.overDriveCheck)
 			{
-				component.SetAttackType(this.skillGiantSpannerPower * Common_CharacterDB.playerItemPowerUp, this.playerBasicAttackSpeed, "Hit_Skill_GiantSpanner", 1, 0);
+				attack.SetAttackType(this.skillGiantSpannerPower * Common_CharacterDB.playerItemPowerUp, this.playerBasicAttackSpeed, "Hit_Skill_GiantSpanner", 1, 0);
 				return;
 			}
-			component.SetAttackType(this.skillGiantSpannerPower * Common_CharacterDB.overDriveItemPowerUp, this.playerBasicAttackSpeed, "Hit_Skill_GiantSpanner", 1, 0);
+			attack.SetAttackType(this.skillGiantSpannerPower * Common_CharacterDB.overDriveItemPowerUp, this.playerBasicAttackSpeed, "Hit_Skill_GiantSpanner", 1, 0);
 			return;
 		}
 		else
 		{
-			component.SetAttackType(this.skillGiantSpannerPower, this.playerBasicAttackSpeed, "Hit_Skill_GiantSpanner", 1, 0);
+			attack.SetAttackType(this.skillGiantSpannerPower, this.playerBasicAttackSpeed, "Hit_Skill_GiantSpanner", 1, 0);
 		}
 	}
 
@@ -2038,8 +2038,8 @@ public class Player_Controller : MonoBehaviour
 			this.UI.PlayerHpUpdate(this.playerHp, this.playerMaxHp);
 		}
 		Vector3 position = new Vector3(base.transform.position.x, base.transform.position.y + 1f, base.transform.position.z);
-		Transform transform = PoolBoss.SpawnInPool("Eff_Skill_Heal_Prefab", position, Quaternion.LookRotation(base.transform.forward));
-		transform.transform.parent = base.transform;
+		Transform healEffect = PoolBoss.SpawnInPool("Eff_Skill_Heal_Prefab", position, Quaternion.LookRotation(base.transform.forward));
+		healEffect.transform.parent = base.transform;
 		// SP is charged after the heal and floored at zero. The check at the top already
 		// guarantees enough SP.
 		this.playerSp -= Common_CharacterDB.playerSkillHealSpendSp;
@@ -2115,8 +2115,8 @@ public class Player_Controller : MonoBehaviour
 		this.UI.captionBig.gradientBottom = new Color(0f, 0.34f, 0.38f);
 		this.UI.CaptionView(Localization.Get("WarningCaption11_1"), Localization.Get("WarningCaption11_2"));
 		Vector3 position = new Vector3(base.transform.position.x, base.transform.position.y, base.transform.position.z);
-		Transform transform = PoolBoss.SpawnInPool("Eff_ArmorRegenerate_Prefab", position, Quaternion.Euler(-90f, 0f, 0f));
-		transform.transform.parent = base.transform;
+		Transform regenerateEffect = PoolBoss.SpawnInPool("Eff_ArmorRegenerate_Prefab", position, Quaternion.Euler(-90f, 0f, 0f));
+		regenerateEffect.transform.parent = base.transform;
 	}
 
 	private void KillComboCheck()
@@ -2153,30 +2153,30 @@ public class Player_Controller : MonoBehaviour
 		}
 		// The random yaw of 0..159 degrees is for looks only. The mine spawns at the player's
 		// feet.
-		Transform transform = PoolBoss.SpawnInPool("Skill_MineObject_01_Prefab", base.transform.position, Quaternion.Euler(0f, (float)UnityEngine.Random.Range(0, 160), 0f));
-		Skill_MineObject component = transform.GetComponent<Skill_MineObject>();
+		Transform mineTransform = PoolBoss.SpawnInPool("Skill_MineObject_01_Prefab", base.transform.position, Quaternion.Euler(0f, (float)UnityEngine.Random.Range(0, 160), 0f));
+		Skill_MineObject mine = mineTransform.GetComponent<Skill_MineObject>();
 		// Overdrive alone uses the overdrive factor, the item alone uses the item factor, and both
 		// together use the combined factor, not the product of the two.
 		if (this.item_PowerUpCheck || this.overDriveCheck)
 		{
 			if (!this.item_PowerUpCheck)
 			{
-				component.SetMineType(this.skillMinePower * Common_CharacterDB.playerOverDrivePowerUp, this.playerPower * Common_CharacterDB.playerOverDrivePowerUp);
+				mine.SetMineType(this.skillMinePower * Common_CharacterDB.playerOverDrivePowerUp, this.playerPower * Common_CharacterDB.playerOverDrivePowerUp);
 			}
 			else if (!this.overDriveCheck)
 			{
-				component.SetMineType(this.skillMinePower * Common_CharacterDB.playerItemPowerUp, this.playerPower * Common_CharacterDB.playerItemPowerUp);
+				mine.SetMineType(this.skillMinePower * Common_CharacterDB.playerItemPowerUp, this.playerPower * Common_CharacterDB.playerItemPowerUp);
 			}
 			else
 			{
-				component.SetMineType(this.skillMinePower * Common_CharacterDB.overDriveItemPowerUp, this.playerPower * Common_CharacterDB.overDriveItemPowerUp);
+				mine.SetMineType(this.skillMinePower * Common_CharacterDB.overDriveItemPowerUp, this.playerPower * Common_CharacterDB.overDriveItemPowerUp);
 			}
 		}
 		else
 		{
 			// Without a boost, skill mine power is passed for both arguments. In the boosted
 			// branches the second argument comes from playerPower.
-			component.SetMineType(this.skillMinePower, this.skillMinePower);
+			mine.SetMineType(this.skillMinePower, this.skillMinePower);
 		}
 		this.playerSp -= Common_CharacterDB.player1_SkillMineSpendSp;
 		if (this.playerSp <= 0f)
@@ -2297,16 +2297,16 @@ public class Player_Controller : MonoBehaviour
 		this.anim.SetBool("Run", false);
 		this.skillMoveCheck = false;
 		this.attackingDirection = true;
-		int num = UnityEngine.Random.Range(0, 3);
-		if (num == 0)
+		int cameraChoice = UnityEngine.Random.Range(0, 3);
+		if (cameraChoice == 0)
 		{
 			this.UI.SkillCameraStart("Skill_RemoteBomb_Camera_Animation1", 1f);
 		}
-		if (num == 1)
+		if (cameraChoice == 1)
 		{
 			this.UI.SkillCameraStart("Skill_RemoteBomb_Camera_Animation2", 1f);
 		}
-		if (num == 2)
+		if (cameraChoice == 2)
 		{
 			this.UI.SkillCameraStart("Skill_RemoteBomb_Camera_Animation3", 1f);
 		}
@@ -2332,34 +2332,34 @@ public class Player_Controller : MonoBehaviour
 		}
 		// Hack chance in percent is the bomb power times 15 over 100, truncated to int before the
 		// multiply. A power of 20 gives 300 / 100 = 3, so the roll succeeds on 0..3 out of 0..99.
-		float num = (float)((int)Common_CharacterDB.player2_SkillRemoteBotBombPower * 15) / 100f;
+		float hackChance = (float)((int)Common_CharacterDB.player2_SkillRemoteBotBombPower * 15) / 100f;
 		// Each failed box adds 10 to the chance on the next use, and any success resets it to 0,
 		// so repeated failures raise the odds step by step.
-		num += this.hackingFailNumber;
-		Collider[] array = Physics.OverlapSphere(base.transform.position, 1.5f);
-		int num2 = 0;
-		for (int i = 0; i < array.Length; i++)
+		hackChance += this.hackingFailNumber;
+		Collider[] colliders = Physics.OverlapSphere(base.transform.position, 1.5f);
+		int successCount = 0;
+		for (int i = 0; i < colliders.Length; i++)
 		{
-			if (array[i].CompareTag("ItemBox"))
+			if (colliders[i].CompareTag("ItemBox"))
 			{
-				ItemBox component = array[i].GetComponent<ItemBox>();
-				int num3 = UnityEngine.Random.Range(0, 100);
+				ItemBox itemBox = colliders[i].GetComponent<ItemBox>();
+				int roll = UnityEngine.Random.Range(0, 100);
 				// The roll is an int from 0 to 99 compared as less than or equal, so a chance of
 				// 100 or more always succeeds.
-				if (num3 <= num)
+				if (roll <= hackChance)
 				{
-					component.HackingSuccess();
+					itemBox.HackingSuccess();
 					this.hackingFailNumber = 0f;
-					num2++;
+					successCount++;
 				}
 				else
 				{
-					component.HackingFail();
+					itemBox.HackingFail();
 					this.hackingFailNumber += 10f;
 				}
 			}
 		}
-		if (num2 > 0)
+		if (successCount > 0)
 		{
 			this.UI.BallonTextShow(Localization.Get("HackSuccess"), 2f);
 		}
@@ -2367,22 +2367,22 @@ public class Player_Controller : MonoBehaviour
 		{
 			this.UI.BallonTextShow(Localization.Get("HackFail"), 2f);
 		}
-		GameObject[] array2 = GameObject.FindGameObjectsWithTag("Mez");
-		if (array2.Length > 0)
+		GameObject[] mezObjects = GameObject.FindGameObjectsWithTag("Mez");
+		if (mezObjects.Length > 0)
 		{
 			// This loop walks the nearby colliders, not the scene-wide Mez list. Only objects
 			// inside the 1.5 radius are hacked. The global count is used only for the message.
-			for (int j = 0; j < array.Length; j++)
+			for (int j = 0; j < colliders.Length; j++)
 			{
-				if (array[j].CompareTag("Mez"))
+				if (colliders[j].CompareTag("Mez"))
 				{
-					StageGimmick_MezObject component2 = array[j].GetComponent<StageGimmick_MezObject>();
-					component2.HackingSuccess();
+					StageGimmick_MezObject mezObject = colliders[j].GetComponent<StageGimmick_MezObject>();
+					mezObject.HackingSuccess();
 					// The remaining count excludes the object just hacked. With three in the
 					// scene, the text reports 2 more.
-					if (array2.Length - 1 > 0)
+					if (mezObjects.Length - 1 > 0)
 					{
-						this.UI.BallonTextShow(array2.Length - 1 + " " + Localization.Get("EMPPlayer02Text02"), 2f);
+						this.UI.BallonTextShow(mezObjects.Length - 1 + " " + Localization.Get("EMPPlayer02Text02"), 2f);
 						this.mezHackingCheck = true;
 					}
 					else
@@ -2542,8 +2542,8 @@ public class Player_Controller : MonoBehaviour
 		if (!this.item_PowerUpCheck)
 		{
 			Vector3 position = new Vector3(base.transform.position.x, base.transform.position.y + 1f, base.transform.position.z);
-			Transform transform = PoolBoss.SpawnInPool("Eff_ItemGet_Prefab", position, Quaternion.LookRotation(base.transform.forward));
-			transform.transform.parent = base.transform;
+			Transform itemGetEffect = PoolBoss.SpawnInPool("Eff_ItemGet_Prefab", position, Quaternion.LookRotation(base.transform.forward));
+			itemGetEffect.transform.parent = base.transform;
 			// Buff duration is the global keep time plus the costume bonus. With 10 s and a bonus
 			// of 3, the buff lasts 13 s.
 			this.powerKeepTimeMax = (float)Common.itemBuffKeepTime + this.costumeIncreaseItemKeepTime;
@@ -2571,15 +2571,15 @@ public class Player_Controller : MonoBehaviour
 		{
 			// The refill is 60 percent of max, truncated. With a max of 150, 90 SP is added and
 			// then capped at max.
-			float num = this.playerMaxSp * 0.6f;
-			this.playerSp += (float)((int)num);
+			float spGain = this.playerMaxSp * 0.6f;
+			this.playerSp += (float)((int)spGain);
 			if (this.playerSp >= this.playerMaxSp)
 			{
 				this.playerSp = this.playerMaxSp;
 			}
 			Vector3 position = new Vector3(base.transform.position.x, base.transform.position.y + 1f, base.transform.position.z);
-			Transform transform = PoolBoss.SpawnInPool("Eff_ItemGet_Prefab", position, Quaternion.LookRotation(base.transform.forward));
-			transform.transform.parent = base.transform;
+			Transform itemGetEffect = PoolBoss.SpawnInPool("Eff_ItemGet_Prefab", position, Quaternion.LookRotation(base.transform.forward));
+			itemGetEffect.transform.parent = base.transform;
 			this.UI.PlayerSpUpdate(this.playerSp, this.playerMaxSp);
 			this.UI.captionBig.gradientTop = new Color(0f, 1f, 0.58f);
 			this.UI.captionBig.gradientBottom = new Color(0f, 0.34f, 0.38f);
@@ -2598,15 +2598,15 @@ public class Player_Controller : MonoBehaviour
 		if (this.playerHp != this.playerMaxHp)
 		{
 			// Heals half of max HP, truncated, capped at max. With a max of 301, 150 HP is added.
-			float num = this.playerMaxHp * 0.5f;
-			this.playerHp += (float)((int)num);
+			float hpGain = this.playerMaxHp * 0.5f;
+			this.playerHp += (float)((int)hpGain);
 			if (this.playerHp >= this.playerMaxHp)
 			{
 				this.playerHp = this.playerMaxHp;
 			}
 			Vector3 position = new Vector3(base.transform.position.x, base.transform.position.y + 1f, base.transform.position.z);
-			Transform transform = PoolBoss.SpawnInPool("Eff_ItemGet_Prefab", position, Quaternion.LookRotation(base.transform.forward));
-			transform.transform.parent = base.transform;
+			Transform itemGetEffect = PoolBoss.SpawnInPool("Eff_ItemGet_Prefab", position, Quaternion.LookRotation(base.transform.forward));
+			itemGetEffect.transform.parent = base.transform;
 			this.UI.PlayerHpUpdate(this.playerHp, this.playerMaxHp);
 			this.UI.captionBig.gradientTop = new Color(0f, 1f, 0.58f);
 			this.UI.captionBig.gradientBottom = new Color(0f, 0.34f, 0.38f);
@@ -2625,8 +2625,8 @@ public class Player_Controller : MonoBehaviour
 		if (!this.item_SpeedUpCheck)
 		{
 			Vector3 position = new Vector3(base.transform.position.x, base.transform.position.y + 1f, base.transform.position.z);
-			Transform transform = PoolBoss.SpawnInPool("Eff_ItemGet_Prefab", position, Quaternion.LookRotation(base.transform.forward));
-			transform.transform.parent = base.transform;
+			Transform itemGetEffect = PoolBoss.SpawnInPool("Eff_ItemGet_Prefab", position, Quaternion.LookRotation(base.transform.forward));
+			itemGetEffect.transform.parent = base.transform;
 			this.speedKeepTimeMax = (float)Common.itemBuffKeepTime + this.costumeIncreaseItemKeepTime;
 			this.item_SpeedUpCheck = true;
 			this.playerSpeed *= Common_CharacterDB.playerItemSpeedUp;
