@@ -333,14 +333,14 @@ public class UI_MainMenu : MonoBehaviour
 		Common.episode2Clear = ObscuredPrefs.GetInt("ClearEpisode2PopUp");
 		// For example, a gameEpisode2Max of 30 makes the threshold 130, so the pop-up appears once
 		// floor 131 is reached.
-		int num = Common.gameEpisode2Max + 100;
-		if (Common.stageEpisode2FloorNumber > num && Common.episode2Clear == 0)
+		int episode2ClearThreshold = Common.gameEpisode2Max + 100;
+		if (Common.stageEpisode2FloorNumber > episode2ClearThreshold && Common.episode2Clear == 0)
 		{
 			this.clearEpisode2PopUp();
 		}
-		int num2 = Common.gameChallengeMax + 1000;
+		int challengeClearThreshold = Common.gameChallengeMax + 1000;
 		Common.episodeChallenge = ObscuredPrefs.GetInt("ClearChallengePopUp");
-		if (Common.ChallengeLevelNumber > num2 && Common.episodeChallenge == 0)
+		if (Common.ChallengeLevelNumber > challengeClearThreshold && Common.episodeChallenge == 0)
 		{
 			this.clearChallengePopUp();
 		}
@@ -453,10 +453,10 @@ public class UI_MainMenu : MonoBehaviour
 			j.CallStatic("yuansheng1");
 		}));
 		Debug.Log("UI_MainMenu LoadStat  yuansheng1");
-		float num = 0f;
-		float num2 = 0f;
-		float num3 = 0f;
-		float num4 = 0f;
+		float player1Hp = 0f;
+		float player1Sp = 0f;
+		float player1ArmorHp = 0f;
+		float player1Power = 0f;
 		if (Common_CharacterDB.characterID >= 1 && Common_CharacterDB.characterID <= 100)
 		{
 			this.stageMainEpisodeLabel.text = Localization.Get("MenuSubStory1");
@@ -470,15 +470,15 @@ public class UI_MainMenu : MonoBehaviour
 			// Stored grades are one above the applied grade, so a stored 1 means no upgrades. A
 			// key that was never saved reads as 0 and gives grade -1, one step below the base. For
 			// example, base 100, step 10 and stored grade 3 give 100 + 2 * 10 = 120.
-			num = Common_CharacterDB.player1_Hp + (float)Common_CharacterDB.player1_HpGrade * Common_CharacterDB.PlayerUpgradeIncreaseHp;
-			num2 = Common_CharacterDB.player1_Sp + (float)Common_CharacterDB.player1_SpGrade * Common_CharacterDB.PlayerUpgradeIncreaseSp;
-			num3 = Common_CharacterDB.player1_ArmorHp + (float)Common_CharacterDB.player1_ArmorHpGrade * Common_CharacterDB.PlayerUpgradeIncreaseArmorHp;
-			num4 = Common_CharacterDB.player1_Power + (float)Common_CharacterDB.player1_PowerGrade * Common_CharacterDB.PlayerUpgradeIncreasePower;
+			player1Hp = Common_CharacterDB.player1_Hp + (float)Common_CharacterDB.player1_HpGrade * Common_CharacterDB.PlayerUpgradeIncreaseHp;
+			player1Sp = Common_CharacterDB.player1_Sp + (float)Common_CharacterDB.player1_SpGrade * Common_CharacterDB.PlayerUpgradeIncreaseSp;
+			player1ArmorHp = Common_CharacterDB.player1_ArmorHp + (float)Common_CharacterDB.player1_ArmorHpGrade * Common_CharacterDB.PlayerUpgradeIncreaseArmorHp;
+			player1Power = Common_CharacterDB.player1_Power + (float)Common_CharacterDB.player1_PowerGrade * Common_CharacterDB.PlayerUpgradeIncreasePower;
 		}
-		float num5 = 0f;
-		float num6 = 0f;
-		float num7 = 0f;
-		float num8 = 0f;
+		float player2Hp = 0f;
+		float player2Sp = 0f;
+		float player2ArmorHp = 0f;
+		float player2Power = 0f;
 		if (Common_CharacterDB.characterID >= 101 && Common_CharacterDB.characterID <= 200)
 		{
 			this.stageMainEpisodeLabel.text = Localization.Get("MenuSubStory2");
@@ -486,10 +486,10 @@ public class UI_MainMenu : MonoBehaviour
 			Common_CharacterDB.player2_SpGrade = ObscuredPrefs.GetInt("Player2_UpgradeSpGrade") - 1;
 			Common_CharacterDB.player2_ArmorHpGrade = ObscuredPrefs.GetInt("Player2_UpgradeArmorHpGrade") - 1;
 			Common_CharacterDB.player2_PowerGrade = ObscuredPrefs.GetInt("Player2_UpgradePowerGrade") - 1;
-			num5 = Common_CharacterDB.player2_Hp + (float)Common_CharacterDB.player2_HpGrade * Common_CharacterDB.PlayerUpgradeIncreaseHp;
-			num6 = Common_CharacterDB.player2_Sp + (float)Common_CharacterDB.player2_SpGrade * Common_CharacterDB.PlayerUpgradeIncreaseSp;
-			num7 = Common_CharacterDB.player2_ArmorHp + (float)Common_CharacterDB.player2_ArmorHpGrade * Common_CharacterDB.PlayerUpgradeIncreaseArmorHp;
-			num8 = Common_CharacterDB.player2_Power + (float)Common_CharacterDB.player2_PowerGrade * Common_CharacterDB.PlayerUpgradeIncreasePower;
+			player2Hp = Common_CharacterDB.player2_Hp + (float)Common_CharacterDB.player2_HpGrade * Common_CharacterDB.PlayerUpgradeIncreaseHp;
+			player2Sp = Common_CharacterDB.player2_Sp + (float)Common_CharacterDB.player2_SpGrade * Common_CharacterDB.PlayerUpgradeIncreaseSp;
+			player2ArmorHp = Common_CharacterDB.player2_ArmorHp + (float)Common_CharacterDB.player2_ArmorHpGrade * Common_CharacterDB.PlayerUpgradeIncreaseArmorHp;
+			player2Power = Common_CharacterDB.player2_Power + (float)Common_CharacterDB.player2_PowerGrade * Common_CharacterDB.PlayerUpgradeIncreasePower;
 		}
 		// Skill grades are read for both players whatever the active character. They use the same
 		// stored-minus-one rule, so a missing key gives grade -1.
@@ -497,10 +497,10 @@ public class UI_MainMenu : MonoBehaviour
 		Common_CharacterDB.player1_SkillMinePowerGrade = ObscuredPrefs.GetInt("Skill_MineGrade") - 1;
 		Common_CharacterDB.player2_SkillCallRemoteBotStatGrade = ObscuredPrefs.GetInt("Skill_CallRemoteBotGrade") - 1;
 		Common_CharacterDB.player2_SkillShieldGrade = ObscuredPrefs.GetInt("Skill_ShieldGrade") - 1;
-		float num9 = Common_CharacterDB.player1_SkillGiantSpannerPower + (float)Common_CharacterDB.player1_SkillGiantSpannerPowerGrade * Common_CharacterDB.player1_SkillGiantSpannerIncreasePower;
-		float num10 = Common_CharacterDB.player1_SkillMinePower + (float)Common_CharacterDB.player1_SkillMinePowerGrade * Common_CharacterDB.player1_SkillMineIncreasePower;
-		float num11 = Common_CharacterDB.player2_SkillCallRemoteBotStat + (float)Common_CharacterDB.player2_SkillCallRemoteBotStatGrade * Common_CharacterDB.player2_SkillCallRemoteBotIncreaseStat;
-		float num12 = Common_CharacterDB.player2SkillShieldKeepTime + (float)Common_CharacterDB.player2_SkillShieldGrade * Common_CharacterDB.player2_SkillShieldIncreaseStat;
+		float giantSpannerPower = Common_CharacterDB.player1_SkillGiantSpannerPower + (float)Common_CharacterDB.player1_SkillGiantSpannerPowerGrade * Common_CharacterDB.player1_SkillGiantSpannerIncreasePower;
+		float minePower = Common_CharacterDB.player1_SkillMinePower + (float)Common_CharacterDB.player1_SkillMinePowerGrade * Common_CharacterDB.player1_SkillMineIncreasePower;
+		float remoteBotPower = Common_CharacterDB.player2_SkillCallRemoteBotStat + (float)Common_CharacterDB.player2_SkillCallRemoteBotStatGrade * Common_CharacterDB.player2_SkillCallRemoteBotIncreaseStat;
+		float shieldKeepTime = Common_CharacterDB.player2SkillShieldKeepTime + (float)Common_CharacterDB.player2_SkillShieldGrade * Common_CharacterDB.player2_SkillShieldIncreaseStat;
 		// The costume bonus fields are only assigned when the ID has a matching branch. An ID with
 		// no branch keeps the bonus left by the previous call, or 0 on the first.
 		if (Common_CharacterDB.characterID == 1)
@@ -648,7 +648,7 @@ public class UI_MainMenu : MonoBehaviour
 			this.playerCharacterName.text = Localization.Get("Player1Name");
 			// Gauges show the stat as a fraction of playerMaxUpgradeStat. For example, 120 / 200
 			// gives 0.6. The costume bonus is not included in the fraction.
-			this.playerHpUpgradeGauge.value = num / Common_CharacterDB.playerMaxUpgradeStat;
+			this.playerHpUpgradeGauge.value = player1Hp / Common_CharacterDB.playerMaxUpgradeStat;
 			// The number turns red ([ff0200]) once the grade reaches upgradeMaxGrade. A positive
 			// costume bonus is appended in green ([b4ff00]) as "(+n)". NGUI's [-] closes the most
 			// recent colour, so each tag needs its own [-].
@@ -658,7 +658,7 @@ public class UI_MainMenu : MonoBehaviour
 				{
 					this.playerHpUpgradeInfo.text = string.Concat(new object[]
 					{
-						num,
+						player1Hp,
 						"[b4ff00] (+",
 						this.costumeIncreaseHp,
 						")[-]"
@@ -669,7 +669,7 @@ public class UI_MainMenu : MonoBehaviour
 					this.playerHpUpgradeInfo.text = string.Concat(new object[]
 					{
 						"[ff0200]",
-						num,
+						player1Hp,
 						"[-][b4ff00] (+",
 						this.costumeIncreaseHp,
 						")[-]"
@@ -678,20 +678,20 @@ public class UI_MainMenu : MonoBehaviour
 			}
 			else if (Common_CharacterDB.player1_HpGrade < Common_CharacterDB.upgradeMaxGrade)
 			{
-				this.playerHpUpgradeInfo.text = num + string.Empty;
+				this.playerHpUpgradeInfo.text = player1Hp + string.Empty;
 			}
 			else
 			{
-				this.playerHpUpgradeInfo.text = "[ff0200]" + num + "[-]";
+				this.playerHpUpgradeInfo.text = "[ff0200]" + player1Hp + "[-]";
 			}
-			this.playerSpUpgradeGauge.value = num2 / Common_CharacterDB.playerMaxUpgradeStat;
+			this.playerSpUpgradeGauge.value = player1Sp / Common_CharacterDB.playerMaxUpgradeStat;
 			if (this.costumeIncreaseSp > 0f)
 			{
 				if (Common_CharacterDB.player1_SpGrade < Common_CharacterDB.upgradeMaxGrade)
 				{
 					this.playerSpUpgradeInfo.text = string.Concat(new object[]
 					{
-						num2,
+						player1Sp,
 						"[b4ff00] (+",
 						this.costumeIncreaseSp,
 						")[-]"
@@ -702,7 +702,7 @@ public class UI_MainMenu : MonoBehaviour
 					this.playerSpUpgradeInfo.text = string.Concat(new object[]
 					{
 						"[ff0200]",
-						num2,
+						player1Sp,
 						"[-][b4ff00] (+",
 						this.costumeIncreaseSp,
 						")[-]"
@@ -711,20 +711,20 @@ public class UI_MainMenu : MonoBehaviour
 			}
 			else if (Common_CharacterDB.player1_SpGrade < Common_CharacterDB.upgradeMaxGrade)
 			{
-				this.playerSpUpgradeInfo.text = num2 + string.Empty;
+				this.playerSpUpgradeInfo.text = player1Sp + string.Empty;
 			}
 			else
 			{
-				this.playerSpUpgradeInfo.text = "[ff0200]" + num2 + "[-]";
+				this.playerSpUpgradeInfo.text = "[ff0200]" + player1Sp + "[-]";
 			}
-			this.playerArmorUpgradeGauge.value = num3 / Common_CharacterDB.playerMaxUpgradeStat;
+			this.playerArmorUpgradeGauge.value = player1ArmorHp / Common_CharacterDB.playerMaxUpgradeStat;
 			if (this.costumeIncreaseArmorHp > 0f)
 			{
 				if (Common_CharacterDB.player1_ArmorHpGrade < Common_CharacterDB.upgradeMaxGrade)
 				{
 					this.playerArmorUpgradeInfo.text = string.Concat(new object[]
 					{
-						num3,
+						player1ArmorHp,
 						"[b4ff00] (+",
 						this.costumeIncreaseArmorHp,
 						")[-]"
@@ -735,7 +735,7 @@ public class UI_MainMenu : MonoBehaviour
 					this.playerArmorUpgradeInfo.text = string.Concat(new object[]
 					{
 						"[ff0200]",
-						num3,
+						player1ArmorHp,
 						"[-][b4ff00] (+",
 						this.costumeIncreaseArmorHp,
 						")[-]"
@@ -744,20 +744,20 @@ public class UI_MainMenu : MonoBehaviour
 			}
 			else if (Common_CharacterDB.player1_ArmorHpGrade < Common_CharacterDB.upgradeMaxGrade)
 			{
-				this.playerArmorUpgradeInfo.text = num3 + string.Empty;
+				this.playerArmorUpgradeInfo.text = player1ArmorHp + string.Empty;
 			}
 			else
 			{
-				this.playerArmorUpgradeInfo.text = "[ff0200]" + num3 + "[-]";
+				this.playerArmorUpgradeInfo.text = "[ff0200]" + player1ArmorHp + "[-]";
 			}
-			this.playerPowerUpgradeGauge.value = num4 / Common_CharacterDB.playerMaxUpgradeStat;
+			this.playerPowerUpgradeGauge.value = player1Power / Common_CharacterDB.playerMaxUpgradeStat;
 			if (this.costumeIncreasePower > 0f)
 			{
 				if (Common_CharacterDB.player1_PowerGrade < Common_CharacterDB.upgradeMaxGrade)
 				{
 					this.playerPowerUpgradeInfo.text = string.Concat(new object[]
 					{
-						num4,
+						player1Power,
 						"[b4ff00] (+",
 						this.costumeIncreasePower,
 						")[-]"
@@ -768,7 +768,7 @@ public class UI_MainMenu : MonoBehaviour
 					this.playerPowerUpgradeInfo.text = string.Concat(new object[]
 					{
 						"[ff0200]",
-						num4,
+						player1Power,
 						"[-][b4ff00] (+",
 						this.costumeIncreasePower,
 						")[-]"
@@ -777,44 +777,44 @@ public class UI_MainMenu : MonoBehaviour
 			}
 			else if (Common_CharacterDB.player1_PowerGrade < Common_CharacterDB.upgradeMaxGrade)
 			{
-				this.playerPowerUpgradeInfo.text = num4 + string.Empty;
+				this.playerPowerUpgradeInfo.text = player1Power + string.Empty;
 			}
 			else
 			{
-				this.playerPowerUpgradeInfo.text = "[ff0200]" + num4 + "[-]";
+				this.playerPowerUpgradeInfo.text = "[ff0200]" + player1Power + "[-]";
 			}
 			this.playerSkill1UpgradeName.text = Localization.Get("SpannerPower");
 			// Skill lines use >= for the red check while stat lines use <. Both end up red at
 			// grade upgradeMaxGrade and above.
 			if (Common_CharacterDB.player1_SkillGiantSpannerPowerGrade >= Common_CharacterDB.upgradeMaxGrade)
 			{
-				this.playerSkill1UpgradeInfo.text = "[ff0200]" + num9 + "[-]";
+				this.playerSkill1UpgradeInfo.text = "[ff0200]" + giantSpannerPower + "[-]";
 			}
 			else
 			{
-				this.playerSkill1UpgradeInfo.text = num9 + string.Empty;
+				this.playerSkill1UpgradeInfo.text = giantSpannerPower + string.Empty;
 			}
 			this.playerSkill2UpgradeName.text = Localization.Get("MinePower");
 			if (Common_CharacterDB.player1_SkillMinePowerGrade >= Common_CharacterDB.upgradeMaxGrade)
 			{
-				this.playerSkill2UpgradeInfo.text = "[ff0200]" + num10 + "[-]";
+				this.playerSkill2UpgradeInfo.text = "[ff0200]" + minePower + "[-]";
 			}
 			else
 			{
-				this.playerSkill2UpgradeInfo.text = num10 + string.Empty;
+				this.playerSkill2UpgradeInfo.text = minePower + string.Empty;
 			}
 		}
 		if (Common_CharacterDB.characterID >= 101 && Common_CharacterDB.characterID <= 200)
 		{
 			this.playerCharacterName.text = Localization.Get("Player2Name");
-			this.playerHpUpgradeGauge.value = num5 / Common_CharacterDB.playerMaxUpgradeStat;
+			this.playerHpUpgradeGauge.value = player2Hp / Common_CharacterDB.playerMaxUpgradeStat;
 			if (this.costumeIncreaseHp > 0f)
 			{
 				if (Common_CharacterDB.player2_HpGrade < Common_CharacterDB.upgradeMaxGrade)
 				{
 					this.playerHpUpgradeInfo.text = string.Concat(new object[]
 					{
-						num5,
+						player2Hp,
 						"[b4ff00] (+",
 						this.costumeIncreaseHp,
 						")[-]"
@@ -825,7 +825,7 @@ public class UI_MainMenu : MonoBehaviour
 					this.playerHpUpgradeInfo.text = string.Concat(new object[]
 					{
 						"[ff0200]",
-						num5,
+						player2Hp,
 						"[-][b4ff00] (+",
 						this.costumeIncreaseHp,
 						")[-]"
@@ -834,20 +834,20 @@ public class UI_MainMenu : MonoBehaviour
 			}
 			else if (Common_CharacterDB.player2_HpGrade < Common_CharacterDB.upgradeMaxGrade)
 			{
-				this.playerHpUpgradeInfo.text = num5 + string.Empty;
+				this.playerHpUpgradeInfo.text = player2Hp + string.Empty;
 			}
 			else
 			{
-				this.playerHpUpgradeInfo.text = "[ff0200]" + num5 + "[-]";
+				this.playerHpUpgradeInfo.text = "[ff0200]" + player2Hp + "[-]";
 			}
-			this.playerSpUpgradeGauge.value = num6 / Common_CharacterDB.playerMaxUpgradeStat;
+			this.playerSpUpgradeGauge.value = player2Sp / Common_CharacterDB.playerMaxUpgradeStat;
 			if (this.costumeIncreaseSp > 0f)
 			{
 				if (Common_CharacterDB.player2_SpGrade < Common_CharacterDB.upgradeMaxGrade)
 				{
 					this.playerSpUpgradeInfo.text = string.Concat(new object[]
 					{
-						num6,
+						player2Sp,
 						"[b4ff00] (+",
 						this.costumeIncreaseSp,
 						")[-]"
@@ -858,7 +858,7 @@ public class UI_MainMenu : MonoBehaviour
 					this.playerSpUpgradeInfo.text = string.Concat(new object[]
 					{
 						"[ff0200]",
-						num6,
+						player2Sp,
 						"[-][b4ff00] (+",
 						this.costumeIncreaseSp,
 						")[-]"
@@ -867,20 +867,20 @@ public class UI_MainMenu : MonoBehaviour
 			}
 			else if (Common_CharacterDB.player2_SpGrade < Common_CharacterDB.upgradeMaxGrade)
 			{
-				this.playerSpUpgradeInfo.text = num6 + string.Empty;
+				this.playerSpUpgradeInfo.text = player2Sp + string.Empty;
 			}
 			else
 			{
-				this.playerSpUpgradeInfo.text = "[ff0200]" + num6 + "[-]";
+				this.playerSpUpgradeInfo.text = "[ff0200]" + player2Sp + "[-]";
 			}
-			this.playerArmorUpgradeGauge.value = num7 / Common_CharacterDB.playerMaxUpgradeStat;
+			this.playerArmorUpgradeGauge.value = player2ArmorHp / Common_CharacterDB.playerMaxUpgradeStat;
 			if (this.costumeIncreaseArmorHp > 0f)
 			{
 				if (Common_CharacterDB.player2_ArmorHpGrade < Common_CharacterDB.upgradeMaxGrade)
 				{
 					this.playerArmorUpgradeInfo.text = string.Concat(new object[]
 					{
-						num7,
+						player2ArmorHp,
 						"[b4ff00] (+",
 						this.costumeIncreaseArmorHp,
 						")[-]"
@@ -891,7 +891,7 @@ public class UI_MainMenu : MonoBehaviour
 					this.playerArmorUpgradeInfo.text = string.Concat(new object[]
 					{
 						"[ff0200]",
-						num7,
+						player2ArmorHp,
 						"[-][b4ff00] (+",
 						this.costumeIncreaseArmorHp,
 						")[-]"
@@ -900,18 +900,18 @@ public class UI_MainMenu : MonoBehaviour
 			}
 			else if (Common_CharacterDB.player2_ArmorHpGrade < Common_CharacterDB.upgradeMaxGrade)
 			{
-				this.playerArmorUpgradeInfo.text = num7 + string.Empty;
+				this.playerArmorUpgradeInfo.text = player2ArmorHp + string.Empty;
 			}
 			else
 			{
-				this.playerArmorUpgradeInfo.text = "[ff0200]" + num7 + "[-]";
+				this.playerArmorUpgradeInfo.text = "[ff0200]" + player2ArmorHp + "[-]";
 			}
-			this.playerPowerUpgradeGauge.value = num8 / Common_CharacterDB.playerMaxUpgradeStat;
+			this.playerPowerUpgradeGauge.value = player2Power / Common_CharacterDB.playerMaxUpgradeStat;
 			if (this.costumeIncreasePower > 0f)
 			{
 				this.playerPowerUpgradeInfo.text = string.Concat(new object[]
 				{
-					num8,
+					player2Power,
 					"[b4ff00] +",
 					this.costumeIncreasePower,
 					"[-]"
@@ -920,7 +920,7 @@ public class UI_MainMenu : MonoBehaviour
 				{
 					this.playerPowerUpgradeInfo.text = string.Concat(new object[]
 					{
-						num8,
+						player2Power,
 						"[b4ff00] (+",
 						this.costumeIncreasePower,
 						")[-]"
@@ -931,7 +931,7 @@ public class UI_MainMenu : MonoBehaviour
 					this.playerPowerUpgradeInfo.text = string.Concat(new object[]
 					{
 						"[ff0200]",
-						num8,
+						player2Power,
 						"[-][b4ff00] (+",
 						this.costumeIncreasePower,
 						")[-]"
@@ -940,33 +940,33 @@ public class UI_MainMenu : MonoBehaviour
 			}
 			else if (Common_CharacterDB.player2_PowerGrade < Common_CharacterDB.upgradeMaxGrade)
 			{
-				this.playerPowerUpgradeInfo.text = num8 + string.Empty;
+				this.playerPowerUpgradeInfo.text = player2Power + string.Empty;
 			}
 			else
 			{
-				this.playerPowerUpgradeInfo.text = "[ff0200]" + num8 + "[-]";
+				this.playerPowerUpgradeInfo.text = "[ff0200]" + player2Power + "[-]";
 			}
 			this.playerSkill1UpgradeName.text = Localization.Get("RemoteBotPower");
 			if (Common_CharacterDB.player2_SkillCallRemoteBotStatGrade >= Common_CharacterDB.upgradeMaxGrade)
 			{
-				this.playerSkill1UpgradeInfo.text = "[ff0200]" + num11 + "[-]";
+				this.playerSkill1UpgradeInfo.text = "[ff0200]" + remoteBotPower + "[-]";
 			}
 			else
 			{
-				this.playerSkill1UpgradeInfo.text = num11 + string.Empty;
+				this.playerSkill1UpgradeInfo.text = remoteBotPower + string.Empty;
 			}
 			this.playerSkill2UpgradeName.text = Localization.Get("ShieldKeepTime");
 			if (Common_CharacterDB.player2_SkillShieldGrade >= Common_CharacterDB.upgradeMaxGrade)
 			{
 				// Shield keep time is shown at half its value. For example, a computed 6 is
 				// displayed as 3.
-				float num13 = num12 * 0.5f;
-				this.playerSkill2UpgradeInfo.text = "[ff0200]" + num13 + "[-]";
+				float displayedShieldKeepTime = shieldKeepTime * 0.5f;
+				this.playerSkill2UpgradeInfo.text = "[ff0200]" + displayedShieldKeepTime + "[-]";
 			}
 			else
 			{
-				float num14 = num12 * 0.5f;
-				this.playerSkill2UpgradeInfo.text = num14 + string.Empty;
+				float displayedShieldKeepTime = shieldKeepTime * 0.5f;
+				this.playerSkill2UpgradeInfo.text = displayedShieldKeepTime + string.Empty;
 			}
 		}
 	}
@@ -1028,92 +1028,92 @@ public class UI_MainMenu : MonoBehaviour
 		{
 			// Random.Range with ints excludes the upper bound: 0-99 gives five 20% bands, and
 			// Range(0, 4) gives 0-3. An unknown type keeps the previous text.
-			int num = UnityEngine.Random.Range(0, 100);
-			if (num < 20)
+			int roll = UnityEngine.Random.Range(0, 100);
+			if (roll < 20)
 			{
 				this.OperatorBallon.text = Localization.Get("BuyUpgrade1");
 			}
-			else if (num < 40)
+			else if (roll < 40)
 			{
 				this.OperatorBallon.text = Localization.Get("BuyUpgrade2");
 			}
-			else if (num < 60)
+			else if (roll < 60)
 			{
 				this.OperatorBallon.text = Localization.Get("BuyUpgrade3");
 			}
-			else if (num < 80)
+			else if (roll < 80)
 			{
 				this.OperatorBallon.text = Localization.Get("BuyUpgrade4");
 			}
-			else if (num < 100)
+			else if (roll < 100)
 			{
 				this.OperatorBallon.text = Localization.Get("BuyUpgrade5");
 			}
 		}
 		if (type == "Costume")
 		{
-			int num = UnityEngine.Random.Range(0, 4);
-			if (num == 0)
+			int roll = UnityEngine.Random.Range(0, 4);
+			if (roll == 0)
 			{
 				this.OperatorBallon.text = Localization.Get("BuyCostume1");
 			}
-			if (num == 1)
+			if (roll == 1)
 			{
 				this.OperatorBallon.text = Localization.Get("BuyCostume2");
 			}
-			if (num == 2)
+			if (roll == 2)
 			{
 				this.OperatorBallon.text = Localization.Get("BuyCostume3");
 			}
-			if (num == 3)
+			if (roll == 3)
 			{
 				this.OperatorBallon.text = Localization.Get("BuyCostume4");
 			}
 		}
 		if (type == "FanArt")
 		{
-			int num = UnityEngine.Random.Range(0, 3);
-			if (num == 0)
+			int roll = UnityEngine.Random.Range(0, 3);
+			if (roll == 0)
 			{
 				this.OperatorBallon.text = Localization.Get("BuyFanart1");
 			}
-			if (num == 1)
+			if (roll == 1)
 			{
 				this.OperatorBallon.text = Localization.Get("BuyFanart2");
 			}
-			if (num == 2)
+			if (roll == 2)
 			{
 				this.OperatorBallon.text = Localization.Get("BuyFanart3");
 			}
 		}
 		if (type == "Secret")
 		{
-			int num = UnityEngine.Random.Range(0, 4);
-			if (num == 0)
+			int roll = UnityEngine.Random.Range(0, 4);
+			if (roll == 0)
 			{
 				this.OperatorBallon.text = Localization.Get("BuySecret1");
 			}
-			if (num == 1)
+			if (roll == 1)
 			{
 				this.OperatorBallon.text = Localization.Get("BuySecret2");
 			}
-			if (num == 2)
+			if (roll == 2)
 			{
 				this.OperatorBallon.text = Localization.Get("BuySecret3");
 			}
-			if (num == 3)
+			if (roll == 3)
 			{
 				this.OperatorBallon.text = Localization.Get("BuySecret4");
 			}
 		}
 		if (type == "Shop")
 		{
-			int num = UnityEngine.Random.Range(0, 2);
-			if (num == 0)
+			int roll = UnityEngine.Random.Range(0, 2);
+			if (roll == 0)
 			{
 				this.OperatorBallon.text = Localization.Get("BuyShopItem1");
 			}
-			if (num == 1)
+			if (roll == 1)
 			{
 				this.OperatorBallon.text = Localization.Get("BuyShopItem2");
 			}
@@ -1285,13 +1285,13 @@ public class UI_MainMenu : MonoBehaviour
 		{
 			// Pages are 1-based and list indexes 0-based. stagePage must lie between 1 and the
 			// list length, or indexing throws.
-			int num = this.stagePage - 1;
-			this.stageEpisode1List[num].SetActive(true);
+			int pageIndex = this.stagePage - 1;
+			this.stageEpisode1List[pageIndex].SetActive(true);
 		}
 		if (Common_CharacterDB.characterID >= 101 && Common_CharacterDB.characterID <= 200)
 		{
-			int num2 = this.stagePage - 1;
-			this.stageEpisode2List[num2].SetActive(true);
+			int pageIndex = this.stagePage - 1;
+			this.stageEpisode2List[pageIndex].SetActive(true);
 		}
 		this.stagePopMenu.SetActive(true);
 		this.stageListPage.text = string.Concat(new object[]
@@ -1448,8 +1448,8 @@ public class UI_MainMenu : MonoBehaviour
 			this.challengeList[i].SetActive(false);
 		}
 		// challengePage must be between 1 and challengeList.Length, or the index is out of range.
-		int num2 = this.challengePage - 1;
-		this.challengeList[num2].SetActive(true);
+		int pageIndex = this.challengePage - 1;
+		this.challengeList[pageIndex].SetActive(true);
 		this.challengePopMenu.SetActive(true);
 		this.challengeListPage.text = string.Concat(new object[]
 		{
@@ -1592,15 +1592,15 @@ public class UI_MainMenu : MonoBehaviour
 	/// </summary>
 	private void ArmorCostumeOnOff()
 	{
-		Player_Controller component = GameObject.FindWithTag("Player").GetComponent<Player_Controller>();
+		Player_Controller playerController = GameObject.FindWithTag("Player").GetComponent<Player_Controller>();
 		if (Common.costumeArmorHide == 0)
 		{
-			component.armor.SetActive(false);
-			this.armorHide = component.armor;
+			playerController.armor.SetActive(false);
+			this.armorHide = playerController.armor;
 		}
 		else
 		{
-			component.armor.SetActive(true);
+			playerController.armor.SetActive(true);
 		}
 	}
 
@@ -1790,14 +1790,14 @@ public class UI_MainMenu : MonoBehaviour
 		}
 		// The page must be 1 to armorListMax, and the chosen list needs at least that many
 		// entries.
-		int num3 = this.characterPage - 1;
+		int pageIndex = this.characterPage - 1;
 		if (this.characterTypeNumber == 1)
 		{
-			this.characterArmor1List[num3].SetActive(true);
+			this.characterArmor1List[pageIndex].SetActive(true);
 		}
 		if (this.characterTypeNumber == 2)
 		{
-			this.characterArmor2List[num3].SetActive(true);
+			this.characterArmor2List[pageIndex].SetActive(true);
 		}
 		this.armorPopMenu.SetActive(true);
 		this.armorListPage.text = string.Concat(new object[]
@@ -1980,13 +1980,13 @@ public class UI_MainMenu : MonoBehaviour
 	{
 		Debug.Log("UI_MainMenu FanartPageCurrentView");
 		this.fanartPopMenu.SetActive(false);
-		int num;
+		int pageIndex;
 		for (int i = 0; i < this.fanartList.Length; i++)
 		{
 			this.fanartList[i].SetActive(false);
 		}
-		num = this.fanartPage - 1;
-		this.fanartList[num].SetActive(true);
+		pageIndex = this.fanartPage - 1;
+		this.fanartList[pageIndex].SetActive(true);
 		this.fanartPopMenu.SetActive(true);
 		this.fanartListPage.text = Localization.Get("MenuFanartSub") + string.Empty;
 	}
@@ -2258,13 +2258,13 @@ public class UI_MainMenu : MonoBehaviour
 	{
 		Debug.Log("UI_MainMenu MissionPageCurrentView");
 		this.missionPopMenu.SetActive(false);
-		int num;
+		int pageIndex;
 		for (int i = 0; i < this.missionList.Length; i++)
 		{
 			this.missionList[i].SetActive(false);
 		}
-		num = this.missionPage - 1;
-		this.missionList[num].SetActive(true);
+		pageIndex = this.missionPage - 1;
+		this.missionList[pageIndex].SetActive(true);
 		this.missionPopMenu.SetActive(true);
 		this.missionListPage.text = string.Concat(new object[]
 		{
