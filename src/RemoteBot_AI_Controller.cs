@@ -463,9 +463,6 @@ public class RemoteBot_AI_Controller : MonoBehaviour {
                 if (baseAreaList[i].CompareTag("EnemyBot"))
                 {
                     EnemyBot_AI_Controller result = baseAreaList[i].GetComponent<EnemyBot_AI_Controller>();
-                    // This unconditional hit lands before the boosted hit below, so an EnemyBot
-                    // that survives it is damaged a second time.
-                    result.Hit(power * 1.1f);
                     if (result.hp > 0)
                     {
                         if (player.item_PowerUpCheck || player.overDriveCheck)

@@ -454,6 +454,9 @@ public class BattlePlayerTests
 		Play.Frames(1);
 		Play.Call("Skill_CallRemoteBot", "SkillButton");
 		Play.Seconds(4.1f);
+		// An enemy bot in the blast takes the one hit that an enemy takes.
+		EnemyBot_AI_Controller enemyBot = PoolBoss.SpawnInPool("EnemyBot_01_Prefab", enemy.transform.position, Quaternion.identity).GetComponent<EnemyBot_AI_Controller>();
+		enemyBot.SetBotInfo(1, 1f, 1f, 500f, enemy.gameObject);
 		float sp = player.playerSp;
 		Play.Call("Skill_RemoteBotBomb", "SkillButton");
 		Assert.Equal(sp - 40f, player.playerSp);
@@ -461,6 +464,7 @@ public class BattlePlayerTests
 		Play.Call("Player", "RemoteBotBombShot");
 		Play.Frames(2);
 		Assert.Equal(75f - 67f, enemy.hp);
+		Assert.Equal(500f - 67f, enemyBot.hp);
 		Assert.Null(GameObject.FindWithTag("RemoteBot"));
 		Play.Call("Player", "Skill_RemoteBombBack");
 		Assert.False(player.isSkillUse);
