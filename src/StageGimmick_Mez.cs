@@ -54,9 +54,8 @@ public class StageGimmick_Mez : MonoBehaviour {
 			if(!spawning){
 				Transform spawnMez = PoolBoss.SpawnInPool("StageGimmick_MezObject_01_Prefab", spawnPoint, Quaternion.Euler(0, UnityEngine.Random.Range(0,160), 0));
 				StageGimmick_MezObject getMezObject = spawnMez.GetComponent<StageGimmick_MezObject>();
-				// Every spawned object gets the same stats. The argument order here differs from
-				// this class's own SetMezType.
-				getMezObject.SetMezType(hp, power, armorPower, mezTime);
+				// Every spawned object gets the same stats, and the base mezTime that it rerolls from.
+				getMezObject.SetMezType(hp, power, mezTimeKeep, spGet);
 				i++;
 			}
 		}
