@@ -33,12 +33,9 @@ public class StageGimmick_Mine_Spawn : MonoBehaviour
                 {
                     return;
                 }
-
-                // Runs once per collider found, so a clear point yields no mine and a point with
-                // several colliders yields several.
-                PoolBoss.SpawnInPool("StageGimmick_MineObject_01_Prefab", spawnPoint, Quaternion.identity);
-                mineCount++;
             }
+            PoolBoss.SpawnInPool("StageGimmick_MineObject_01_Prefab", spawnPoint, Quaternion.identity);
+            mineCount++;
         }
         else
         {
